@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.ImageEffects;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class BlueCircles : MonoBehaviour
+{
+	public virtual void  Start (){
+	}
+
+	/// <summary>
+	/// Every marker destroys itself in the first frame in which clearCircles is true.
+	/// </summary>
+	public virtual void  Update (){
+		var positionChange = true;
+		if (GameBoard.clearCircles == positionChange )
+			GameObject.Destroy(gameObject);
+	}
+
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.ImageEffects;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class BlueCopArrow : MonoBehaviour
+{
+	public virtual void  Start (){
+	}
+
+	/// <summary>
+	/// The image is re-enabled or disabled every frame, so it always follows blueCopSelected.
+	/// </summary>
+	public virtual void  Update (){
+		var positionChange = true;
+		if (UIScript.blueCopSelected == positionChange )
+			GetComponent<Image>().enabled = true;
+		else
+			GetComponent<Image>().enabled = false;
+	}
+
+}

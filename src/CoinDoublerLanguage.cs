@@ -1,0 +1,21 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class CoinDoublerLanguage : MonoBehaviour
+{
+	// Use this for initialization
+	public virtual void  Start (){}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		bool isTrue = true;
+		
+		// The label is only ever enabled here; once both conditions have held, this script never
+		// hides it again.
+		if (UIScript.coinDoublerOwned == isTrue && UIScript.englishMode == false)
+			GetComponent<UnityEngine.UI.Text>().enabled = true;
+	}
+	
+	public virtual void Main() {}
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class DetectiveAnims : MonoBehaviour
+{
+    public Animator anim;
+    public SpriteRenderer detectiveRend;
+    public Color colorA = new Color(1, 1, 1, 1);
+    public Color colorB = new Color(1, 0.5f, 0.5f, 1);
+    public int speed = 2;
+
+    public virtual void Start ()
+    {
+        anim = (Animator)GetComponent(typeof(Animator));
+        detectiveRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+    }
+    
+    public virtual void Update () 
+    {
+        var isTrue = true;
+
+        // At 35 HP or more the sprite keeps its normal tint.
+        if (GameBoard.detectiveHP >= 35)
+            detectiveRend.color = colorA;
+            
+        if (GameBoard.detectiveHP < 35)
+            detectiveRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time * speed, 1));
+
+        // Each coroutine clears its trigger flag before its first yield. Because of this, one
+        // trigger starts exactly one animation.
+        if (GameBoard.detectiveShootAnim == isTrue)
+            StartCoroutine(Shoot());
+
+        if (GameBoard.detectiveSkillAnim == isTrue)
+            StartCoroutine(Skill());
+    }
+
+    public virtual IEnumerator Shoot ()	
+    {
+        GameBoard.detectiveShootAnim = false;
+        // Animator value 1 is shoot and 2 is skill. After 0.3s the value goes back to 0.
+        anim.SetInteger("detectiveAnims", 1);
+        yield return new WaitForSeconds(0.3f);
+        anim.SetInteger("detectiveAnims", 0);
+    }
+
+    public virtual IEnumerator Skill ()	
+    {
+        GameBoard.detectiveSkillAnim = false;
+        anim.SetInteger("detectiveAnims", 2);
+        yield return new WaitForSeconds(0.3f);
+        anim.SetInteger("detectiveAnims", 0);
+    }
+}

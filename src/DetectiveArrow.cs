@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class DetectiveArrow : MonoBehaviour {
+
+	public void Start() {
+	}
+	
+	/// <summary>
+	/// Shows the arrow image only while the detective is selected, checking every frame.
+	/// </summary>
+	public void Update() {
+		
+		bool check = true;
+			if(UIScript.detectiveSelected == check)
+				GetComponent<Image>().enabled = true;
+			else
+				GetComponent<Image>().enabled = false;
+	}
+}

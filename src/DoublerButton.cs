@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DoublerButton : MonoBehaviour {
+
+	public void Start() {
+	}
+	
+	/// <summary>
+	/// Hides this button for good once the coin doubler is owned.
+	/// </summary>
+	public void Update() {
+		bool check = true;
+		if(UIScript.coinDoublerOwned == check) {
+			gameObject.SetActive(false);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FontJapanese : MonoBehaviour {
+
+	/// <summary>
+	/// Sets size 70 for Japanese only; the check runs once.
+	/// </summary>
+	public void Start() {
+		
+		bool check = true;
+		if(UIScript.japaneseMode == check) {
+		GetComponent<UnityEngine.UI.Text>().fontSize = 70;
+		}
+		
+	}
+
+	public void Update() {
+	
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Fades a dimming overlay up to 0.7 alpha while the options flag is set, and back to zero
+/// otherwise.
+/// </summary>
+[Serializable]
+public class OptionsFade : MonoBehaviour
+{
+	public float alpha;
+
+	public virtual void Update()
+	{
+		var enabled = true;
+		if (UIScript.optionsFade == enabled)
+		{
+			((Behaviour)GetComponent<Image>()).enabled = true;
+			// A step of 0.05 per frame reaches 0.7 in 14 frames, so the fade speed depends on
+			// frame rate.
+			alpha = Mathf.MoveTowards(alpha, 0.7f, 0.05f);
+			var a = alpha;
+			var x = ((Graphic)GetComponent<Image>()).color;
+			x.a = a;
+			Color by;
+			((Graphic)GetComponent<Image>()).color = by = x;
+		}
+		else if (!UIScript.optionsFade)
+		{
+			// The image is disabled in the same frame the fade out starts, so the fade out itself
+			// is never visible.
+			alpha = Mathf.MoveTowards(alpha, 0, 0.05f);
+			var y = alpha;
+			var z = ((Graphic)GetComponent<Image>()).color;
+			float a;
+			z.a = a = y;
+			Color @if;
+			((Graphic)GetComponent<Image>()).color = @if = z;
+			((Behaviour)GetComponent<Image>()).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the arrow image only while the pink cop is selected.
+/// </summary>
+[Serializable]
+public class PinkCopArrow : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		var enabled = true;
+		if (UIScript.pinkCopSelected == enabled)
+			((Behaviour)GetComponent<Image>()).enabled = true;
+		else
+			((Behaviour)GetComponent<Image>()).enabled = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

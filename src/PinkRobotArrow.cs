@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the arrow image only while the pink robot is selected.
+/// </summary>
+[Serializable]
+public class PinkRobotArrow : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		var enabled = true;
+		if (UIScript.pinkRobotSelected == enabled)
+			((Behaviour)GetComponent<Image>()).enabled = true;
+		else
+			((Behaviour)GetComponent<Image>()).enabled = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class PurpleCopArrow : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		var enabled = true;
+		if (UIScript.purpleCopSelected == enabled)
+			((Behaviour)GetComponent<Image>()).enabled = true;
+		else
+			((Behaviour)GetComponent<Image>()).enabled = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class RobotArrow : MonoBehaviour
+{         
+    public virtual void Start ()
+    {
+
+    }
+    
+    public virtual void Update () 
+    {
+        // The selection marker is polled every frame. It is visible only while a robot is
+        // selected.
+        var isSelected = true;
+
+        if (UIScript.robotSelected == isSelected)
+            GetComponent<UnityEngine.UI.Image>().enabled = true;
+        
+        else 
+            GetComponent<UnityEngine.UI.Image>().enabled = false;
+    }
+}

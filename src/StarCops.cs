@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable] public class StarCops : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        var yes = true;
+        // The badge is visible only while buying is not allowed.
+        if (CharacterList.allowBuy == yes) GetComponent<UnityEngine.UI.Image>().enabled = false;
+        else GetComponent<UnityEngine.UI.Image>().enabled = true;
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class blondeCopMove : MonoBehaviour
+{
+    /// <summary>
+    /// Holds the instance whose Awake ran last, so with several in a scene only that one is
+    /// reachable here.
+    /// </summary>
+    [System.NonSerialized] public static blondeCopMove BLONDECOP_MOVE;
+    public bool moving; public Vector2 startPos, nextPos; public bool movingPlayer;
+
+    public virtual void  Awake()
+    {
+        BLONDECOP_MOVE = this;
+    }
+
+    /// <summary>
+    /// nextPos must be set by the caller first; this works in world space, unlike the local-space
+    /// variants.
+    /// </summary>
+    public virtual void  Lerp()
+    {
+        this.startPos = new Vector2((float) this.transform.position.x, (float) this.transform.position.y);
+        this.movingPlayer = true;
+        // Steps between an x of -130, 0 or 130 and the neighbouring point on y -150 take 0.15 s;
+        // all other moves take 0.2 s. The cast to int truncates, so x must sit almost exactly on
+        // those values.
+        if((int) this.transform.position.x == -130 && this.nextPos == new Vector2((float) 0, (float) -150) || (int) this.transform.position.x == 0 && this.nextPos == new Vector2((float) -130, (float) -150) || ((int) this.transform.position.x == 0 && this.nextPos == new Vector2((float) 130, (float) -150) || (int) this.transform.position.x == 130 && this.nextPos == new Vector2((float) 0, (float) -150))) {
+            // A call made while a move is still running starts a coroutine that exits at once, so
+            // that move is dropped.
+            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.15));
+        } else {
+            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.2));
+        }
+    }
+
+    public virtual IEnumerator  MoveFromTo(Vector2 startPos, Vector2 nextPos, float time)
+    {
+        if(!this.moving)
+        {
+            this.moving = true;
+            float t = 0;
+            while((float) t < 1f)
+            {
+                t += Time.deltaTime / time;
+                this.transform.position = Vector3.Lerp(startPos, nextPos, t);
+                yield return null;
+            }
+            this.moving = false;
+            movingPlayer = false;
+            yield return (object) new WaitForSeconds((float) 0.05f);
+        }
+    }
+
+    public virtual void  Main()
+    {
+    }
+}

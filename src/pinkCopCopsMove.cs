@@ -1,0 +1,55 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class pinkCopCopsMove : MonoBehaviour
+{
+    /// <summary>
+    /// Holds the instance whose Awake ran last, so with several in a scene only that one is
+    /// reachable here.
+    /// </summary>
+    [System.NonSerialized] public static pinkCopCopsMove PINKCOPCOPS_MOVE;
+    public bool moving; public Vector2 startPos, nextPos; public bool movingPlayer;
+
+    public virtual void  Awake()
+    {
+        PINKCOPCOPS_MOVE = this;
+    }
+
+    /// <summary>
+    /// Move 0 steps 190 units left and 1 steps 190 right in local space; any other value leaves
+    /// nextPos unchanged and replays the last target.
+    /// </summary>
+    public virtual void  Lerp(int move)
+    {
+        this.startPos = new Vector2((float) this.transform.localPosition.x, (float) this.transform.localPosition.y);
+        if(move == (int) 0) nextPos = new Vector2((float) this.transform.localPosition.x - 190, (float) this.transform.localPosition.y); else if(move == (int) 1) nextPos = new Vector2((float) this.transform.localPosition.x + 190, (float) this.transform.localPosition.y);
+        this.movingPlayer = true;
+        // A call made while a move is still running starts a coroutine that exits at once, so that
+        // move is dropped.
+        this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.08));
+    }
+
+    public virtual IEnumerator  MoveFromTo(Vector2 startPos, Vector2 nextPos, float time)
+    {
+        if(!this.moving)
+        {
+            this.moving = true;
+            float t = 0;
+            while((float) t < 1f)
+            {
+                t += Time.deltaTime / time;
+                // Lerp clamps t to 1, so the final frame lands exactly on nextPos.
+                this.transform.localPosition = Vector3.Lerp(startPos, nextPos, t);
+                yield return null;
+            }
+            this.moving = false;
+            movingPlayer = false;
+            yield return (object) new WaitForSeconds((float) 0.05f);
+        }
+    }
+
+    public virtual void  Main()
+    {
+    }
+}
