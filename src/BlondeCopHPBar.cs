@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityStandardAssets.ImageEffects;
-using UnityEngine.SceneManagement;
 
 [Serializable]
 public class BlondeCopHPBar : MonoBehaviour

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityStandardAssets.ImageEffects;
-using UnityEngine.SceneManagement;
 
 [Serializable]
 public class BlueCopArrow : MonoBehaviour

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 
 public partial class GameBoard : MonoBehaviour
 {
@@ -590,7 +589,7 @@ public partial class GameBoard : MonoBehaviour
 
     //-----------------------------------------------------------
 
-    IEnumerator attackLoop()
+    IEnumerator PlayerAttacks()
     {
         // The front row is indices 12, 13 and 14, one per column. The board is three cells wide,
         // so i - 3, i - 6, i - 9 and i - 12 walk up the same column. For example, column 0 checks

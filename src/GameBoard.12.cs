@@ -9,7 +9,7 @@ public partial class GameBoard : MonoBehaviour {
   /// farthest. Only the -12 step checks for a negative index, so callers pass a cellIndex of at
   /// least 9 (the two bottom rows).
   /// </summary>
-  IEnumerator explosionStruck(int cellIndex, int damage, int blastType) {
+  IEnumerator genericAttack(int cellIndex, int damage, int blastType) {
     // A turret in the cell directly above is passed over. The farther cells only check for EMPTY.
     if (boardState [cellIndex - 3].cellState != GameCellStates.EMPTY && boardState [cellIndex - 3].cellState != GameCellStates.TURRET) {
       GameCell targetGameCell = boardState [cellIndex - 3];
@@ -171,7 +171,7 @@ public partial class GameBoard : MonoBehaviour {
   /// Column skill that damages every occupied cell above cellIndex at once, not just the nearest.
   /// Each hit runs as its own coroutine, so they resolve in parallel.
   /// </summary>
-  IEnumerator blueCopStrike(int cellIndex) {
+  IEnumerator blueCopLaser(int cellIndex) {
     GetComponent<AudioSource>().PlayOneShot(lightningSkillSFX, 0.6f);
     // A short delay so the sound plays before the damage lands.
     yield return (new WaitForSeconds(0.2f));
@@ -196,7 +196,7 @@ public partial class GameBoard : MonoBehaviour {
   /// Fires the heal gun up this column and the columns on either side. Each beam stops at the first
   /// occupied cell and spawns an effect on every cell it passes.
   /// </summary>
-  IEnumerator pinkCopHealGroup(int cellIndex) {
+  IEnumerator pinkCopHealGun(int cellIndex) {
     GetComponent<AudioSource>().PlayOneShot(heartSkillSFX, 0.6f);
     // Index 12 is the leftmost column of the row, so it has no left neighbour. Index 14 is the
     // rightmost, so it has no right neighbour. For other rows these checks never match, so both
@@ -297,53 +297,6 @@ public partial class GameBoard : MonoBehaviour {
     if (boardState [cellIndex - 12].cellState != GameCellStates.EMPTY) {
       StartCoroutine(enemyHit(cellIndex - 12, pinkCopSkillDamage));
     }
-    else
-      yield return 1;
-  }
-
-  /// <summary>
-  /// Right-column beam, started with cellIndex + 1. It follows the same rules as the left and
-  /// centre beams.
-  /// </summary>
-  IEnumerator pinkCopHealGunRight(int cellIndex) {
-    // Matches the centre beam's 0.2s delay so the three beams fire in step.
-    yield return (new WaitForSeconds(0.2f));
-    // A turret in the nearest cell is skipped without an effect.
-    if (boardState [cellIndex - 3].cellState != GameCellStates.TURRET) {
-      GameCell targetGameCell = boardState [cellIndex - 3];
-      GameCell gameCell = targetGameCell.GetComponent<GameCell>();
-      Instantiate(healGunExplosion, new Vector2(gameCell.posX, gameCell.posY), Quaternion.identity);
-      if (boardState [cellIndex - 3].cellState != GameCellStates.EMPTY && boardState [cellIndex - 3].cellState != GameCellStates.TURRET) {
-        StartCoroutine(enemyHit(cellIndex - 3, pinkCopSkillDamage));
-        yield break;
-      }
-    }
-    yield return (new WaitForSeconds(0.1f));
-
-    // There is no turret check on the farther cells.
-    GameCell targetGameCell1 = boardState [cellIndex - 6];
-    GameCell gameCell1 = targetGameCell1.GetComponent<GameCell>();
-    Instantiate(healGunExplosion, new Vector2(gameCell1.posX, gameCell1.posY), Quaternion.identity);
-    if (boardState [cellIndex - 6].cellState != GameCellStates.EMPTY) {
-      StartCoroutine(enemyHit(cellIndex - 6, pinkCopSkillDamage));
-      yield break;
-    }
-    yield return (new WaitForSeconds(0.1f));
-
-    GameCell targetGameCell2 = boardState [cellIndex - 9];
-    GameCell gameCell2 = targetGameCell2.GetComponent<GameCell>();
-    Instantiate(healGunExplosion, new Vector2(gameCell2.posX, gameCell2.posY), Quaternion.identity);
-    if (boardState [cellIndex - 9].cellState != GameCellStates.EMPTY) {
-      StartCoroutine(enemyHit(cellIndex - 9, pinkCopSkillDamage));
-      yield break;
-    }
-    yield return (new WaitForSeconds(0.1f));
-
-    GameCell targetGameCell3 = boardState [cellIndex - 12];
-    GameCell gameCell3 = targetGameCell3.GetComponent<GameCell>();
-    Instantiate(healGunExplosion, new Vector2(gameCell3.posX, gameCell3.posY), Quaternion.identity);
-    if (boardState [cellIndex - 12].cellState != GameCellStates.EMPTY)
-      StartCoroutine(enemyHit(cellIndex - 12, pinkCopSkillDamage));
     else
       yield return 1;
   }

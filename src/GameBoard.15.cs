@@ -12,11 +12,7 @@ public partial class GameBoard : MonoBehaviour {
 	public GameCell enemyTypeD;
 	public GameCell turret;
 	public GameCell barricade;
-	public GameCell mine;
 	public GameCell playerBase;
-
-	//Skill 5 Purple Cop's Attack Damage
-	public static int purpleCopSkillDamage;
 
 	//Enemy boss 2 turns mech walker shield state
 	public static int purpleBossShieldState = 0;
@@ -65,49 +61,6 @@ public partial class GameBoard : MonoBehaviour {
 	public static int purpleBossBarrage = 6;
 	public static int purpleBossBarrageRequest = 0;
 
-
-	/// <summary>
-	/// Both arrays hold one entry per cell of a square board, e.g. a width of 4 gives 16.
-	/// </summary>
-	public static int[] boardTypes = new int[GameSettings.boardWidth * GameSettings.boardWidth];
-	public static GameCell[] boardState = new GameCell[GameSettings.boardWidth * GameSettings.boardWidth];
-	public static int boardFill = GameSettings.boardWidth * GameSettings.boardWidth;
-
-	public static int alpha = 1;
-
-	/// <summary>
-	/// Returns the first cell whose state is BASE, or null when the board holds no base.
-	/// </summary>
-	public GameObject getPlayerBase() {
-		for (int i = 0; i < boardState.Length; i++) {
-			if (boardState[i].cellState == GameCellStates.BASE) {
-				return boardState[i].gameObject;
-			}
-		}
-		return null;
-	}
-
-	public GameObject getPlayerHealthBar() {
-		// The player's health bar is taken from the last board index, boardWidth squared minus 1,
-		// so the base is expected in that corner.
-		GameObject b = GameBoard.boardState[GameSettings.boardWidth * GameSettings.boardWidth - 1].WorldCopy;
-		GameObject h = b.GetComponent<GameCell>().gameCanvas;
-		GameObject _hb = GameBoard.boardState[GameSettings.boardWidth * GameSettings.boardWidth - 1].healthBar;
-		GameObject _hText = HealthBarScript.healthText;
-		// Runs once: alpha is cleared after the first pass, and simpChecks stops a repeat on the
-		// same cell. Always returns null.
-		if (alpha == 1) {
-			if (b.GetComponent<GameCell>().simpChecks != 1) {
-				b.GetComponent<GameCell>().simpChecks = 1;
-				h.GetComponent<Canvas>().sortingOrder = 1;
-				_hb.GetComponent<Canvas>().sortingOrder = 1;
-				_hText.GetComponent<Text>().color = HealthBarScript.currentHPcolor;
-				alpha = 0;
-			}
-		}
-		return null;
-	}
-
 	/// <summary>
 	/// Consumes a pending first random mode if one is set; otherwise it arms the second mode
 	/// instead.
@@ -125,15 +78,15 @@ public partial class GameBoard : MonoBehaviour {
 		int enemyCount = 0;
 
 		GameCell first = null;
-		int firstHealth = 0;
+		float firstHealth = 0;
 		GameCellStates firstState = GameCellStates.EMPTY;
 
 		GameCell second = null;
-		int secondHealth = 0;
+		float secondHealth = 0;
 		GameCellStates secondState = GameCellStates.EMPTY;
 
 		GameCell third = null;
-		int thirdHealth = 0;
+		float thirdHealth = 0;
 		GameCellStates thirdState = GameCellStates.EMPTY;
 
 		GetComponent<AudioSource>().PlayOneShot(purpleLaserSFX, 0.6f);
@@ -360,7 +313,7 @@ public partial class GameBoard : MonoBehaviour {
 	/// new cell before the hit; otherwise the moved enemy would take damage from whatever health
 	/// that cell already had.
 	/// </summary>
-	void HitMovedEnemy(int index, int health) {
+	void HitMovedEnemy(int index, float health) {
 		boardState[index].GetComponent<GameCell>().health = health;
 		HitEnemy(index);
 	}

@@ -8,7 +8,7 @@ public partial class GameBoard : MonoBehaviour
 	/// Sets the enemy cap for this turn, runs one or more staggered Spawn calls, may add a practice
 	/// target in mission 6, then enables movement.
 	/// </summary>
-	IEnumerator Start () 
+	public virtual IEnumerator SpawnManager () 
 	{
 		if(missionSuccess == true)
 		{
@@ -145,7 +145,7 @@ public partial class GameBoard : MonoBehaviour
 	/// Places at most one enemy or hostage per call, or the fixed opening trio on turn 0; nothing
 	/// happens after mission success or in the tutorial.
 	/// </summary>
-	IEnumerator Spawn () 
+	public virtual IEnumerator Spawn () 
 	{
 		if(missionSuccess == false)
 		{
@@ -1120,7 +1120,7 @@ public partial class GameBoard : MonoBehaviour
 	/// Places one TARGET on a random empty cell among 0..8 after a 0.15 s impact effect, unless one
 	/// is already there.
 	/// </summary>
-	IEnumerator spawnTarget()
+	public virtual IEnumerator spawnTarget()
 	{
 		int indexEnemies = 0;
 		// Only cells 0..8 are scanned, so a TARGET on cells 9..11 is not seen and a second target

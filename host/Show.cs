@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>The `show` command: what a player would see on screen now.</summary>
+public static class Show
+{
+	static readonly Dictionary<GameCellStates, string> heroes = new Dictionary<GameCellStates, string> {
+		{ GameCellStates.BLUECOP, "blueCop" }, { GameCellStates.REDCOP, "redCop" }, { GameCellStates.PINKCOP, "pinkCop" },
+		{ GameCellStates.DETECTIVE, "detective" }, { GameCellStates.ROBOT, "robot" }, { GameCellStates.PURPLECOP, "purpleCop" },
+		{ GameCellStates.BLACKCOP, "blackCop" }, { GameCellStates.BLONDECOP, "blondeCop" }, { GameCellStates.EAGLECOP, "eagleCop" },
+		{ GameCellStates.PINKROBOT, "pinkRobot" }, { GameCellStates.COWBOYCOP, "cowboyCop" }, { GameCellStates.WHITECOP, "whiteCop" },
+	};
+
+	public static void Print()
+	{
+		Console.WriteLine("== time " + Time.time.ToString("0.00") + "s");
+		Console.WriteLine("coins " + GameBoard.totalGold + "  revives " + GameBoard.totalHearts + "  mission " + GameBoard.currentMission
+			+ "  goal type " + GameBoard.missionType + " progress " + GameBoard.missionObjective);
+		GameObject manager = GameObject.Find("Scene/Canvas/UIManager");
+		if (manager != null)
+			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf).Select(g => g.name)));
+		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy)
+			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)"))));
+		if (GameBoard.GAME_BOARD != null && GameBoard.boardState != null)
+		{
+			Console.WriteLine("board:" + (GameBoard.canMove ? " (input on)" : " (input off)"));
+			for (int row = 0; row < 5; row++)
+				Console.WriteLine("  " + string.Join(" | ", Enumerable.Range(row * 3, 3).Select(Cell)));
+			Console.WriteLine("  " + Cell(15));
+			Console.WriteLine("heroes: " + string.Join(", ", Enumerable.Range(12, 4).Select(i => GameBoard.boardState[i])
+				.Where(c => c != null && heroes.ContainsKey(c.cellState))
+				.Select(c => heroes[c.cellState] + " " + Stat(heroes[c.cellState] + "HP") + "/" + Stat(heroes[c.cellState] + "MaxHP"))));
+		}
+		Console.WriteLine("texts:");
+		foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Text>()))
+			if (text.enabled && !string.IsNullOrEmpty(text.text))
+				Console.WriteLine("  " + text.name + ": " + text.text.Replace("\n", " / "));
+	}
+
+	static string Cell(int i)
+	{
+		GameCell cell = GameBoard.boardState[i];
+		if (cell == null) return i + " -";
+		string s = i + " " + cell.cellState;
+		if (cell.isEnemy) s += " " + cell.health;
+		if (cell.cellState == GameCellStates.BOMB) s += " t" + cell.bombTimer;
+		return s;
+	}
+
+	static string Stat(string field)
+	{
+		return Convert.ToString(typeof(GameBoard).GetField(field).GetValue(null));
+	}
+}
