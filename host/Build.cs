@@ -48,6 +48,20 @@ public static class Build
 		return go;
 	}
 
+	/// <summary>False when the object's animation has slid it off the screen: a popup whose Animator
+	/// has PopUpSlideInt 1, a bar or panel whose last clip is its exit clip.</summary>
+	public static bool OnScreen(GameObject go)
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+		{
+			Animator animator = t.GetComponent<Animator>();
+			Animation animation = t.GetComponent<Animation>();
+			if (animator != null && animator.GetInteger("PopUpSlideInt") == 1) return false;
+			if (animation != null && (animation.lastPlayed == "MissionBarDisappear" || animation.lastPlayed == "MissionCompleteOut")) return false;
+		}
+		return true;
+	}
+
 	/// <summary>A prefab: built like a scene object, kept out of the world, cloned by Instantiate.</summary>
 	public static GameObject Prefab(string name, params Type[] components)
 	{

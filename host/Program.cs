@@ -22,6 +22,7 @@ public static class Program
 	{
 		Engine.RegisterLevel("MainScene", MainScene.Create);
 		Engine.LoadScene(TitleScene.Create);
+		TitleScene.SavedState();
 		Wait(2);
 		string line;
 		while ((line = input.ReadLine()) != null)
@@ -52,7 +53,7 @@ public static class Program
 
 	static void Press(string name)
 	{
-		var button = Build.buttons.Keys.FirstOrDefault(b => b != null && b.name == name && b.activeInHierarchy && b.GetComponent<Button>().interactable);
+		var button = Build.buttons.Keys.FirstOrDefault(b => b != null && b.name == name && b.activeInHierarchy && Build.OnScreen(b) && b.GetComponent<Button>().interactable);
 		if (button == null) { Console.WriteLine("no button to press: " + name); return; }
 		Build.buttons[button]();
 		Engine.Frame();

@@ -19,10 +19,12 @@ public static class Show
 		Console.WriteLine("== time " + Time.time.ToString("0.00") + "s");
 		Console.WriteLine("coins " + GameBoard.totalGold + "  revives " + GameBoard.totalHearts + "  mission " + GameBoard.currentMission
 			+ "  goal type " + GameBoard.missionType + " progress " + GameBoard.missionObjective);
+		Console.WriteLine("music: " + string.Join(", ", Engine.Objects.SelectMany(g => g.GetComponents<AudioSource>())
+			.Where(a => a.isPlaying && a.clip != null).Select(a => a.clip.name + (a.volume > 0 ? "" : " (silent)"))));
 		GameObject manager = GameObject.Find("Scene/Canvas/UIManager");
 		if (manager != null)
-			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf).Select(g => g.name)));
-		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy)
+			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf && Build.OnScreen(g)).Select(g => g.name)));
+		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy && Build.OnScreen(b))
 			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)"))));
 		if (GameBoard.GAME_BOARD != null && GameBoard.boardState != null)
 		{
@@ -32,10 +34,10 @@ public static class Show
 			Console.WriteLine("  " + Cell(15));
 			Console.WriteLine("heroes: " + string.Join(", ", Enumerable.Range(12, 4).Select(i => GameBoard.boardState[i])
 				.Where(c => c != null && heroes.ContainsKey(c.cellState))
-				.Select(c => heroes[c.cellState] + " " + Stat(heroes[c.cellState] + "HP") + "/" + Stat(heroes[c.cellState] + "MaxHP"))));
+				.Select(c => heroes[c.cellState] + " " + Stat(heroes[c.cellState] + "HP") + "/" + Stat(heroes[c.cellState] + "MaxHP") + Bar(c))));
 		}
 		Console.WriteLine("texts:");
-		foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Text>()))
+		foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy && Build.OnScreen(g)).SelectMany(g => g.GetComponents<Text>()))
 			if (text.enabled && !string.IsNullOrEmpty(text.text))
 				Console.WriteLine("  " + text.name + ": " + text.text.Replace("\n", " / "));
 	}
@@ -48,6 +50,13 @@ public static class Show
 		if (cell.isEnemy) s += " " + cell.health;
 		if (cell.cellState == GameCellStates.BOMB) s += " t" + cell.bombTimer;
 		return s;
+	}
+
+	/// <summary>The width of the hero's HP bar (its *HPBar scales it by HP band), as drawn.</summary>
+	static string Bar(GameCell cell)
+	{
+		var bar = cell.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name.EndsWith("HPBar"));
+		return bar == null ? "" : " bar " + bar.transform.localScale.x.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	static string Stat(string field)
