@@ -839,7 +839,7 @@ public class CharacterList : MonoBehaviour
 			// healthPrice was computed by priceChecker before this increment, so the amount
 			// applied is the price of the level just bought. For example, going from level 2 to
 			// level 3 uses 2*50+50 = 150.
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			// Gold is saved right after each change, so a quit between purchases keeps the level
 			// and the gold in step.
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
@@ -853,7 +853,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RedCopHPUpgrade",redCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -863,7 +863,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkCopHPUpgrade",pinkCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -873,7 +873,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("DetectiveHPUpgrade",detectiveHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -883,7 +883,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RobotHPUpgrade",robotHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -893,7 +893,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PurpleCopHPUpgrade",purpleCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -903,7 +903,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlackCopHPUpgrade",blackCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -913,7 +913,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlondeCopHPUpgrade",blondeCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -923,7 +923,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("EagleCopHPUpgrade",eagleCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -933,7 +933,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkRobotHPUpgrade",pinkRobotHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -943,7 +943,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("CowboyCopHPUpgrade",cowboyCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -953,7 +953,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("WhiteCopHPUpgrade",whiteCopHPUpgrade);
 
-			GameBoard.totalGold+=healthPrice;
+			GameBoard.totalGold-=healthPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -987,7 +987,7 @@ public class CharacterList : MonoBehaviour
 			PlayerPrefs.SetInt("BlueCopATKUpgrade",blueCopATKUpgrade);
 
 			// attackPrice reflects the level before this increment, as in buyHealth.
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -997,7 +997,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RedCopATKUpgrade",redCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1007,7 +1007,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkCopATKUpgrade",pinkCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1017,7 +1017,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("DetectiveATKUpgrade",detectiveATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1027,7 +1027,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RobotATKUpgrade",robotATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1037,7 +1037,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PurpleCopATKUpgrade",purpleCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1047,7 +1047,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlackCopATKUpgrade",blackCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1057,7 +1057,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlondeCopATKUpgrade",blondeCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1067,7 +1067,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("EagleCopATKUpgrade",eagleCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1077,7 +1077,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkRobotATKUpgrade",pinkRobotATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1087,7 +1087,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("CowboyCopATKUpgrade",cowboyCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1097,7 +1097,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("WhiteCopATKUpgrade",whiteCopATKUpgrade);
 
-			GameBoard.totalGold+=attackPrice;
+			GameBoard.totalGold-=attackPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1127,7 +1127,7 @@ public class CharacterList : MonoBehaviour
 			PlayerPrefs.SetInt("BlueCopSKLUpgrade",blueCopSKLUpgrade);
 			
 			// skillPrice also reflects the level before this increment.
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1137,7 +1137,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RedCopSKLUpgrade",redCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1147,7 +1147,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkCopSKLUpgrade",pinkCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1157,7 +1157,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("DetectiveSKLUpgrade",detectiveSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1167,7 +1167,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("RobotSKLUpgrade",robotSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1177,7 +1177,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PurpleCopSKLUpgrade",purpleCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1187,7 +1187,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlackCopSKLUpgrade",blackCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1197,7 +1197,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("BlondeCopSKLUpgrade",blondeCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1207,7 +1207,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("EagleCopSKLUpgrade",eagleCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1218,7 +1218,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("PinkRobotSKLUpgrade",pinkRobotSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1228,7 +1228,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("CowboyCopSKLUpgrade",cowboyCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1238,7 +1238,7 @@ public class CharacterList : MonoBehaviour
 
 			PlayerPrefs.SetInt("WhiteCopSKLUpgrade",whiteCopSKLUpgrade);
 			
-			GameBoard.totalGold+=skillPrice;
+			GameBoard.totalGold-=skillPrice;
 			PlayerPrefs.SetInt("TotalGold",GameBoard.totalGold);
 		}
 
@@ -1260,8 +1260,8 @@ public class CharacterList : MonoBehaviour
 		//if black cop sprites
 		if(currentCharSelected==5)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=1750;
+			//take the price from the bank
+			GameBoard.totalGold-=1750;
 
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1286,8 +1286,8 @@ public class CharacterList : MonoBehaviour
 		// happens per call. Indices 0 to 3 match nothing, so the call does nothing for them.
 		if(currentCharSelected==4)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=1000;
+			//take the price from the bank
+			GameBoard.totalGold-=1000;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1317,8 +1317,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==6)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=2500;
+			//take the price from the bank
+			GameBoard.totalGold-=2500;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1344,8 +1344,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==7)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=3500;
+			//take the price from the bank
+			GameBoard.totalGold-=3500;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1368,8 +1368,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==8)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=5000;
+			//take the price from the bank
+			GameBoard.totalGold-=5000;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1395,8 +1395,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==9)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=7000;
+			//take the price from the bank
+			GameBoard.totalGold-=7000;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1419,8 +1419,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==10)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=12500;
+			//take the price from the bank
+			GameBoard.totalGold-=12500;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
@@ -1446,8 +1446,8 @@ public class CharacterList : MonoBehaviour
 
 		if(currentCharSelected==11)
 		{
-			//add gold to bank
-			GameBoard.totalGold+=25000;
+			//take the price from the bank
+			GameBoard.totalGold-=25000;
 			
 			//jingle sfx
 			if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(jingleSFX, 1f);
