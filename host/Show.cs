@@ -26,6 +26,8 @@ public static class Show
 			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf && Build.OnScreen(g)).Select(g => g.name)));
 		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy && Build.OnScreen(b))
 			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)"))));
+		GameObject cops = GameObject.Find("Scene/Canvas/UIManager/CopsScreen");
+		if (cops != null) TeamScreen(cops);
 		if (GameBoard.GAME_BOARD != null && GameBoard.boardState != null)
 		{
 			Console.WriteLine("board:" + (GameBoard.canMove ? " (input on)" : " (input off)"));
@@ -40,6 +42,19 @@ public static class Show
 		foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy && Build.OnScreen(g)).SelectMany(g => g.GetComponents<Text>()))
 			if (text.enabled && !string.IsNullOrEmpty(text.text))
 				Console.WriteLine("  " + text.name + ": " + text.text.Replace("\n", " / "));
+	}
+
+	/// <summary>The team screen: the hero standing in the middle of the row, the one drawn big, and
+	/// the stat bars' shown segments (# lit yellow, - blue).</summary>
+	static void TeamScreen(GameObject cops)
+	{
+		var row = Build.Children(GameObject.Find("Scene/Canvas/UIManager/CopsScreen/Characters")).ToList();
+		Color lit = cops.GetComponent<CharacterList>().yellowColor;
+		string bars = string.Join(" ", new[] { "HP", "ATK", "SKL" }.Select(r => r + " " + string.Concat(
+			Build.Children(GameObject.Find("Scene/Canvas/UIManager/CopsScreen/StatBox/" + r + "Bar")).Select(t => t.GetComponent<Image>())
+			.Where(i => i.enabled).Select(i => i.color.Equals(lit) ? '#' : '-'))));
+		Console.WriteLine("team: middle " + string.Join(",", row.Where(t => Math.Abs(t.localPosition.x) < 1).Select(t => t.name))
+			+ ", big " + string.Join(",", row.Where(t => t.localScale.x > 1.5f).Select(t => t.name)) + ", " + bars);
 	}
 
 	static string Cell(int i)
