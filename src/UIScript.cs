@@ -906,6 +906,7 @@ public class UIScript : MonoBehaviour
 		copsInGame = false;
 		shopInGame = false;
 		copsShop = false;
+		shopMissionComplete = false;
 	}
 
 	public void optionsButton()
@@ -2379,6 +2380,7 @@ public class UIScript : MonoBehaviour
 		if (GameBoard.totalGold >= 500)
 		{
 			GameBoard.totalGold -= 500;
+			PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
 			GameBoard.totalHearts++;
 			PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
 			UIAudio.UI_AUDIO.coinSound();
