@@ -359,6 +359,7 @@ public partial class GameBoard : MonoBehaviour {
 		}
 			
 		missionJingleSong = false;
+		gameOverJingle = false;
 		enemyBonusDamage = PlayerPrefs.GetInt ("EnemyBonusDamage");
 		enemyBonusHealth = PlayerPrefs.GetFloat ("EnemyBonusHealth");
 		totalEnemiesKilled = 0;

@@ -72,6 +72,13 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void TheNextMissionAfterAGameOverHasItsMusicBack()
+	{
+		var play = Play.Run(Weak, Lose + "press Quit; wait 3; press Play; wait 10; show", seed: 3);
+		Assert.Contains("music: streetSong\n", play.Shown);
+	}
+
+	[Fact]
 	public void ReviveBringsTheHeroesBackAndPlayGoesOn()
 	{
 		var play = Play.Run(Weak + "TotalHearts=2\n", Lose + "press Revive; wait 4; show; tap 15; wait 2; show", seed: 3);
