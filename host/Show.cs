@@ -25,7 +25,10 @@ public static class Show
 		if (manager != null)
 			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf && Build.OnScreen(g)).Select(g => g.name)));
 		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy && Build.OnScreen(b))
-			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)"))));
+			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)") + (b.GetComponent<Image>().sprite != null ? " [" + b.GetComponent<Image>().sprite.name + "]" : ""))));
+		GameObject stages = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen");
+		if (stages != null)
+			Console.WriteLine("stage: " + string.Join(", ", new[] { "CityStreet", "Alley", "Night" }.Where(n => Build.Children(stages).First(t => t.name == n).GetComponent<Image>().enabled)) + "  zone " + GameBoard.zoneControl);
 		if (GameBoard.GAME_BOARD != null && GameBoard.boardState != null)
 		{
 			Console.WriteLine("board:" + (GameBoard.canMove ? " (input on)" : " (input off)"));
@@ -39,7 +42,7 @@ public static class Show
 		Console.WriteLine("texts:");
 		foreach (var text in Engine.Objects.Where(g => g.activeInHierarchy && Build.OnScreen(g)).SelectMany(g => g.GetComponents<Text>()))
 			if (text.enabled && !string.IsNullOrEmpty(text.text))
-				Console.WriteLine("  " + text.name + ": " + text.text.Replace("\n", " / "));
+				Console.WriteLine("  " + text.name + ": " + text.text.Replace("\n", " / ") + (text.font != null ? " (" + text.font.name + " " + text.fontSize + ")" : ""));
 	}
 
 	static string Cell(int i)

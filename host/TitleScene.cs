@@ -112,6 +112,7 @@ public static class TitleScene
 		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo", typeof(Animator));
 		T("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/SkillName", "", typeof(SkillText));
 		T("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Description", "", typeof(SkillDescriptionText), typeof(SkillTextEfigs));
+		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Description", typeof(EnglishHide2)); // the language's font for texts translated by a script that loads none
 		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Picture", typeof(Image), typeof(SkillPicSelector));
 		B("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/CloseInfo", u.skillInfoManagerOff);
 		Hide(P("CopsScreen/StatBox/BlackOverlay", typeof(Image)));
@@ -131,6 +132,7 @@ public static class TitleScene
 		B("CopsScreen/BottomButtons/ButtonsAnimator/Right", cl.moveRight);
 		B("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton", cl.selectChar);
 		T("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton/Text", "", typeof(SelectText));
+		P("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton/Text", typeof(EnglishHide2));
 		Hide(B("CopsScreen/WarningButton", u.hideWarning));
 
 		// Shop: the coin list (prices in TextArray, store order), thank-you popup.
@@ -154,6 +156,7 @@ public static class TitleScene
 		B("ShopScreen/ShopBackgroundPanel/CoinScroller/BuyRevive", u.buySingleHeart);
 		Hide(P("ShopScreen/ThankYou"));
 		T("ShopScreen/ThankYou/ShopText", "", typeof(ShopText));
+		P("ShopScreen/ThankYou/ShopText", typeof(EnglishHide2));
 		P("ShopScreen/ThankYou/ShopImage", typeof(Image), typeof(ShopImage));
 		B("ShopScreen/ThankYou/Continue", u.startThankYou);
 
@@ -185,6 +188,7 @@ public static class TitleScene
 		Hide(P("MissionBar"));
 		u.missionBar2 = P("MissionBar/Bar", typeof(MissionBar), typeof(Animation)).GetComponent<MissionBar>();
 		T("MissionBar/Bar/Goal", "", typeof(MissionLabelText2));
+		P("MissionBar/Bar/Goal", typeof(EnglishHide2));
 		T("MissionBar/Bar/Value", "", typeof(MissionValueText));
 		T("MissionBar/Bar/Max", "", typeof(MissionValueMaxText));
 		Hide(P("MissionComplete", typeof(MissionComplete), typeof(Animation)));
@@ -194,6 +198,7 @@ public static class TitleScene
 		Hide(B("Pause", u.pauseStart)).AddComponent<IpadControls>();
 		Hide(P("PauseScreen"));
 		T("PauseScreen/Goal", "", typeof(MissionLabelText));
+		P("PauseScreen/Goal", typeof(EnglishHide2));
 		B("PauseScreen/Resume", u.pauseResume);
 		B("PauseScreen/Restart", u.restartGame).AddComponent<RestartButtonPos>();
 		B("PauseScreen/Quit", u.quitGame);
@@ -252,6 +257,7 @@ public static class TitleScene
 		// The stage picker (on the camera's own canvas); StagesUI hides its own object in Start.
 		GameObject stages = Build.Path(camera, "Canvas/UIManager/StagesScreen");
 		foreach (string pic in new[] { "CityStreet", "Alley", "Night" }) Build.Path(stages, pic, typeof(Image));
+		foreach (string pic in new[] { "Alley", "Night" }) Build.Path(stages, pic).GetComponent<Image>().enabled = false;
 		var picker = Build.Path(stages, "Picker", typeof(StagesUI)).GetComponent<StagesUI>();
 		Build.Button(stages, "StageLeft", picker.selectLeft);
 		Build.Button(stages, "StageRight", picker.selectRight);

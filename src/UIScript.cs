@@ -825,6 +825,7 @@ public class UIScript : MonoBehaviour
 			}
 			else if (shopMissionComplete == flag)
 			{
+				shopMissionComplete = false;
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
 				float num7 = 0.6f;

@@ -1,5 +1,5 @@
 // Stand-in for Unity's Social API and Game Center (not the services): the local user signs in,
-// reported scores and achievements are kept in memory, and the leaderboard UI prints the scores.
+// reported scores and achievements are kept in memory, and the leaderboard UI prints them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,6 +48,7 @@ namespace UnityEngine
 		{
 			Console.WriteLine("leaderboard:" + (scores.Count == 0 ? " no scores" : ""));
 			foreach (var s in scores) Console.WriteLine("  " + s.Key + " " + s.Value);
+			foreach (var a in achievements) Console.WriteLine("  achievement " + a.Key + " " + a.Value);
 		}
 	}
 }
