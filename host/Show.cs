@@ -23,7 +23,8 @@ public static class Show
 			.Where(a => a.isPlaying && a.clip != null).Select(a => a.clip.name + (a.volume > 0 ? "" : " (silent)"))));
 		GameObject manager = GameObject.Find("Scene/Canvas/UIManager");
 		if (manager != null)
-			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf && Build.OnScreen(g)).Select(g => g.name)));
+			Console.WriteLine("screens: " + string.Join(", ", Build.Children(manager).Select(t => t.gameObject).Where(g => g.activeSelf && Build.OnScreen(g)
+				&& (g.transform.childCount == 0 || Build.Children(g).Any(c => c.gameObject.activeSelf && Build.OnScreen(c.gameObject)))).Select(g => g.name)));
 		Console.WriteLine("buttons: " + string.Join(", ", Build.buttons.Keys.Where(b => b != null && b.activeInHierarchy && Build.OnScreen(b))
 			.Select(b => b.name + (b.GetComponent<Button>().interactable ? "" : " (off)") + (b.GetComponent<Image>().sprite != null ? " [" + b.GetComponent<Image>().sprite.name + "]" : ""))));
 		GameObject cops = GameObject.Find("Scene/Canvas/UIManager/CopsScreen");

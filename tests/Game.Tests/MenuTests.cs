@@ -124,7 +124,7 @@ public class MenuTests
 	public void RateOpensTheStoreAndClosesThePrompt()
 	{
 		var play = Play.Run(Strong(10), Win + "; press Next; wait 1; show; press Rate; wait 6; show", seed: 3);
-		Assert.Contains("screens: Transition, BlackBox, MissionBar, RateUs", Shows(play)[0]);
+		Assert.Contains("screens: Transition, BlackBox, RateUs", Shows(play)[0]);
 		Assert.Contains("open url: https://play.google.com/store/apps/details?id=com.examplestudio.SwapCops", play.Out);
 		Assert.DoesNotContain("RateUs", play.Shown);
 		Assert.Contains("mission 11  goal type 2", play.Shown);

@@ -20,7 +20,7 @@ public class MissionTests
 	{
 		var play = Play.Run(Strong + "CurrentMission=1\n", "press Play; wait 4; " + Repeat("tap 15; wait 2; ", 10) + "wait 5; show; press Next; wait 6; show", seed: 3);
 		string reward = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
-		Assert.Contains("screens: LeaderTop, Transition, BlackBox, MissionBar, MissionCompleteScreen", reward);
+		Assert.Contains("screens: LeaderTop, Transition, BlackBox, MissionCompleteScreen", reward);
 		Assert.Contains("MissionKillValue: +18\n  MissionRewardBonusText: MISSION\n  MissionRewardAmount: +40", reward);
 		Assert.Contains("RewardCoinValue: 158", reward);
 		Assert.Contains("log: Reported succesfully", reward);
@@ -65,7 +65,7 @@ public class MissionTests
 	public void AHeroAtZeroEndsTheMissionAndClearsTheHeroes()
 	{
 		var play = Play.Run(Weak, Lose + "show", seed: 3);
-		Assert.Contains("screens: CoinTop, Transition, BlackBox, MissionBar, GameOverScreen", play.Shown);
+		Assert.Contains("screens: CoinTop, Transition, BlackBox, GameOverScreen", play.Shown);
 		Assert.Contains("buttons: WatchAd, Revive, ShopButton, MoreRevives, Team, Restart, Quit", play.Shown);
 		Assert.Contains("(input off)", play.Shown);
 		Assert.Contains("12 EMPTY | 13 EMPTY | 14 EMPTY\n  15 EMPTY\nheroes: \n", play.Shown);
@@ -106,7 +106,7 @@ public class MissionTests
 	{
 		var play = Play.Run("TutorialComplete=1\n", "press Play; wait 4; press Pause; tap 13; wait 3; show; press Resume; tap 13; wait 3; show", seed: 3);
 		string paused = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
-		Assert.Contains("screens: Transition, BlackBox, MissionBar, PauseScreen", paused);
+		Assert.Contains("screens: Transition, BlackBox, PauseScreen", paused);
 		Assert.Contains("buttons: Resume, Restart, Quit", paused);
 		Assert.Contains("12 DETECTIVE | 13 BLUECOP | 14 REDCOP\n  15 PINKCOP", paused);
 		Assert.Contains("12 DETECTIVE | 13 PINKCOP | 14 REDCOP\n  15 BLUECOP", play.Shown);
