@@ -12,12 +12,14 @@ public static class MainScene
 	// the back rows (attacking every turn from afar) hit for 5, the walkers that must reach the
 	// bottom row (turtle, crocodile, dog, tree, golem) hit harder and last longer. A bomb warns at
 	// 1 and blows at 0 (GameCell.Bomb counts down before testing), so 3 gives two quiet turns and
-	// hits all three front heroes on the third. Hostages never attack and a stray hit kills one.
+	// hits all three front heroes on the third. A bomb never moves and zone 3 opens with one in front
+	// of lane 14, whose hero shoots it before each countdown: it needs more than three basic hits
+	// (40) to reach 0 at all. Hostages never attack and a stray hit kills one.
 	// Targets take 10: the tutorial's basic volley (stage 10, 10 damage each) clears its targets.
 	static readonly Dictionary<GameCellStates, (float health, int damage, int bombTimer)> enemies = new Dictionary<GameCellStates, (float, int, int)> {
 		{ GameCellStates.BANDIT, (30, 5, 0) }, { GameCellStates.BANDITMOLLY, (20, 8, 0) }, { GameCellStates.TURTLE, (40, 10, 0) },
 		{ GameCellStates.SNAKE, (30, 5, 0) }, { GameCellStates.RAT, (20, 5, 0) }, { GameCellStates.CROCODILE, (40, 10, 0) },
-		{ GameCellStates.BAT, (20, 5, 0) }, { GameCellStates.DOG, (30, 10, 0) }, { GameCellStates.BOMB, (20, 20, 3) },
+		{ GameCellStates.BAT, (20, 5, 0) }, { GameCellStates.DOG, (30, 10, 0) }, { GameCellStates.BOMB, (40, 20, 3) },
 		{ GameCellStates.TREE, (50, 10, 0) }, { GameCellStates.BIRD, (20, 5, 0) }, { GameCellStates.FROG, (30, 8, 0) },
 		{ GameCellStates.BEE, (20, 5, 0) }, { GameCellStates.GOLEM, (60, 15, 0) }, { GameCellStates.MISSILE, (30, 10, 0) },
 		{ GameCellStates.HOSTAGE, (10, 0, 0) }, { GameCellStates.HOSTAGE2, (10, 0, 0) }, { GameCellStates.TARGET, (10, 0, 0) },
