@@ -40,8 +40,7 @@ namespace UnityEngine
 
 	public sealed class Rigidbody2D : Component
 	{
-		public Vector2 force { get; private set; }
-		public void AddForce(Vector2 f) { force = force + f; }
+		public void AddForce(Vector2 force) { }
 	}
 
 	public sealed class AudioSource : Behaviour
@@ -50,10 +49,9 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		public float volume { get; set; } = 1;
 		public bool isPlaying { get; private set; }
-		public AudioClip lastOneShot { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { lastOneShot = clip; }
+		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 
 	public class Animator : Behaviour

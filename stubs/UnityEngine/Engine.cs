@@ -19,7 +19,7 @@ namespace UnityEngine
 		static readonly List<string> pendingLevels = new List<string>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		internal static bool loading;
-		public static int frame;
+		internal static int frame;
 
 		internal class Invocation { public MonoBehaviour owner; public string method; public float due, rate; }
 

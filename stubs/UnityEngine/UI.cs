@@ -10,8 +10,7 @@ namespace UnityEngine.UI
 	public abstract class Graphic : EventSystems.UIBehaviour
 	{
 		public virtual Color color { get; set; } = Color.white;
-		public float fadeAlpha { get; private set; } = 1;
-		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { fadeAlpha = alpha; }
+		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { }
 	}
 
 	public class Image : Graphic
