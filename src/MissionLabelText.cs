@@ -103,7 +103,7 @@ public class MissionLabelText : MonoBehaviour
             else if (UIScript.chineseTraditionalMode == boo)
                 missionText.text = "攻擊目標";
             else if (UIScript.chineseSimplifiedMode == boo)
-                missionText.text = "团队满员";
+                missionText.text = "攻击目标";
     }
 
     public void Main()

@@ -337,7 +337,7 @@ public class MissionText : MonoBehaviour
 
 											if (UIScript.chineseSimplifiedMode == check) {
 									
-												missionText.text = "团队满员";
+												missionText.text = "攻击目标";
 												float y = 11;
 				
 												Vector2 pos = (GetComponent<RectTransform> ()).anchoredPosition;

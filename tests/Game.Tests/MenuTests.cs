@@ -104,6 +104,13 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void SimplifiedChineseNamesTheTargetGoal()
+	{
+		var play = Play.Run(Returning + "CurrentMission=8\n", "press Options; wait 1; press ChineseSimplified; press Back; wait 1.5; press Play; wait 1.5; show");
+		Assert.Contains("Goal: 攻击目标", play.Shown);
+	}
+
+	[Fact]
 	public void AnAsianLanguageLoadsItsOwnFont()
 	{
 		var play = Play.Run(Returning, "press Options; wait 1; press Korean; press Back; wait 1.5; press Team; wait 1.5; show; "
