@@ -72,7 +72,7 @@ public static class Build
 	/// root a blank placeholder named after the field.</summary>
 	public static void Placeholders(GameObject root)
 	{
-		foreach (var c in Tree(root).SelectMany(g => g.GetComponents<Component>()))
+		foreach (var c in Engine.Tree(root).SelectMany(g => g.GetComponents<Component>()))
 			foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				if (f.GetValue(c) is UnityEngine.Object o && o != null) continue;
@@ -84,12 +84,5 @@ public static class Build
 					f.SetValue(c, asset);
 				}
 			}
-	}
-
-	public static IEnumerable<GameObject> Tree(GameObject go)
-	{
-		yield return go;
-		foreach (Transform t in Children(go).ToList())
-			foreach (var g in Tree(t.gameObject)) yield return g;
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -97,9 +98,8 @@ public static class MainScene
 		foreach (var (fields, scripts) in effects)
 			foreach (string name in fields.Split(' '))
 			{
-				GameObject prefab = Build.Obj(name, null, typeof(SpriteRenderer));
-				foreach (Type t in scripts) prefab.AddComponent(t);
-				prefabs.Add(Engine.AsPrefab(prefab));
+				GameObject prefab = Build.Prefab(name, scripts.Prepend(typeof(SpriteRenderer)).ToArray());
+				prefabs.Add(prefab);
 				typeof(GameBoard).GetField(name).SetValue(board, prefab);
 			}
 

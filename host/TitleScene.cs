@@ -111,8 +111,7 @@ public static class TitleScene
 		Hide(P("CopsScreen/StatBox/SkillInfoAnimator"));
 		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo", typeof(Animator));
 		T("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/SkillName", "", typeof(SkillText));
-		T("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Description", "", typeof(SkillDescriptionText), typeof(SkillTextEfigs));
-		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Description", typeof(EnglishHide2)); // the language's font for texts translated by a script that loads none
+		T("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Description", "", typeof(SkillDescriptionText), typeof(SkillTextEfigs), typeof(EnglishHide2)); // EnglishHide2: the language's font for a text translated by a script that loads none
 		P("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/Picture", typeof(Image), typeof(SkillPicSelector));
 		B("CopsScreen/StatBox/SkillInfoAnimator/SkillInfo/CloseInfo", u.skillInfoManagerOff);
 		Hide(P("CopsScreen/StatBox/BlackOverlay", typeof(Image)));
@@ -131,8 +130,7 @@ public static class TitleScene
 		B("CopsScreen/BottomButtons/ButtonsAnimator/Left", cl.moveLeft);
 		B("CopsScreen/BottomButtons/ButtonsAnimator/Right", cl.moveRight);
 		B("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton", cl.selectChar);
-		T("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton/Text", "", typeof(SelectText));
-		P("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton/Text", typeof(EnglishHide2));
+		T("CopsScreen/BottomButtons/ButtonsAnimator/SelectButton/Text", "", typeof(SelectText), typeof(EnglishHide2));
 		Hide(B("CopsScreen/WarningButton", u.hideWarning));
 
 		// Shop: the coin list (prices in TextArray, store order), thank-you popup.
@@ -155,8 +153,7 @@ public static class TitleScene
 		T("ShopScreen/ShopBackgroundPanel/CoinScroller/Doubler/Owned", "", typeof(CoinDoublerLanguage)).enabled = false;
 		B("ShopScreen/ShopBackgroundPanel/CoinScroller/BuyRevive", u.buySingleHeart);
 		Hide(P("ShopScreen/ThankYou"));
-		T("ShopScreen/ThankYou/ShopText", "", typeof(ShopText));
-		P("ShopScreen/ThankYou/ShopText", typeof(EnglishHide2));
+		T("ShopScreen/ThankYou/ShopText", "", typeof(ShopText), typeof(EnglishHide2));
 		P("ShopScreen/ThankYou/ShopImage", typeof(Image), typeof(ShopImage));
 		B("ShopScreen/ThankYou/Continue", u.startThankYou);
 
@@ -187,8 +184,7 @@ public static class TitleScene
 		T("MissionDescription/Goal", "", typeof(MissionText));
 		Hide(P("MissionBar"));
 		u.missionBar2 = P("MissionBar/Bar", typeof(MissionBar), typeof(Animation)).GetComponent<MissionBar>();
-		T("MissionBar/Bar/Goal", "", typeof(MissionLabelText2));
-		P("MissionBar/Bar/Goal", typeof(EnglishHide2));
+		T("MissionBar/Bar/Goal", "", typeof(MissionLabelText2), typeof(EnglishHide2));
 		T("MissionBar/Bar/Value", "", typeof(MissionValueText));
 		T("MissionBar/Bar/Max", "", typeof(MissionValueMaxText));
 		Hide(P("MissionComplete", typeof(MissionComplete), typeof(Animation)));
@@ -197,8 +193,7 @@ public static class TitleScene
 		P("MissionComplete/Digit3", typeof(Image), typeof(ThirdNumberSprite2));
 		Hide(B("Pause", u.pauseStart)).AddComponent<IpadControls>();
 		Hide(P("PauseScreen"));
-		T("PauseScreen/Goal", "", typeof(MissionLabelText));
-		P("PauseScreen/Goal", typeof(EnglishHide2));
+		T("PauseScreen/Goal", "", typeof(MissionLabelText), typeof(EnglishHide2));
 		B("PauseScreen/Resume", u.pauseResume);
 		B("PauseScreen/Restart", u.restartGame).AddComponent<RestartButtonPos>();
 		B("PauseScreen/Quit", u.quitGame);
@@ -256,8 +251,7 @@ public static class TitleScene
 
 		// The stage picker (on the camera's own canvas); StagesUI hides its own object in Start.
 		GameObject stages = Build.Path(camera, "Canvas/UIManager/StagesScreen");
-		foreach (string pic in new[] { "CityStreet", "Alley", "Night" }) Build.Path(stages, pic, typeof(Image));
-		foreach (string pic in new[] { "Alley", "Night" }) Build.Path(stages, pic).GetComponent<Image>().enabled = false;
+		foreach (string pic in new[] { "CityStreet", "Alley", "Night" }) Build.Path(stages, pic, typeof(Image)).GetComponent<Image>().enabled = pic == "CityStreet";
 		var picker = Build.Path(stages, "Picker", typeof(StagesUI)).GetComponent<StagesUI>();
 		Build.Button(stages, "StageLeft", picker.selectLeft);
 		Build.Button(stages, "StageRight", picker.selectRight);

@@ -84,7 +84,8 @@ namespace UnityEngine
 			if (c is MonoBehaviour mb && !mb.awoken) { mb.awoken = true; Call(mb, "Awake"); Call(mb, "OnEnable"); }
 		}
 
-		static IEnumerable<GameObject> Tree(GameObject go)
+		/// <summary>The object and all below it.</summary>
+		public static IEnumerable<GameObject> Tree(GameObject go)
 		{
 			yield return go;
 			foreach (Transform t in go.transform.children.ToList())
@@ -238,13 +239,12 @@ namespace UnityEngine
 		static object Remap(object value, Dictionary<Object, Object> map)
 		{
 			if (value is Object o) return map.TryGetValue(o, out Object m) ? m : o;
-			if (value is Array a && !a.GetType().GetElementType().IsValueType && a.GetType().GetElementType() != typeof(string))
+			if (value is Array a)
 			{
 				var copy = (Array)a.Clone();
 				for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
 				return copy;
 			}
-			if (value is Array values) return values.Clone();
 			return value;
 		}
 	}
