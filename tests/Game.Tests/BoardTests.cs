@@ -52,7 +52,7 @@ public class BoardTests
 	public void ABombWarnsAtOneAndHitsTheFrontRowAtZero()
 	{
 		var play = Play.Run("TutorialComplete=1\nCurrentMission=20\n", "press Play; wait 4; tap 15; wait 2; tap 15; wait 2; show; tap 15; wait 2; show");
-		string warned = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string warned = play.Before;
 		Assert.Contains("8 BOMB 20 t1", warned);
 		Assert.Contains("redCop 95/100 bar 0.85, pinkCop 100/100 bar 0.98, detective 100/100 bar 0.98", warned);
 		Assert.Contains("8 BOMB 10 t0", play.Shown);
@@ -64,7 +64,7 @@ public class BoardTests
 	{
 		string prefs = "TutorialComplete=1\nCurrentMission=6\n" + string.Concat(Heroes[..4].Select(h => h + "ATKUpgrade=5\n"));
 		var play = Play.Run(prefs, "press Play; wait 3; press OK; wait 4; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; show; tap 15; wait 2; show", seed: 15);
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("10 HOSTAGE2 10", before);
 		Assert.Contains("goal type 5 progress 0", before);
 		Assert.Contains("9 EMPTY | 10 EMPTY | 11 EMPTY", play.Shown);
@@ -75,7 +75,7 @@ public class BoardTests
 	public void ATargetIsNotShotByTheVolleyButCountsASkillHit()
 	{
 		var play = Play.Run("TutorialComplete=1\nCurrentMission=8\n", "press Play; wait 3; press OK; wait 4; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; show; tap 14; wait 2; show");
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("6 EMPTY | 7 EMPTY | 8 EMPTY", before);
 		Assert.Contains("5 TARGET 10", before);
 		Assert.Contains("goal type 6 progress 0", before);

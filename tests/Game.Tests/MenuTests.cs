@@ -25,15 +25,13 @@ public class MenuTests
 	const string Weak = Returning + "CurrentMission=79\nEnemyBonusDamage=30\n";
 
 	/// <summary>Every `show` printout, in order.</summary>
-	static string[] Shows(Play play) => play.Out.Split("== time")[1..];
-
 	[Fact]
 	public void AFirstRunPlaysTheTutorialThenMissionOne()
 	{
 		var play = Play.Run("", "press Play; wait 6; show; press TutorialButton; wait 1; press TutorialButton; wait 1; press TutorialButton; wait 1; "
 			+ "press TutorialButton; wait 3; tap 13; wait 3; show; press TutorialButton; wait 1; press TutorialButton; wait 2; tap 12; wait 3; "
 			+ "press TutorialButton; wait 2; tap 15; wait 3; show; press TutorialButton; wait 6; show", seed: 3);
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		Assert.Contains("Text: Welcome to Swap Cops.", shows[0]);
 		Assert.Contains("12 PINKCOP | 13 REDCOP | 14 DETECTIVE\n  15 BLUECOP", shows[0]);
 		Assert.Contains("Text: This SWAPS the cop with the one in the back.", shows[1]);
@@ -55,7 +53,7 @@ public class MenuTests
 		var play = Play.Run("", "press Play; wait 6; tap 13; wait 1; press TutorialButton; wait 1; press TutorialButton; wait 1; press TutorialButton; wait 1; "
 			+ "press TutorialButton; wait 3; tap 12; tap 14; tap 15; wait 1; show; tap 13; wait 3; press TutorialButton; wait 1; press TutorialButton; wait 2; "
 			+ "tap 13; tap 14; tap 15; wait 1; show; tap 12; wait 3; press TutorialButton; wait 2; tap 12; tap 13; tap 14; wait 1; show; tap 15; wait 3; show", seed: 3);
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		Assert.Contains("Text: Tap a cop in front to SWAP.", shows[0]);
 		Assert.Contains("12 PINKCOP | 13 REDCOP | 14 DETECTIVE\n  15 BLUECOP", shows[0]);
 		Assert.Contains("Text: Tap again on a front cop to SWAP.", shows[1]);
@@ -77,7 +75,7 @@ public class MenuTests
 		Assert.Equal(1, play.Saved("SoundOn"));
 
 		var again = Play.Run(null, "press Options; wait 1; show; press Back; wait 1.5; press Play; wait 4; show", prefsFile: play.PrefsFile);
-		Assert.Contains("buttons: Music [offImage], Sound [offImage]", Shows(again)[0]);
+		Assert.Contains("buttons: Music [offImage], Sound [offImage]", again.Shows[0]);
 		Assert.Contains("music: streetSong (silent)", again.Shown);
 	}
 
@@ -96,7 +94,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Returning, "press Options; wait 1; press French; press Back; wait 1.5; press Team; wait 1.5; press SkillInfoButton; wait 0.5; show; "
 			+ "press CloseInfo; press Back; wait 1.5; press Play; wait 1.5; show; wait 3; show", seed: 3);
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		Assert.Contains("Text: ÉLIMINER (PIXEL GOSUB 40)", shows[0]);
 		Assert.Contains("Description: Attaque tous les ennemis dans une ligne droite. (PIXEL GOSUB 54)", shows[0]);
 		Assert.Contains("Goal: VAINCRE DES ENNEMIS", shows[1]);
@@ -115,7 +113,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Returning, "press Options; wait 1; press Korean; press Back; wait 1.5; press Team; wait 1.5; show; "
 			+ "press Back; wait 1.5; press Play; wait 1.5; show", seed: 3);
-		Assert.Contains("Text: 제거 (UNDOTUM", Shows(play)[0]);
+		Assert.Contains("Text: 제거 (UNDOTUM", play.Shows[0]);
 		Assert.Matches(@"Goal: 적 패배 \(UNDOTUM \d+\)\n  Goal: 적 패배 \(UNDOTUM", play.Shown);
 	}
 
@@ -131,7 +129,7 @@ public class MenuTests
 	public void RateOpensTheStoreAndClosesThePrompt()
 	{
 		var play = Play.Run(Strong(10), Win + "; press Next; wait 1; show; press Rate; wait 6; show", seed: 3);
-		Assert.Contains("screens: Transition, BlackBox, RateUs", Shows(play)[0]);
+		Assert.Contains("screens: Transition, BlackBox, RateUs", play.Shows[0]);
 		Assert.Contains("open url: https://play.google.com/store/apps/details?id=com.examplestudio.SwapCops", play.Out);
 		Assert.DoesNotContain("RateUs", play.Shown);
 		Assert.Contains("mission 11  goal type 2", play.Shown);
@@ -166,7 +164,7 @@ public class MenuTests
 	public void AStartOnANewDayTopsRevivesUpToThree()
 	{
 		var play = Play.Run(Returning + "RefillActive=1\nRefillDay=0\nTotalHearts=1\n", "wait 1; show; press Collect; wait 1; show");
-		string first = Shows(play)[0];
+		string first = play.Shows[0];
 		Assert.Contains("revives 3", first);
 		Assert.Contains("RevivesRefilled", first);
 		Assert.Contains("Collect", first);
@@ -191,7 +189,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Returning, "press Team; wait 1.5; key escape; wait 1.5; show; press Shop; wait 2; press Back; wait 1.5; show; "
 			+ "press Options; wait 1; key escape; wait 1.5; show; press Team; wait 1.5; press Shop; wait 2; key escape; wait 2; show");
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		for (int i = 0; i < 3; i++) Assert.Contains("screens: ButtonAnimator, Transition, BlackBox\n", shows[i]);
 		Assert.Contains("screens: Transition, BlackBox, CopsScreen\n", shows[3]);
 	}
@@ -201,7 +199,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Strong(1), Win + "; press Shop; wait 3; key escape; wait 1.5; show; press Team; wait 2; press Back; wait 1.5; show; "
 			+ "press Next; wait 6; press Pause; press Quit; wait 2; press Team; wait 2; press Back; wait 2; show", seed: 3);
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		for (int i = 0; i < 2; i++)
 		{
 			Assert.Contains("MissionCompleteScreen", shows[i]);
@@ -216,7 +214,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Weak, Lose + "; press Team; wait 2; press Back; wait 2; show; press ShopButton; wait 3; key escape; wait 2; show; "
 			+ "press Team; wait 2; press Shop; wait 2.5; press Back; wait 2; show; press Back; wait 2; show", seed: 3);
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		foreach (int i in new[] { 0, 1, 3 }) Assert.Contains("GameOverScreen", shows[i]);
 		Assert.Contains("CopsScreen", shows[2]);
 	}
@@ -226,7 +224,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Returning, "show; press StageRight; press StageRight; press StageRight; show; press StageLeft; press StageSelect; show; "
 			+ "press StageLeft; press StageLeft; press StageSelect; show");
-		string[] shows = Shows(play);
+		string[] shows = play.Shows;
 		Assert.Contains("stage: CityStreet  zone 0", shows[0]);
 		Assert.Contains("stage: Night  zone 0", shows[1]);
 		Assert.Contains("stage: Alley  zone 1", shows[2]);

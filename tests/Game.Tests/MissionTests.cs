@@ -19,7 +19,7 @@ public class MissionTests
 	public void WinningShowsTheRewardSavesCoinsAndMissionAndNextStartsTheNext()
 	{
 		var play = Play.Run(Strong + "CurrentMission=1\n", "press Play; wait 4; " + Repeat("tap 15; wait 2; ", 10) + "wait 5; show; press Next; wait 6; show", seed: 3);
-		string reward = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string reward = play.Before;
 		Assert.Contains("screens: LeaderTop, Transition, BlackBox, MissionCompleteScreen", reward);
 		Assert.Contains("MissionKillValue: +18\n  MissionRewardBonusText: MISSION\n  MissionRewardAmount: +40", reward);
 		Assert.Contains("RewardCoinValue: 158", reward);
@@ -35,7 +35,7 @@ public class MissionTests
 	public void FifteenTurnsWinATurnMission()
 	{
 		var play = Play.Run(Strong + "CurrentMission=3\n", "press Play; wait 4; " + Repeat("tap 15; wait 2; ", 14) + "show; tap 15; wait 5; show", seed: 3);
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("mission 3  goal type 4 progress 14", before);
 		Assert.Contains("MissionCompleteScreen", play.Shown);
 		Assert.Equal(4, play.Saved("CurrentMission"));
@@ -82,7 +82,7 @@ public class MissionTests
 	public void ReviveBringsTheHeroesBackAndPlayGoesOn()
 	{
 		var play = Play.Run(Weak + "TotalHearts=2\n", Lose + "press Revive; wait 4; show; tap 15; wait 2; show", seed: 3);
-		string revived = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string revived = play.Before;
 		Assert.Contains("revives 1  mission 1  goal type 1 progress 1", revived);
 		Assert.Contains("buttons: Pause", revived);
 		Assert.Contains("heroes: blueCop 100/100 bar 0.98, redCop 100/100 bar 0.98, pinkCop 100/100 bar 0.98, detective 100/100 bar 0.98", revived);
@@ -105,7 +105,7 @@ public class MissionTests
 	public void PauseRefusesTapsUntilResume()
 	{
 		var play = Play.Run("TutorialComplete=1\n", "press Play; wait 4; press Pause; tap 13; wait 3; show; press Resume; tap 13; wait 3; show", seed: 3);
-		string paused = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string paused = play.Before;
 		Assert.Contains("screens: Transition, BlackBox, PauseScreen", paused);
 		Assert.Contains("buttons: Resume, Restart, Quit", paused);
 		Assert.Contains("12 DETECTIVE | 13 BLUECOP | 14 REDCOP\n  15 PINKCOP", paused);
@@ -117,7 +117,7 @@ public class MissionTests
 	public void RestartGivesAFreshBoardForTheSameMissionAndKeepsTheCoins()
 	{
 		var play = Play.Run("TutorialComplete=1\nCurrentMission=2\n", "press Play; wait 4; tap 13; wait 3; show; press Pause; press Restart; wait 6; show", seed: 3);
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("coins 1  revives 0  mission 2  goal type 2 progress 1", before);
 		Assert.Contains("coins 1  revives 0  mission 2  goal type 2 progress 0", play.Shown);
 		Assert.Contains("buttons: Pause", play.Shown);

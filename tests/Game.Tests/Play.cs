@@ -34,6 +34,12 @@ public sealed class Play
 	/// <summary>The last `show` printout.</summary>
 	public string Shown => Out.Substring(Out.LastIndexOf("== time"));
 
+	/// <summary>All that was printed before the last `show`.</summary>
+	public string Before => Out.Substring(0, Out.LastIndexOf("== time"));
+
+	/// <summary>Each `show` printout, in order.</summary>
+	public string[] Shows => Out.Split("== time")[1..];
+
 	/// <summary>A saved value, as the next start would read it.</summary>
 	public int Saved(string key)
 	{

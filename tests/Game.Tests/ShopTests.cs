@@ -50,7 +50,7 @@ public class ShopTests
 	{
 		var play = Play.Run(Winning, Win + "; press Shop; wait 3; press Back; wait 2; show; press Next; wait 1; press NoThanks; wait 5; "
 			+ "press Pause; press Quit; wait 3; press Shop; wait 3; press Back; wait 2; show");
-		string reward = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string reward = play.Before;
 		Assert.Contains("MissionCompleteScreen\nbuttons: Leaderboard, Next, Team, Shop", reward);
 		Assert.Contains(Title, play.Shown);
 	}

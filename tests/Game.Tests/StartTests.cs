@@ -23,7 +23,7 @@ public class StartTests
 	public void PlayPlacesTheSavedTeamAndTheFirstEnemies()
 	{
 		var play = Play.Run(Returning, "press Play; wait 2; show; wait 2; show", seed: 3);
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("(input off)", before);
 		Assert.DoesNotContain("TURTLE", before);
 		Assert.Contains("(input on)", play.Shown);
@@ -36,7 +36,7 @@ public class StartTests
 	public void ATapSwapsAndPlaysATurn()
 	{
 		var play = Play.Run("TutorialComplete=1\n", "press Play; wait 4; show; tap 13; wait 3; show", seed: 3);
-		string before = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string before = play.Before;
 		Assert.Contains("12 DETECTIVE | 13 BLUECOP | 14 REDCOP\n  15 PINKCOP", before);
 		Assert.Contains("12 DETECTIVE | 13 PINKCOP | 14 REDCOP\n  15 BLUECOP", play.Shown);
 		Assert.Contains("coins 1 ", play.Shown);

@@ -33,7 +33,7 @@ public class TeamTests
 	public void AFullTeamRefusesAFifthHeroAndALockedHeroCannotBeAdded()
 	{
 		var play = Play.Run(Owned, "press Team; wait 2; " + Right(6) + "show; press SelectButton; " + Right(1) + "show; press SelectButton");
-		string robot = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string robot = play.Before;
 		Assert.Contains("Text: TEAM FULL", robot);
 		Assert.Contains("Text: LOCKED", play.Shown);
 		Assert.Contains("SelectButton (off)", robot);
@@ -54,7 +54,7 @@ public class TeamTests
 	public void UnlockingAHeroTakesItsPriceAndTheHeroCanBeAdded()
 	{
 		var play = Play.Run("TutorialComplete=1\nTotalGold=3000\n", "press Team; wait 2; press SelectButton; " + Right(6) + "show; press UnlockButton; wait 0.5; press SelectButton; show");
-		Assert.Contains("Price: 2500", play.Out.Substring(0, play.Out.LastIndexOf("== time")));
+		Assert.Contains("Price: 2500", play.Before);
 		Assert.Contains("coins 500 ", play.Shown);
 		Assert.Contains("Text: REMOVE", play.Shown);
 		Assert.Equal(500, play.Saved("TotalGold"));
@@ -67,7 +67,7 @@ public class TeamTests
 	{
 		var play = Play.Run("TutorialComplete=1\nTotalGold=300\n", "press Team; wait 2; press UpgradeButton1; wait 0.5; press UpgradeButton2; wait 0.5; "
 			+ "press UpgradeButton3; wait 0.5; show; press Back; wait 2; press Play; wait 4; tap 12; wait 3; show", seed: 3);
-		string team = play.Out.Substring(0, play.Out.LastIndexOf("== time"));
+		string team = play.Before;
 		Assert.Contains("coins 100 ", team);
 		Assert.Contains("HP #--- ATK #--- SKL #---", team);
 		Assert.Contains("Price: 100\n  Price: 100\n  Price: 150\n", team);
