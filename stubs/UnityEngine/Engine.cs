@@ -137,6 +137,7 @@ namespace UnityEngine
 			try { more = co.routine.MoveNext(); }
 			catch (Exception ex) { Report(ex); more = false; }
 			if (!more) { co.done = true; return; }
+			routines.Remove(co); routines.Add(co);
 			object y = co.routine.Current;
 			if (y is WaitForSeconds w) { double due = Time.clock + w.seconds - 1e-6; co.waitUntil = () => Time.clock >= due; }
 			else if (y is Coroutine other) co.waitUntil = () => other.done;

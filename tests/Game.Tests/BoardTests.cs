@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests;
@@ -48,6 +49,18 @@ public class BoardTests
 		Assert.Contains(heroes, play.Shown);
 	}
 
+	/// <summary>Issue 10: the tap clears the board; the wave that follows puts three enemies on
+	/// three cells, none written over by the next spawn.</summary>
+	[Fact]
+	public void AWaveAfterABoardClearSpawnsThreeEnemies()
+	{
+		string prefs = "TutorialComplete=1\nCustomTeam=1\nBlondeCopSKLUpgrade=3\n" + string.Concat(Heroes[7..11].Select(h => h + "Selected=1\n"));
+		var play = Play.Run(prefs, "press Play; wait 4; tap 15; wait 3; tap 13; wait 1.3; show; wait 0.6; show");
+		var enemy = new Regex(@"(?<!\d)(\d|1[01]) (?!EMPTY)[A-Z]");
+		Assert.Empty(enemy.Matches(play.Shows[0]));
+		Assert.Equal(3, enemy.Matches(play.Shown).Count);
+	}
+
 	[Fact]
 	public void ABombWarnsAtOneAndHitsTheFrontRowAtZero()
 	{
@@ -63,9 +76,9 @@ public class BoardTests
 	public void AHostageReachingTheBottomRowIsRescued()
 	{
 		string prefs = "TutorialComplete=1\nCurrentMission=6\n" + string.Concat(Heroes[..4].Select(h => h + "ATKUpgrade=5\n"));
-		var play = Play.Run(prefs, "press Play; wait 3; press OK; wait 4; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; show; tap 15; wait 2; show", seed: 15);
+		var play = Play.Run(prefs, "press Play; wait 3; press OK; wait 4; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; tap 15; wait 2; show; tap 15; wait 2; show", seed: 15);
 		string before = play.Before;
-		Assert.Contains("10 HOSTAGE2 10", before);
+		Assert.Contains("9 HOSTAGE2 10", before);
 		Assert.Contains("goal type 5 progress 0", before);
 		Assert.Contains("9 EMPTY | 10 EMPTY | 11 EMPTY", play.Shown);
 		Assert.Contains("goal type 5 progress 1", play.Shown);
