@@ -14,13 +14,13 @@ public class PluginsManager : MonoBehaviour
 	public static bool adsAvailable = true;
 
 	static readonly Dictionary<string, string> deliveries = new Dictionary<string, string> {
-		{ "swapcops.coindoubler", "deliverBuyDoubler" },
-		{ "swapcops.1000coins", "deliverSmallCoins" },
-		{ "swapcops.5000coins", "deliverLargeCoins" },
-		{ "swapcops.15000coins", "deliverHugeCoins" },
-		{ "swapcops.40000coins", "deliverGiganticCoins" },
-		{ "swapcops.10revives", "deliverSmallHearts" },
-		{ "swapcops.25revives", "deliverLargeHearts" },
+		{ "coindoubler", "deliverBuyDoubler" },
+		{ "1000coins", "deliverSmallCoins" },
+		{ "5000coins", "deliverLargeCoins" },
+		{ "15000coins", "deliverHugeCoins" },
+		{ "40000coins", "deliverGiganticCoins" },
+		{ "10revives", "deliverSmallHearts" },
+		{ "25revives", "deliverLargeHearts" },
 	};
 
 	public static PluginsManager Instance
@@ -33,7 +33,7 @@ public class PluginsManager : MonoBehaviour
 
 	public bool IsAdAvailable() { return adsAvailable; }
 	public void PlayAd() { StartCoroutine(Answer("rewardAd")); }
-	public void PurchaseItem(string product) { StartCoroutine(Answer(paid ? deliveries[product] : "purchaseFailed")); }
+	public void PurchaseItem(string product) { StartCoroutine(Answer(paid ? deliveries[product.Substring(product.IndexOf('.') + 1)] : "purchaseFailed")); }
 	public void RestorePurchases() { StartCoroutine(Answer(paid ? "restorePurchasesSuccessfull" : "restorePurchasesFailed")); }
 	public void ReportAchievement(string id) { Social.ReportProgress(id, 100, result => { }); }
 

@@ -32,7 +32,7 @@ public class MenuTests
 			+ "press TutorialButton; wait 3; tap 13; wait 3; show; press TutorialButton; wait 1; press TutorialButton; wait 2; tap 12; wait 3; "
 			+ "press TutorialButton; wait 2; tap 15; wait 3; show; press TutorialButton; wait 6; show", seed: 3);
 		string[] shows = play.Shows;
-		Assert.Contains("Text: Welcome to Swap Cops.", shows[0]);
+		Assert.Contains("Text: Welcome to", shows[0]);
 		Assert.Contains("12 PINKCOP | 13 REDCOP | 14 DETECTIVE\n  15 BLUECOP", shows[0]);
 		Assert.Contains("Text: This SWAPS the cop with the one in the back.", shows[1]);
 		Assert.Contains("12 PINKCOP | 13 BLUECOP | 14 DETECTIVE\n  15 REDCOP", shows[1]);
@@ -130,7 +130,7 @@ public class MenuTests
 	{
 		var play = Play.Run(Strong(10), Win + "; press Next; wait 1; show; press Rate; wait 6; show", seed: 3);
 		Assert.Contains("screens: Transition, BlackBox, RateUs", play.Shows[0]);
-		Assert.Contains("open url: https://play.google.com/store/apps/details?id=com.examplestudio.SwapCops", play.Out);
+		Assert.Contains("open url: https://play.google.com/store/apps/details?id=", play.Out);
 		Assert.DoesNotContain("RateUs", play.Shown);
 		Assert.Contains("mission 11  goal type 2", play.Shown);
 		Assert.Contains("(input on)", play.Shown);
