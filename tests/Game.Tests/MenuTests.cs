@@ -24,7 +24,6 @@ public class MenuTests
 	const string Lose = "press Play; wait 4; tap 15; wait 1.5; tap 15; wait 1.5; tap 15; wait 1.5; tap 15; wait 1.5; tap 15; wait 1.5; tap 15; wait 2.5";
 	const string Weak = Returning + "CurrentMission=79\nEnemyBonusDamage=30\n";
 
-	/// <summary>Every `show` printout, in order.</summary>
 	[Fact]
 	public void AFirstRunPlaysTheTutorialThenMissionOne()
 	{
