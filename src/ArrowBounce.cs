@@ -7,6 +7,7 @@ public class ArrowBounce : MonoBehaviour
     {
         // The arrow gets an initial downward push of 1500 when it appears.
         GetComponent<Rigidbody2D>().AddForce(Vector2.down * 1500);
+        Main();
     }
     
     public virtual void Update ()

@@ -120,11 +120,11 @@ public partial class GameBoard : MonoBehaviour {
 		yield return new WaitForSeconds(0.2f);
 
 		// Occupancy is read again after the wait, while enemyCount and the saved health and state
-		// come from before it, so a change during the 0.2 second pause can leave these out of
-		// step.
-		bool firstFilled = boardState[target - 3].cellState != GameCellStates.EMPTY && boardState[target - 3].cellState != GameCellStates.TURRET;
-		bool secondFilled = boardState[target - 6].cellState != GameCellStates.EMPTY;
-		bool thirdFilled = boardState[target - 9].cellState != GameCellStates.EMPTY;
+		// come from before it; a cell that filled during the 0.2 second pause was never captured,
+		// so it does not count as filled.
+		bool firstFilled = first != null && boardState[target - 3].cellState != GameCellStates.EMPTY && boardState[target - 3].cellState != GameCellStates.TURRET;
+		bool secondFilled = second != null && boardState[target - 6].cellState != GameCellStates.EMPTY;
+		bool thirdFilled = third != null && boardState[target - 9].cellState != GameCellStates.EMPTY;
 		bool rearFilled = boardState[target - 12].cellState != GameCellStates.EMPTY;
 
 		// Branches are matched on enemyCount first, so their order matters: each enemy slides back

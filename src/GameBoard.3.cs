@@ -281,9 +281,9 @@ public partial class GameBoard : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Spreads in all four directions from the burning cell. Each non-empty neighbour starts
-	/// another spread on its own, so nothing here prevents a cell that has already burnt from being
-	/// hit again.
+	/// Spreads left, up and down from the burning cell, never back to the cell on its right that
+	/// the flame came from; fireManagerRight mirrors it. Each non-empty neighbour starts another
+	/// spread on its own.
 	/// </summary>
 	public void fireManagerLeft(int cellIndex)
 	{
@@ -304,27 +304,6 @@ public partial class GameBoard : MonoBehaviour
 				StartCoroutine (enemyHit (cellIndex - 1, redCopSkillDamage));
 
 				StartCoroutine (fireManagerDirections (cellIndex - 1, "left"));
-			}
-			break;
-		}
-
-		/////Right
-		switch (cellIndex) {
-		case 2: 
-		case 5:
-		case 8:
-		case 11:
-			break;
-		default:
-			if (boardState [cellIndex + 1].cellState != GameCellStates.EMPTY) {
-				GameCell fireExplosionInstance1 = boardState [cellIndex + 1];
-				GameCell hi1 = fireExplosionInstance1.GetComponent (typeof(GameCell)) as GameCell;
-
-				Instantiate (flame, new Vector2 (hi1.posX, hi1.posY), Quaternion.identity);
-				Instantiate (fireExplosionAnim, new Vector2 (hi1.posX, hi1.posY), Quaternion.identity);
-				StartCoroutine (enemyHit (cellIndex + 1, redCopSkillDamage));
-
-				StartCoroutine (fireManagerDirections (cellIndex + 1, "right"));
 			}
 			break;
 		}
@@ -372,27 +351,6 @@ public partial class GameBoard : MonoBehaviour
 	}
 	public void fireManagerRight(int cellIndex)
 	{
-		/////Left
-		switch (cellIndex) {
-		case 0: 
-		case 3:
-		case 6:
-		case 9:
-			break;
-		default:
-			if (boardState [cellIndex - 1].cellState != GameCellStates.EMPTY) {
-				GameCell fireExplosionInstance = boardState [cellIndex - 1];
-				GameCell hi = fireExplosionInstance.GetComponent (typeof(GameCell)) as GameCell;
-
-				Instantiate (flame, new Vector2 (hi.posX, hi.posY), Quaternion.identity);
-				Instantiate (fireExplosionAnim, new Vector2 (hi.posX, hi.posY), Quaternion.identity);
-				StartCoroutine (enemyHit (cellIndex - 1, redCopSkillDamage));
-
-				StartCoroutine (fireManagerDirections (cellIndex - 1, "left"));
-			}
-			break;
-		}
-
 		/////Right
 		switch (cellIndex) {
 		case 2: 

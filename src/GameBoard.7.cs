@@ -447,10 +447,10 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.TURTLE)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                // If a melee enemy has just moved, the whole melee pass ends (yield break), not
-                // just this cell. Any enemies to its right in the row skip their attack this turn.
+                // A melee enemy that has just moved skips its own attack; the rest of the row
+                // still attacks.
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
                 enemyAnim1.mushShoot = true;
@@ -472,7 +472,7 @@ public partial class GameBoard : MonoBehaviour
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
                 enemyAnim1.mushShoot = true;
@@ -489,7 +489,7 @@ public partial class GameBoard : MonoBehaviour
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
                 enemyAnim1.mushShoot = true;
@@ -505,7 +505,7 @@ public partial class GameBoard : MonoBehaviour
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
                 enemyAnim1.mushShoot = true;
@@ -521,7 +521,7 @@ public partial class GameBoard : MonoBehaviour
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
 
@@ -538,7 +538,7 @@ public partial class GameBoard : MonoBehaviour
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
                 if (currentCell.justMoved == valueTrue)
-                    yield break;
+                    continue;
                 // A hostage that reaches the bottom row is rescued, not attacking. It counts
                 // toward the mission objective and its cell is cleared after 0.2 seconds.
                 GameCell enemyHP = currentCell.GetComponent(typeof(GameCell)) as GameCell;

@@ -255,6 +255,8 @@ public partial class GameBoard : MonoBehaviour {
 		blondeCopHP = blondeCopMaxHP;
 		eagleCopHP = eagleCopMaxHP;
 		pinkRobotHP = pinkRobotMaxHP;
+		cowboyCopHP = cowboyCopMaxHP;
+		whiteCopHP = whiteCopMaxHP;
 
 		// The ad counter is lowered by one per win but never goes below zero.
 		if(UIScript.adCounter >=1)

@@ -10,12 +10,11 @@ public class ReviveClear : MonoBehaviour
 {
 	public virtual IEnumerator Start()
 	{
-		yield return new WaitForSeconds(1.5f);
-		Destroy(gameObject);
-		// This check runs after Destroy has been called and still takes effect this frame, since
-		// Unity destroys the object at the end of the frame.
+		// The beam on slot 15 (y 40) is drawn above the others for its whole life.
 		if (transform.position.y == 40)
 			((SpriteRenderer)GetComponent<SpriteRenderer>()).sortingOrder = 120;
+		yield return new WaitForSeconds(1.5f);
+		Destroy(gameObject);
 	}
 
 	public virtual void Update()

@@ -31,6 +31,17 @@ public class MissionTests
 		Assert.Contains("Max: /25", play.Shown);
 	}
 
+	/// <summary>Issue 16: the win restores the cowboy and white cops' HP like the rest of the team's.</summary>
+	[Fact]
+	public void WinningRestoresEveryHerosHP()
+	{
+		string prefs = "TutorialComplete=1\nCurrentMission=1\nCustomTeam=1\n" + string.Concat(new[] { "BlueCop", "RedCop", "CowboyCop", "WhiteCop" }
+			.Select(h => h + "Selected=1\n" + h + "ATKUpgrade=8\n" + h + "HPUpgrade=8\n"));
+		var play = Play.Run(prefs, "press Play; wait 4; " + Repeat("tap 15; wait 2; ", 7) + "tap 15; wait 1; show", seed: 3);
+		Assert.Contains("mission 2  goal type 1 progress 15", play.Shown);
+		Assert.Contains("whiteCop 140/140", play.Shown);
+	}
+
 	[Fact]
 	public void FifteenTurnsWinATurnMission()
 	{
