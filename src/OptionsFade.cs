@@ -29,8 +29,7 @@ public class OptionsFade : MonoBehaviour
 		}
 		else if (!UIScript.optionsFade)
 		{
-			// The image is disabled in the same frame the fade out starts, so the fade out itself
-			// is never visible.
+			// The image stays on until the fade out reaches zero.
 			alpha = Mathf.MoveTowards(alpha, 0, 0.05f);
 			var y = alpha;
 			var z = ((Graphic)GetComponent<Image>()).color;
@@ -38,7 +37,7 @@ public class OptionsFade : MonoBehaviour
 			z.a = a = y;
 			Color @if;
 			((Graphic)GetComponent<Image>()).color = @if = z;
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			((Behaviour)GetComponent<Image>()).enabled = alpha > 0;
 		}
 	}
 

@@ -28,8 +28,8 @@ public class ShopFade : MonoBehaviour {
             var a1 = GetComponent<Image>().color;
             a1.a = a;
             GetComponent<Image>().color = a1;
-            // The image is disabled on the same frame that alpha starts dropping.
-            GetComponent<Image>().enabled = false;
+            // The image stays on until alpha has dropped to zero.
+            GetComponent<Image>().enabled = alpha > 0;
         }
     }
 

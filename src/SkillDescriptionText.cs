@@ -29,6 +29,11 @@ public class SkillDescriptionText : MonoBehaviour
         // Comparing a flag with this constant is the same as testing the flag itself. It is const,
         // so the compiler folds it away.
         const bool bzn=true;
+        // y starts from 0 each frame, so only the French and Spanish branches that set 10 move
+        // the text; another character's shift does not stay behind.
+        var moveReset = GetComponent<RectTransform>().anchoredPosition;
+        moveReset.y = 0;
+        GetComponent<RectTransform>().anchoredPosition = moveReset;
         // Each character block uses the same language order: English, French, Spanish, Portuguese,
         // German, Korean, Japanese, Traditional Chinese, Simplified Chinese. If several flags are
         // true, the first one in this order wins.
@@ -69,7 +74,7 @@ public class SkillDescriptionText : MonoBehaviour
             // From here on, only some languages change the layout. Korean, Japanese and both
             // Chinese branches set lineSpacing to 1 and y to 0. French and Spanish set y to 10 for
             // some characters. English, Portuguese and German never change layout, so they keep
-            // whatever values were written last.
+            // whatever lineSpacing was written last.
             if (UIScript.englishMode == bzn) {
                 skillInfoText.text = "Attacks first enemy in a line and all enemies horizontal to that target.";
             }
@@ -131,14 +136,13 @@ public class SkillDescriptionText : MonoBehaviour
         }
         else if (CharacterList.currentCharSelected == 2)
         {
-            // No Latin-script branch for character 2 changes y. If a French or Spanish branch of
-            // another character moved the element to 10 earlier, it stays at 10 here.
+            // No Latin-script branch for character 2 changes y, so it stays at the 0 set above.
             if (UIScript.englishMode == bzn) {
                 skillInfoText.text = "Attacks first enemy in each lane.";
             }
             else if (UIScript.frenchMode == bzn) {
                 // Unlike characters 1, 5, 7 and 8, French for this character does not change the
-                // position, so the last written y remains.
+                // position.
                 skillInfoText.text = "Attaque le premier ennemis dans chaque piste.";
             }
             else if (UIScript.spanishMode == bzn) {
@@ -280,7 +284,7 @@ public class SkillDescriptionText : MonoBehaviour
 				GetComponent<RectTransform>().anchoredPosition = moveChange;
             }else if (UIScript.portugueseMode == bzn) {
                 // Portuguese leaves the position unchanged even for this longer description, so y
-                // keeps its last written value.
+                // stays at 0.
                 skillInfoText.text = "Ataca inimigos três espaços à frente e dois em pistas adjacentes.";
             }else if (UIScript.germanMode == bzn) {
                 skillInfoText.text = "Attackiert Gegner drei Räume nach vorne und zwei in angrenzenden Spuren.";
@@ -498,8 +502,8 @@ public class SkillDescriptionText : MonoBehaviour
                 skillInfoText.text = "Attacks first enemy and all enemies beside or behind that enemy.";
             }
             else if (UIScript.frenchMode == bzn) {
-                // For character 10, only Spanish moves the element to y = 10; French leaves the
-                // position as it was.
+                // For character 10, only Spanish moves the element to y = 10; French leaves it
+                // at 0.
                 skillInfoText.text = "Attaque le premier ennemis et tous les ennemis à côté ou derrière cet ennemis.";
             }
             else if (UIScript.spanishMode == bzn) {
@@ -542,7 +546,7 @@ public class SkillDescriptionText : MonoBehaviour
         else if (CharacterList.currentCharSelected == 11)
         {
             // Character 11 has the shortest texts, but the Asian-language branches still set
-            // lineSpacing and y, so switching to them resets any earlier layout.
+            // lineSpacing and y, so switching to them resets any earlier line spacing.
             if (UIScript.englishMode == bzn) {
                 skillInfoText.text = "Attacks all enemies.";
             }

@@ -20,10 +20,6 @@ public class StagesUI : MonoBehaviour
 
     public virtual void Start ()
     {
-        // The screen starts hidden. The rest of Start still runs, so the lookups below happen
-        // anyway.
-        gameObject.SetActive(false);
-
         // These paths must match the scene hierarchy exactly, because GameObject.Find returns null
         // for any other path.
         GameObject cityStreetPic = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen/CityStreet");
@@ -35,6 +31,10 @@ public class StagesUI : MonoBehaviour
 
         GameObject nightStreetPic = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen/Night");
         nightStreet = (Image)nightStreetPic.GetComponent(typeof(Image));
+
+        // The screen starts hidden. It hides itself only after the lookups, which find active
+        // objects alone.
+        gameObject.SetActive(false);
     }
 
     public virtual void selectLeft()

@@ -976,7 +976,7 @@ public class UIScript : MonoBehaviour
 			}
 			else
 			{
-				playGame();
+				nextMissionPlayAd = false;
 			}
 		}
 		// The banner shows for 2 s before the reward screen replaces it.
