@@ -57,8 +57,9 @@ public partial class GameBoard : MonoBehaviour {
         yield return new WaitForSeconds(.2f);
         // The branches below are tried in order and only the first match runs. Each one depends on
         // both the exact count and which cells are occupied, so reordering them changes which
-        // layout is chosen.
-        if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && pushedEnemies == 1) {
+        // layout is chosen. A cell that filled during the wait above has no snapshot, so no branch
+        // that moves it matches.
+        if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && pushedEnemies == 1) {
             // The LerpBack suffix matches the rows travelled. Here -3 goes to -12, which is three
             // rows, so LerpBack3; two rows use LerpBack2 and one row uses LerpBack.
             enemyHP.LerpBack3();
@@ -87,7 +88,7 @@ public partial class GameBoard : MonoBehaviour {
             // Damage is applied at the destination index, after the move, so enemyHit finds the
             // unit in its new cell.
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 1) {
+        } else if (enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 1) {
             enemyHP2.LerpBack2();
             Instantiate(whiteImpact, new Vector2(enemyHP2.posX, enemyHP2.posY - 20), Quaternion.identity);
             Instantiate(dust2, new Vector2(enemyHP2.posX, enemyHP2.posY + 20), Quaternion.identity);
@@ -103,7 +104,7 @@ public partial class GameBoard : MonoBehaviour {
             GameCell enemyHP5 = (GameCell)enemy5.GetComponent(typeof(GameCell));
             enemyHP5.health = HPholder2;
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 1) {
+        } else if (enemyHP3 != null && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 1) {
             enemyHP3.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP3.posX, enemyHP3.posY - 20), Quaternion.identity);
             Instantiate(dust2, new Vector2(enemyHP3.posX, enemyHP3.posY + 20), Quaternion.identity);
@@ -124,7 +125,7 @@ public partial class GameBoard : MonoBehaviour {
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
         }
         // 2 Pushed
-        else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
+        else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
 
             enemyHP.LerpBack2();
             enemyHP2.LerpBack2();
@@ -155,7 +156,7 @@ public partial class GameBoard : MonoBehaviour {
             GameCell enemyHP8 = (GameCell)enemy8.GetComponent(typeof(GameCell));
             enemyHP8.health = HPholder2;
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
+        } else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && enemyHP3 != null && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
             enemyHP.LerpBack2();
             enemyHP3.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP.posX, enemyHP.posY - 20), Quaternion.identity);
@@ -186,7 +187,7 @@ public partial class GameBoard : MonoBehaviour {
             GameCell enemyHP10 = (GameCell)enemy10.GetComponent(typeof(GameCell));
             enemyHP10.health = HPholder3;
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 12].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
+        } else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 12].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
             enemyHP.LerpBack2();
             Instantiate(whiteImpact, new Vector2(enemyHP.posX, enemyHP.posY - 20), Quaternion.identity);
             Instantiate(dust2, new Vector2(enemyHP.posX, enemyHP.posY + 20), Quaternion.identity);
@@ -205,7 +206,7 @@ public partial class GameBoard : MonoBehaviour {
             // The -12 unit was never moved, so its existing health stands and only damage is
             // applied.
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
+        } else if (enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && enemyHP3 != null && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
             enemyHP2.LerpBack();
             enemyHP3.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP2.posX, enemyHP2.posY - 20), Quaternion.identity);
@@ -235,7 +236,7 @@ public partial class GameBoard : MonoBehaviour {
             enemyHP13.health = HPholder3;
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
 
-        } else if (boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
+        } else if (enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 2) {
             enemyHP2.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP2.posX, enemyHP2.posY - 20), Quaternion.identity);
             Instantiate(dust2, new Vector2(enemyHP2.posX, enemyHP2.posY + 20), Quaternion.identity);
@@ -258,7 +259,7 @@ public partial class GameBoard : MonoBehaviour {
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
         }
         // 3 Pushed
-        else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 3) {
+        else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && enemyHP3 != null && boardState[cellIndex - 9].cellState != GameCellStates.EMPTY && pushedEnemies == 3) {
             enemyHP.LerpBack();
             enemyHP2.LerpBack();
             enemyHP3.LerpBack();
@@ -303,7 +304,7 @@ public partial class GameBoard : MonoBehaviour {
             GameCell enemyHP16 = (GameCell)enemy16.GetComponent(typeof(GameCell));
             enemyHP16.health = HPholder3;
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 3) {
+        } else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && enemyHP2 != null && boardState[cellIndex - 6].cellState != GameCellStates.EMPTY && pushedEnemies == 3) {
             enemyHP.LerpBack();
             enemyHP2.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP.posX, enemyHP.posY - 20), Quaternion.identity);
@@ -335,7 +336,7 @@ public partial class GameBoard : MonoBehaviour {
             enemyHP18.health = HPholder2;
             StartCoroutine(enemyHit(cellIndex - 9, purpleCopSkillDamage));
             StartCoroutine(enemyHit(cellIndex - 12, purpleCopSkillDamage));
-        } else if (boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && pushedEnemies == 3) {
+        } else if (enemyHP != null && boardState[cellIndex - 3].cellState != GameCellStates.EMPTY && boardState[cellIndex - 3].cellState != GameCellStates.TURRET && pushedEnemies == 3) {
             enemyHP.LerpBack();
             Instantiate(whiteImpact, new Vector2(enemyHP.posX, enemyHP.posY - 20), Quaternion.identity);
             Instantiate(dust2, new Vector2(enemyHP.posX, enemyHP.posY + 20), Quaternion.identity);

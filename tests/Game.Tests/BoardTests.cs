@@ -61,6 +61,18 @@ public class BoardTests
 		Assert.Equal(3, enemy.Matches(play.Shown).Count);
 	}
 
+	/// <summary>The purple cop's tap comes right after input returns; the target that lands in its
+	/// column during the skill's wait is left where it fell, and the bird it saw is pushed back and
+	/// killed.</summary>
+	[Fact]
+	public void APushSkipsATargetThatLandsDuringItsWait()
+	{
+		string prefs = "TutorialComplete=1\nCurrentMission=14\nCustomTeam=1\nPurpleCopSKLUpgrade=1\n" + string.Concat(Heroes[7..10].Append(Heroes[5]).Select(h => h + "Selected=1\n"));
+		var play = Play.Run(prefs, "press Play; wait 3; press OK; wait 4; tap 12; wait 1.7; tap 13; wait 1; show", seed: 121);
+		Assert.Contains("3 EMPTY | 4 EMPTY | 5 FROG 30", play.Shown);
+		Assert.Contains("7 TARGET 10", play.Shown);
+	}
+
 	[Fact]
 	public void ABombWarnsAtOneAndHitsTheFrontRowAtZero()
 	{
