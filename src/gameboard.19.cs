@@ -125,8 +125,10 @@ public partial class GameBoard : MonoBehaviour
 			}
 			
 				
-			// Enables movement again after the mission 4 and 6 branches.
-			if(missionSuccess == false)
+			// Enables movement after the mission 4 branch, which does not reach the one above. Mission
+			// 6 got it there, before its target wait; setting it again here would open input in the
+			// middle of a turn the player already started.
+			if(missionSuccess == false && missionType == 4)
 			{
 				if(playerDead == false)
 				{

@@ -73,6 +73,16 @@ public class BoardTests
 		Assert.Contains("7 TARGET 10", play.Shown);
 	}
 
+	/// <summary>In a target mission input comes back once per turn: a second tap 0.2 s into the
+	/// turn swaps nobody.</summary>
+	[Fact]
+	public void ATargetMissionTakesOneTapATurn()
+	{
+		string prefs = "TutorialComplete=1\nCurrentMission=14\nCustomTeam=1\n" + string.Concat(Heroes[7..10].Append(Heroes[5]).Select(h => h + "Selected=1\n"));
+		var play = Play.Run(prefs, "press Play; wait 3; press OK; wait 4; tap 12; wait 1.66; tap 14; wait 0.2; tap 13; wait 2; show", seed: 121);
+		Assert.Contains("12 EAGLECOP | 13 PINKROBOT | 14 PURPLECOP\n  15 BLONDECOP", play.Shown);
+	}
+
 	[Fact]
 	public void ABombWarnsAtOneAndHitsTheFrontRowAtZero()
 	{
