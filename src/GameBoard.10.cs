@@ -133,7 +133,6 @@ public virtual int GetTotalCells(){
 /// 0.1 s stagger. Only after that does it flag the mission as failed and reset per-round state.
 /// </summary>
 public virtual IEnumerator gameOver() {
-	bool boolAudio = true;
 	// turretClear runs as its own coroutine in parallel; this routine does not wait for it to
 	// finish.
 	StartCoroutine(turretClear ());
@@ -143,7 +142,7 @@ public virtual IEnumerator gameOver() {
 	showHealth = false;
 	yield return new WaitForSeconds (0.25f); 
 	gameOverJingle = true; 
-	if(audioOn == boolAudio){ 
+	if(audioOn){ 
 	// Random.Range with floats can return 0 up to 2. A value below 1 picks the first sound and
 	// anything else picks the second, so each sound has about an even chance.
 	float randomizer = Random.Range(0f,2f);
@@ -186,41 +185,40 @@ public virtual IEnumerator gameOver() {
 /// holder flags are cleared, so the order of these two blocks matters.
 /// </summary>
 public virtual void resetVars() {
-	bool boolVar = true;
-	if (blueCopHolder == boolVar) {
+	if (blueCopHolder) {
 		UIScript.blueCopSelected = true;
 	}
-	if (redCopHolder == boolVar) {
+	if (redCopHolder) {
 		UIScript.redCopSelected = true;
 	}
-	if (pinkCopHolder == boolVar) {
+	if (pinkCopHolder) {
 		UIScript.pinkCopSelected = true;
 	}
-	if (detectiveHolder == boolVar) {
+	if (detectiveHolder) {
 		UIScript.detectiveSelected = true;
 	}
-	if (robotHolder == boolVar) {
+	if (robotHolder) {
 		UIScript.robotSelected = true;
 	}
-	if (purpleCopHolder == boolVar) {
+	if (purpleCopHolder) {
 		UIScript.purpleCopSelected = true;
 	}
-	if (blackCopHolder == boolVar) {
+	if (blackCopHolder) {
 		UIScript.blackCopSelected = true;
 	}
-	if (blondeCopHolder == boolVar) {
+	if (blondeCopHolder) {
 		UIScript.blondeCopSelected = true;
 	}
-	if (eagleCopHolder == boolVar) {
+	if (eagleCopHolder) {
 		UIScript.eagleCopSelected = true;
 	}
-	if (pinkRobotHolder == boolVar) {
+	if (pinkRobotHolder) {
 		UIScript.pinkRobotSelected = true;
 	}
-	if (cowboyCopHolder == boolVar) {
+	if (cowboyCopHolder) {
 		UIScript.cowboyCopSelected = true;
 	}
-	if (whiteCopHolder == boolVar) {
+	if (whiteCopHolder) {
 		UIScript.whiteCopSelected = true;
 	}
 	// The gold total is saved before the reset so that earnings survive into the next round.
@@ -332,41 +330,40 @@ public virtual void resetVars() {
 }
 
 public virtual void resetVarsGameOver() {
-	bool boolVar = true;
-	if (blueCopHolder == boolVar) {
+	if (blueCopHolder) {
 		UIScript.blueCopSelected = true;
 	}
-	if (redCopHolder == boolVar) {
+	if (redCopHolder) {
 		UIScript.redCopSelected = true;
 	}
-	if (pinkCopHolder == boolVar) {
+	if (pinkCopHolder) {
 		UIScript.pinkCopSelected = true;
 	}
-	if (detectiveHolder == boolVar) {
+	if (detectiveHolder) {
 		UIScript.detectiveSelected = true;
 	}
-	if (robotHolder == boolVar) {
+	if (robotHolder) {
 		UIScript.robotSelected = true;
 	}
-	if (purpleCopHolder == boolVar) {
+	if (purpleCopHolder) {
 		UIScript.purpleCopSelected = true;
 	}
-	if (blackCopHolder == boolVar) {
+	if (blackCopHolder) {
 		UIScript.blackCopSelected = true;
 	}
-	if (blondeCopHolder == boolVar) {
+	if (blondeCopHolder) {
 		UIScript.blondeCopSelected = true;
 	}
-	if (eagleCopHolder == boolVar) {
+	if (eagleCopHolder) {
 		UIScript.eagleCopSelected = true;
 	}
-	if (pinkRobotHolder == boolVar) {
+	if (pinkRobotHolder) {
 		UIScript.pinkRobotSelected = true;
 	}
-	if (cowboyCopHolder == boolVar) {
+	if (cowboyCopHolder) {
 		UIScript.cowboyCopSelected = true;
 	}
-	if (whiteCopHolder == boolVar) {
+	if (whiteCopHolder) {
 		UIScript.whiteCopSelected = true;
 	}
 	PlayerPrefs.SetInt ("TotalGold", totalGold);

@@ -437,10 +437,6 @@ public partial class GameBoard : MonoBehaviour
 	//Swap functions executed on board consisting of MonoBehaviour components
 	public virtual void Swap()
 	{
-		// Used only to compare against UIScript.tutorial, so the early return below happens
-		// exactly when tutorial is true.
-		bool tutorialSkip = true;
-
 		// States are copied before SetCellState runs. Without the copy, the second assignment
 		// would read the value already overwritten.
 		GameCellStates tempStateFromIndex1 = boardState[swapIndex1].cellState;
@@ -592,7 +588,7 @@ public partial class GameBoard : MonoBehaviour
 
 		// In tutorial mode the method stops here: no turn count, no heal and no turnSequence. The
 		// tutorial drives those steps itself.
-		if (UIScript.tutorial == tutorialSkip)
+		if (UIScript.tutorial)
 			return;
 
 		//turn++, Heal Player
@@ -613,8 +609,6 @@ public partial class GameBoard : MonoBehaviour
 	/// </summary>
 	public virtual void SwapSkip()
 	{
-		bool tutorialSkipBool = true;
-
 		swapIndex1 = 0;
 		swapIndex2 = 0;
 		swapping = false;
@@ -632,7 +626,7 @@ public partial class GameBoard : MonoBehaviour
 
 
 		// Same tutorial early return as in Swap().
-		if (UIScript.tutorial == tutorialSkipBool)
+		if (UIScript.tutorial)
 			return;
 		
 		//turn++, Heal Player
@@ -728,15 +722,12 @@ public partial class GameBoard : MonoBehaviour
 	//Do the opening round attacks if a character has moved to the front row.
 	public virtual void PlayerSkill()
 	{
-		// Compared against the skill flags, so each check passes when the flag is true.
-		bool yeah = true;
-		
 		// Only slots 12 to 14, the front row, are scanned. A character standing in slot 15 never
 		// fires even if its flag is set.
 		for (int i = 12; i < 15; i++)
 		{
 
-			if (boardState [i].cellState == GameCellStates.BLUECOP && blueCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.BLUECOP && blueCopSkill) 
 			{
 				// The Anim flag is set before the coroutine starts, so it is already true during
 				// the coroutine's first frame.
@@ -745,67 +736,67 @@ public partial class GameBoard : MonoBehaviour
 				StartCoroutine(blueCopLaser (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.REDCOP && redCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.REDCOP && redCopSkill) 
 			{
 				redCopSkillAnim = true;
 				StartCoroutine(redCopBlast (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.PINKCOP && pinkCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.PINKCOP && pinkCopSkill) 
 			{
 				pinkCopSkillAnim = true;
 				StartCoroutine(pinkCopHealGun (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.DETECTIVE && detectiveSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.DETECTIVE && detectiveSkill) 
 			{
 				detectiveSkillAnim = true;
 				StartCoroutine(detectiveMines (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.ROBOT && robotSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.ROBOT && robotSkill) 
 			{
 				robotSkillAnim = true;
 				StartCoroutine(robotTurret (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.PURPLECOP && purpleCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.PURPLECOP && purpleCopSkill) 
 			{
 				purpleCopSkillAnim = true;
 				StartCoroutine(purpleCopForcePush (i));
 			}
 
-			if (boardState [i].cellState == GameCellStates.BLACKCOP && blackCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.BLACKCOP && blackCopSkill) 
 			{
 				blackCopSkillAnim = true;
 				StartCoroutine(blackGunner (i));
 			}
 			
-			if (boardState [i].cellState == GameCellStates.BLONDECOP && blondeCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.BLONDECOP && blondeCopSkill) 
 			{
 				blondeCopSkillAnim = true;
 				StartCoroutine(blondeSnipe (i));
 			}
 			
-			if (boardState [i].cellState == GameCellStates.EAGLECOP && eagleCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.EAGLECOP && eagleCopSkill) 
 			{
 				eagleCopSkillAnim = true;
 				StartCoroutine(eagleStrike (i));
 			}
 			
-			if (boardState [i].cellState == GameCellStates.PINKROBOT && pinkRobotSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.PINKROBOT && pinkRobotSkill) 
 			{
 				pinkRobotSkillAnim = true;
 				StartCoroutine(pinkRobotSpiders (i));
 			}
 			
-			if (boardState [i].cellState == GameCellStates.COWBOYCOP && cowboyCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.COWBOYCOP && cowboyCopSkill) 
 			{
 				cowboyCopSkillAnim = true;
 				StartCoroutine(cowboyCrosshair (i));
 			}
 			
-			if (boardState [i].cellState == GameCellStates.WHITECOP && whiteCopSkill == yeah) 
+			if (boardState [i].cellState == GameCellStates.WHITECOP && whiteCopSkill) 
 			{
 				whiteCopSkillAnim = true;
 				StartCoroutine(whiteBomber (i));
