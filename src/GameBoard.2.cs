@@ -29,7 +29,7 @@ public partial class GameBoard : MonoBehaviour
 			// The target comes from the other index: a piece leaving swapIndex1 heads for
 			// swapIndex2. Slots 12, 13 and 14 are the front row at y = -180 with x = -130, 0 and
 			// 130; slot 15 is the back row at (0, -300). Any other index leaves nextPos unchanged.
-			blueCopMove script = (blueCopMove) cellOriginallyInIndex1.GetComponent(typeof(blueCopMove));
+			blueCopMove script = cellOriginallyInIndex1.GetComponent<blueCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -53,7 +53,7 @@ public partial class GameBoard : MonoBehaviour
 		{
 			// Mirror of the block above: a piece at swapIndex2 is sent to the position of
 			// swapIndex1.
-			blueCopMove script = (blueCopMove) cellOriginallyInIndex2.GetComponent(typeof(blueCopMove));
+			blueCopMove script = cellOriginallyInIndex2.GetComponent<blueCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -69,7 +69,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.REDCOP)
 		{
-			redCopMove script = (redCopMove) cellOriginallyInIndex1.GetComponent(typeof(redCopMove));
+			redCopMove script = cellOriginallyInIndex1.GetComponent<redCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -85,7 +85,7 @@ public partial class GameBoard : MonoBehaviour
 		
 		if (boardState[swapIndex2].cellState == GameCellStates.REDCOP)
 		{
-			redCopMove script = (redCopMove) cellOriginallyInIndex2.GetComponent(typeof(redCopMove));
+			redCopMove script = cellOriginallyInIndex2.GetComponent<redCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -101,7 +101,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.PINKCOP)
 		{
-			pinkCopMove script = (pinkCopMove) cellOriginallyInIndex1.GetComponent(typeof(pinkCopMove));
+			pinkCopMove script = cellOriginallyInIndex1.GetComponent<pinkCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -117,7 +117,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.PINKCOP)
 		{
-			pinkCopMove script = (pinkCopMove) cellOriginallyInIndex2.GetComponent(typeof(pinkCopMove));
+			pinkCopMove script = cellOriginallyInIndex2.GetComponent<pinkCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -133,7 +133,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.DETECTIVE)
 		{
-			detectiveMove script = (detectiveMove) cellOriginallyInIndex1.GetComponent(typeof(detectiveMove));
+			detectiveMove script = cellOriginallyInIndex1.GetComponent<detectiveMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -149,7 +149,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.DETECTIVE)
 		{
-			detectiveMove script = (detectiveMove) cellOriginallyInIndex2.GetComponent(typeof(detectiveMove));
+			detectiveMove script = cellOriginallyInIndex2.GetComponent<detectiveMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -165,7 +165,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.ROBOT)
 		{
-			robotMove script = (robotMove) cellOriginallyInIndex1.GetComponent(typeof(robotMove));
+			robotMove script = cellOriginallyInIndex1.GetComponent<robotMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -181,7 +181,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.ROBOT)
 		{
-			robotMove script = (robotMove) cellOriginallyInIndex2.GetComponent(typeof(robotMove));
+			robotMove script = cellOriginallyInIndex2.GetComponent<robotMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -197,7 +197,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.PURPLECOP)
 		{
-			purpleCopMove script = (purpleCopMove) cellOriginallyInIndex1.GetComponent(typeof(purpleCopMove));
+			purpleCopMove script = cellOriginallyInIndex1.GetComponent<purpleCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -213,7 +213,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.PURPLECOP)
 		{
-			purpleCopMove script = (purpleCopMove) cellOriginallyInIndex2.GetComponent(typeof(purpleCopMove));
+			purpleCopMove script = cellOriginallyInIndex2.GetComponent<purpleCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -230,7 +230,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.BLACKCOP)
 		{
-			blackCopMove script = (blackCopMove) cellOriginallyInIndex1.GetComponent(typeof(blackCopMove));
+			blackCopMove script = cellOriginallyInIndex1.GetComponent<blackCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -247,7 +247,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.BLACKCOP)
 		{
-			blackCopMove script = (blackCopMove) cellOriginallyInIndex2.GetComponent(typeof(blackCopMove));
+			blackCopMove script = cellOriginallyInIndex2.GetComponent<blackCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -263,7 +263,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.BLONDECOP)
 		{
-			blondeCopMove script = (blondeCopMove) cellOriginallyInIndex1.GetComponent(typeof(blondeCopMove));
+			blondeCopMove script = cellOriginallyInIndex1.GetComponent<blondeCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -280,7 +280,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.BLONDECOP)
 		{
-			blondeCopMove script = (blondeCopMove) cellOriginallyInIndex2.GetComponent(typeof(blondeCopMove));
+			blondeCopMove script = cellOriginallyInIndex2.GetComponent<blondeCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -296,7 +296,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.EAGLECOP)
 		{
-			eagleCopMove script = (eagleCopMove) cellOriginallyInIndex1.GetComponent(typeof(eagleCopMove));
+			eagleCopMove script = cellOriginallyInIndex1.GetComponent<eagleCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -313,7 +313,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.EAGLECOP)
 		{
-			eagleCopMove script = (eagleCopMove) cellOriginallyInIndex2.GetComponent(typeof(eagleCopMove));
+			eagleCopMove script = cellOriginallyInIndex2.GetComponent<eagleCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -329,7 +329,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.PINKROBOT)
 		{
-			pinkRobotMove script = (pinkRobotMove) cellOriginallyInIndex1.GetComponent(typeof(pinkRobotMove));
+			pinkRobotMove script = cellOriginallyInIndex1.GetComponent<pinkRobotMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -345,7 +345,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.PINKROBOT)
 		{
-			pinkRobotMove script = (pinkRobotMove) cellOriginallyInIndex2.GetComponent(typeof(pinkRobotMove));
+			pinkRobotMove script = cellOriginallyInIndex2.GetComponent<pinkRobotMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -362,7 +362,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.COWBOYCOP)
 		{
-			cowboyCopMove script = (cowboyCopMove) cellOriginallyInIndex1.GetComponent(typeof(cowboyCopMove));
+			cowboyCopMove script = cellOriginallyInIndex1.GetComponent<cowboyCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -378,7 +378,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.COWBOYCOP)
 		{
-			cowboyCopMove script = (cowboyCopMove) cellOriginallyInIndex2.GetComponent(typeof(cowboyCopMove));
+			cowboyCopMove script = cellOriginallyInIndex2.GetComponent<cowboyCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)
@@ -394,7 +394,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex1].cellState == GameCellStates.WHITECOP)
 		{
-			whiteCopMove script = (whiteCopMove) cellOriginallyInIndex1.GetComponent(typeof(whiteCopMove));
+			whiteCopMove script = cellOriginallyInIndex1.GetComponent<whiteCopMove>();
 				if(swapIndex2 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex2 == 13)
@@ -410,7 +410,7 @@ public partial class GameBoard : MonoBehaviour
 
 		if (boardState[swapIndex2].cellState == GameCellStates.WHITECOP)
 		{
-			whiteCopMove script = (whiteCopMove) cellOriginallyInIndex2.GetComponent(typeof(whiteCopMove));
+			whiteCopMove script = cellOriginallyInIndex2.GetComponent<whiteCopMove>();
 				if(swapIndex1 == 12)
 					script.nextPos = new Vector2(-130,-180);
 				else if(swapIndex1 == 13)

@@ -160,7 +160,7 @@ public class GameCell : MonoBehaviour
         // explodes.
         if(bombTimer == 0){
         
-        	var bombHolder = GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
+        	var bombHolder = GetComponentInChildren<MushroomAnims>();
         	
         	bombHolder.mushBombExplode = true;
         	
@@ -170,13 +170,13 @@ public class GameCell : MonoBehaviour
         	// frame.
         	yield return new WaitForSeconds(0.1f);
         	
-        	var healthHolder = GetComponentInChildren(typeof(HealthBars)) as HealthBars;
+        	var healthHolder = GetComponentInChildren<HealthBars>();
         	healthHolder.Clear();
         }
         
         if(bombTimer == 1){
         
-        	var bombHolder = GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
+        	var bombHolder = GetComponentInChildren<MushroomAnims>();
         	bombHolder.mushBomb = true;
         	
         	GameBoard.GAME_BOARD.bombWarning();
