@@ -379,7 +379,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator Start()
 	{
-		bool flag = true;
 		// PlayerPrefs returns 0 for a key that was never written, so 0 means "on". A first launch
 		// therefore starts with music enabled, and any nonzero stored value mutes it.
 		int num2 = PlayerPrefs.GetInt("MusicOn");
@@ -529,7 +528,7 @@ public class UIScript : MonoBehaviour
 		}
 		// During the tutorial the board runs as mission 0, which zoneControlManager treats like
 		// the earliest missions (zone 0).
-		if (tutorial == flag)
+		if (tutorial)
 		{
 			GameBoard.currentMission = 0;
 		}
@@ -700,9 +699,8 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void playGame()
 	{
-		bool flag = true;
 		// The button sound only plays on the first press after launch.
-		if (longPlay == flag)
+		if (longPlay)
 		{
 			UIAudio.UI_AUDIO.playSound();
 			longPlay = false;
@@ -717,11 +715,11 @@ public class UIScript : MonoBehaviour
 		UIPlayMusic = false;
 		// The rate prompt only appears when mission 11 is reached after a mission reward screen
 		// (ratedShow), and never again once it has been closed.
-		if (GameBoard.currentMission == 11 && !rated && ratedShow == flag)
+		if (GameBoard.currentMission == 11 && !rated && ratedShow)
 		{
 			StartCoroutine_Auto(rateUsStart());
 		}
-		else if (nextMissionPlayAd == flag)
+		else if (nextMissionPlayAd)
 		{
 			StartCoroutine_Auto(nextMissionAd());
 		}
@@ -747,7 +745,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void shopSelect()
 	{
-		bool flag = true;
 		if (charsSelected <= 3)
 		{
 			warningPrompt.SetActive(true);
@@ -757,7 +754,7 @@ public class UIScript : MonoBehaviour
 		{
 			// Remembers the shop was entered from the team screen opened at game over, so Back
 			// returns to the team screen instead of the game over screen.
-			if (copsGameOver == flag)
+			if (copsGameOver)
 			{
 				shopAndCopsGameOver = true;
 			}
@@ -775,7 +772,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void Back()
 	{
-		bool flag = true;
 		// A team of three or fewer cannot leave the team screen. The prompt shows and nothing else
 		// happens.
 		if (charsSelected <= 3)
@@ -786,7 +782,7 @@ public class UIScript : MonoBehaviour
 		if (charsSelected > 3)
 		{
 			transitionScript.transitionAnimStart();
-			if (shopAndCopsGameOver == flag)
+			if (shopAndCopsGameOver)
 			{
 				copsSelect();
 				shopAndCopsGameOver = false;
@@ -799,7 +795,7 @@ public class UIScript : MonoBehaviour
 				float num2 = (anchoredPosition.y = num);
 				Vector2 vector = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
 			}
-			else if (copsGameOver == flag)
+			else if (copsGameOver)
 			{
 				// Returning to game over restores the 0.6 dim and the game-over jingle in place of
 				// menu music.
@@ -812,7 +808,7 @@ public class UIScript : MonoBehaviour
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
-			else if (shopGameOver == flag)
+			else if (shopGameOver)
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
@@ -823,7 +819,7 @@ public class UIScript : MonoBehaviour
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
-			else if (shopMissionComplete == flag)
+			else if (shopMissionComplete)
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
@@ -848,7 +844,7 @@ public class UIScript : MonoBehaviour
 				float num10 = (anchoredPosition2.y = num9);
 				Vector2 vector2 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2);
 			}
-			else if (copsShop == flag)
+			else if (copsShop)
 			{
 				copsSelect();
 				copsShop = false;
@@ -859,7 +855,7 @@ public class UIScript : MonoBehaviour
 				float num12 = (anchoredPosition3.y = num11);
 				Vector2 vector3 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3);
 			}
-			else if (!copsGameOver && copsInGame == flag)
+			else if (!copsGameOver && copsInGame)
 			{
 				StartCoroutine_Auto(backStart());
 				gameOverScreen.SetActive(false);
@@ -969,8 +965,7 @@ public class UIScript : MonoBehaviour
 		// an ad is available right now.
 		if (GameBoard.currentMission == 5 || GameBoard.currentMission == 9 || GameBoard.currentMission == 15 || GameBoard.currentMission == 19 || GameBoard.currentMission == 25 || GameBoard.currentMission == 29 || GameBoard.currentMission == 35 || GameBoard.currentMission == 39 || GameBoard.currentMission == 45 || GameBoard.currentMission == 49 || GameBoard.currentMission == 55 || GameBoard.currentMission == 59 || GameBoard.currentMission == 65 || GameBoard.currentMission == 69 || GameBoard.currentMission == 75 || GameBoard.currentMission == 79)
 		{
-			bool flag = PluginsManager.Instance.IsAdAvailable();
-			if (flag == true)
+			if (PluginsManager.Instance.IsAdAvailable())
 			{
 				nextMissionPlayAd = true;
 			}
@@ -1043,7 +1038,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator missionDescriptionStart()
 	{
-		bool flag = true;
 		missionDescription.SetActive(true);
 		float num = 0.6f;
 		Color color = blackBoxFade.color;
@@ -1054,7 +1048,7 @@ public class UIScript : MonoBehaviour
 		StartCoroutine_Auto(component.missionComplete());
 		yield return (object)new WaitForSeconds(1.5f);
 		missionDescription.SetActive(false);
-		if (modeTutorial == flag)
+		if (modeTutorial)
 		{
 			yield return (object)new WaitForSeconds(0.5f);
 			if (GameBoard.currentMission == 6)
@@ -1121,9 +1115,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void checkAds()
 	{
-		bool flag = true;
-		bool flag2 = PluginsManager.Instance.IsAdAvailable();
-		if (flag2 == flag)
+		if (PluginsManager.Instance.IsAdAvailable())
 		{
 			if (heartCounter == 0)
 			{
@@ -1163,8 +1155,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator rewardAd()
 	{
-		bool flag = true;
-		if (nextMissionPlayAd == flag)
+		if (nextMissionPlayAd)
 		{
 			nextMissionPlayAd = false;
 			// The next-mission ad gives a flat 50 coins, with no doubler, then starts the mission.
@@ -1203,7 +1194,7 @@ public class UIScript : MonoBehaviour
 			// The 50 coins are added 1 s after the counters start animating. With the doubler
 			// owned the player gets 100.
 			GameBoard.totalGold += 50;
-			if (coinDoublerOwned == flag)
+			if (coinDoublerOwned)
 			{
 				GameBoard.totalGold += 50;
 			}
@@ -1508,7 +1499,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator transitionStart()
 	{
-		bool flag = true;
 		zoneControlManager(GameBoard.currentMission);
 		yield return (object)new WaitForSeconds(0.3f);
 		// A 0.1 s pulse clears any previous board before the new scene is added.
@@ -1532,7 +1522,7 @@ public class UIScript : MonoBehaviour
 			missionBar.SetActive(true);
 			yield return (object)new WaitForSeconds(0.2f);
 		}
-		else if (modeTutorial == flag)
+		else if (modeTutorial)
 		{
 			missionBar.SetActive(false);
 		}
@@ -1555,7 +1545,7 @@ public class UIScript : MonoBehaviour
 			}
 		}
 		yield return (object)new WaitForSeconds(0.5f);
-		if (tutorial == flag)
+		if (tutorial)
 		{
 			missionBar.SetActive(false);
 			yield return (object)new WaitForSeconds(1f);
@@ -1891,8 +1881,7 @@ public class UIScript : MonoBehaviour
 
 	public void saveTeam()
 	{
-		bool flag = true;
-		if (blueCopSelected == flag)
+		if (blueCopSelected)
 		{
 			PlayerPrefs.SetInt("BlueCopSelected", 1);
 		}
@@ -1900,7 +1889,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlueCopSelected", 0);
 		}
-		if (redCopSelected == flag)
+		if (redCopSelected)
 		{
 			PlayerPrefs.SetInt("RedCopSelected", 1);
 		}
@@ -1908,7 +1897,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("RedCopSelected", 0);
 		}
-		if (pinkCopSelected == flag)
+		if (pinkCopSelected)
 		{
 			PlayerPrefs.SetInt("PinkCopSelected", 1);
 		}
@@ -1916,7 +1905,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PinkCopSelected", 0);
 		}
-		if (detectiveSelected == flag)
+		if (detectiveSelected)
 		{
 			PlayerPrefs.SetInt("DetectiveSelected", 1);
 		}
@@ -1924,7 +1913,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("DetectiveSelected", 0);
 		}
-		if (robotSelected == flag)
+		if (robotSelected)
 		{
 			PlayerPrefs.SetInt("RobotSelected", 1);
 		}
@@ -1932,7 +1921,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("RobotSelected", 0);
 		}
-		if (purpleCopSelected == flag)
+		if (purpleCopSelected)
 		{
 			PlayerPrefs.SetInt("PurpleCopSelected", 1);
 		}
@@ -1940,7 +1929,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PurpleCopSelected", 0);
 		}
-		if (blackCopSelected == flag)
+		if (blackCopSelected)
 		{
 			PlayerPrefs.SetInt("BlackCopSelected", 1);
 		}
@@ -1948,7 +1937,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlackCopSelected", 0);
 		}
-		if (blondeCopSelected == flag)
+		if (blondeCopSelected)
 		{
 			PlayerPrefs.SetInt("BlondeCopSelected", 1);
 		}
@@ -1956,7 +1945,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlondeCopSelected", 0);
 		}
-		if (eagleCopSelected == flag)
+		if (eagleCopSelected)
 		{
 			PlayerPrefs.SetInt("EagleCopSelected", 1);
 		}
@@ -1964,7 +1953,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("EagleCopSelected", 0);
 		}
-		if (pinkRobotSelected == flag)
+		if (pinkRobotSelected)
 		{
 			PlayerPrefs.SetInt("PinkRobotSelected", 1);
 		}
@@ -1972,7 +1961,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PinkRobotSelected", 0);
 		}
-		if (cowboyCopSelected == flag)
+		if (cowboyCopSelected)
 		{
 			PlayerPrefs.SetInt("CowboyCopSelected", 1);
 		}
@@ -1980,7 +1969,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("CowboyCopSelected", 0);
 		}
-		if (whiteCopSelected == flag)
+		if (whiteCopSelected)
 		{
 			PlayerPrefs.SetInt("WhiteCopSelected", 1);
 		}
@@ -2212,14 +2201,13 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator deliverBuyDoubler()
 	{
-		bool flag = true;
 		buyPressed = false;
 		if (!coinDoublerOwned)
 		{
 			coinDoublerOwned = true;
 			PlayerPrefs.SetInt("CoinDoubler", 1);
 		}
-		if (doublerRestored != flag)
+		if (!doublerRestored)
 		{
 			shopItem = 1;
 			yield return (object)new WaitForSeconds(0.2f);
@@ -2336,7 +2324,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator deliverSmallHearts()
 	{
-		bool flag = true;
 		shopItem = 6;
 		buyPressed = false;
 		GameBoard.totalHearts += 3;
@@ -2346,7 +2333,7 @@ public class UIScript : MonoBehaviour
 			yield return (object)new WaitForSeconds(0.2f);
 			thankYou.SetActive(true);
 		}
-		if (quickRevives == flag)
+		if (quickRevives)
 		{
 			quickRevives = false;
 		}
