@@ -535,10 +535,10 @@ public class UIScript : MonoBehaviour
 		transitionScript.transitionAnimStart();
 		// Waits for the opening transition to cover the screen before the title buttons are
 		// queued. titleScreenStart adds its own 0.3 s delay.
-		yield return (object)new WaitForSeconds(0.75f);
+		yield return new WaitForSeconds(0.75f);
 		startFade = true;
 		StartCoroutine_Auto(titleScreenStart());
-		yield return (object)new WaitForSeconds(0.25f);
+		yield return new WaitForSeconds(0.25f);
 		// Clears fadeOn before the cover slides away and the theme starts.
 		fadeOn = false;
 		transitionScript.transitionAnimExit();
@@ -558,7 +558,7 @@ public class UIScript : MonoBehaviour
 		}
 		// Remembers the coin list's resting y so every shop exit can scroll it back to the top.
 		maskPos = (int)coinScroller.GetComponent<RectTransform>().anchoredPosition.y;
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		// RefillActive 0 means no refill day is recorded yet. The first run records today's day
 		// and grants nothing.
 		int num8 = PlayerPrefs.GetInt("RefillActive");
@@ -877,7 +877,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator backStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreen.SetActive(false);
 		shopScreen.SetActive(false);
 		copsScreenBotButtons.SetActive(false);
@@ -913,7 +913,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator optionsScreenStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		bottomButtons.SetActive(false);
 		optionsScreen.SetActive(true);
 		transitionScript.transitionAnimExit();
@@ -921,7 +921,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator titleScreenStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		bottomButtons.SetActive(true);
 	}
 
@@ -932,11 +932,11 @@ public class UIScript : MonoBehaviour
 	public IEnumerator copsScreenStart()
 	{
 		StartCoroutine_Auto(transitionExit());
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		shopScreen.SetActive(false);
 		bottomButtons.SetActive(false);
 		copsScreen.SetActive(true);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreenTopButtons.SetActive(true);
 		copsScreenBotButtons.SetActive(true);
 	}
@@ -944,14 +944,14 @@ public class UIScript : MonoBehaviour
 	public IEnumerator shopScreenStart()
 	{
 		StartCoroutine_Auto(transitionExit());
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreen.SetActive(false);
 		bottomButtons.SetActive(false);
 		shopScreen.SetActive(true);
 		shopMask.SetActive(true);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		shopScreenTopButtons.SetActive(true);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		((Behaviour)shopMask.GetComponent<Mask>()).enabled = true;
 	}
 
@@ -975,7 +975,7 @@ public class UIScript : MonoBehaviour
 			}
 		}
 		// The banner shows for 2 s before the reward screen replaces it.
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		pauseButton.SetActive(false);
 		missionComplete.SetActive(true);
 		float num = 0.6f;
@@ -985,38 +985,38 @@ public class UIScript : MonoBehaviour
 		MissionComplete component = (MissionComplete)missionComplete.GetComponent(typeof(MissionComplete));
 		StartCoroutine_Auto(component.missionComplete());
 		missionBar2.missionHide();
-		yield return (object)new WaitForSeconds(2f);
+		yield return new WaitForSeconds(2f);
 		missionComplete.SetActive(false);
 		missionRewardScreen.SetActive(true);
 		// Only mission completions allow the rate prompt. quitGame clears this again.
 		ratedShow = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		MissionRewardKilledText component2 = (MissionRewardKilledText)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardKilledText));
 		component2.Start2();
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		// Each increment advances the reward text to its next line. The final count is 3 before
 		// the coin burst.
 		UIScript.missionRewardText++;
 		MissionKillValue component3 = (MissionKillValue)missionRewardScreen.GetComponentInChildren(typeof(MissionKillValue));
 		StartCoroutine_Auto(component3.Start2());
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		MissionRewardBonusText component4 = (MissionRewardBonusText)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardBonusText));
 		component4.Start2();
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		UIScript.missionRewardText++;
 		MissionRewardAmount component5 = (MissionRewardAmount)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardAmount));
 		StartCoroutine_Auto(component5.Start2());
-		yield return (object)new WaitForSeconds(0.25f);
+		yield return new WaitForSeconds(0.25f);
 		UIScript.missionRewardText++;
 		RewardCoinValue component6 = (RewardCoinValue)missionRewardScreen.GetComponentInChildren(typeof(RewardCoinValue));
 		StartCoroutine_Auto(component6.Start2());
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		// Reaching the reward screen ends any game-over state, so Back from the shop no longer
 		// routes to game over.
 		coinExplosion = true;
 		copsGameOver = false;
 		shopGameOver = false;
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		missionRewardBotButtons.SetActive(true);
 		leaderTop.SetActive(true);
 	}
@@ -1043,14 +1043,14 @@ public class UIScript : MonoBehaviour
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		MissionDescription component = (MissionDescription)missionDescription.GetComponent(typeof(MissionDescription));
 		StartCoroutine_Auto(component.missionComplete());
-		yield return (object)new WaitForSeconds(1.5f);
+		yield return new WaitForSeconds(1.5f);
 		missionDescription.SetActive(false);
 		if (modeTutorial)
 		{
-			yield return (object)new WaitForSeconds(0.5f);
+			yield return new WaitForSeconds(0.5f);
 			if (GameBoard.currentMission == 6)
 			{
 				civTutorial.SetActive(true);
@@ -1068,7 +1068,7 @@ public class UIScript : MonoBehaviour
 			Color color3 = blackBoxFade.color;
 			float num4 = (color3.a = num3);
 			Color color4 = (blackBoxFade.color = color3);
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 		}
 	}
 
@@ -1105,7 +1105,7 @@ public class UIScript : MonoBehaviour
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		coinTop.SetActive(true);
 	}
 
@@ -1182,15 +1182,15 @@ public class UIScript : MonoBehaviour
 			// Marks that a coin ad was used. The next game over shows the ad button disabled.
 			adCounter = 1;
 			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			adValueShow = true;
 			UIAudio.UI_AUDIO.coinCountSound();
-			yield return (object)new WaitForSeconds(0.1f);
+			yield return new WaitForSeconds(0.1f);
 			AdValueCoins component = (AdValueCoins)coinTop.GetComponentInChildren(typeof(AdValueCoins));
 			StartCoroutine_Auto(component.Start2());
 			CoinValueAds component2 = (CoinValueAds)coinTop.GetComponentInChildren(typeof(CoinValueAds));
 			StartCoroutine_Auto(component2.Start2());
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			// The 50 coins are added 1 s after the counters start animating. With the doubler
 			// owned the player gets 100.
 			GameBoard.totalGold += 50;
@@ -1233,9 +1233,9 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator restartGameStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		GameBoard.missionDelete = true;
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1247,15 +1247,15 @@ public class UIScript : MonoBehaviour
 		GameBoard.missionFailed = false;
 		missionBar.SetActive(true);
 		UIBackground.hide = true;
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		transitionScript.transitionAnimExit();
 		StartCoroutine_Auto(missionDescriptionStart());
-		yield return (object)new WaitForSeconds(2.5f);
+		yield return new WaitForSeconds(2.5f);
 		// The MissionBar is looked up again after the reload rather than reusing the old
 		// reference.
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		pauseButton.SetActive(true);
 	}
 
@@ -1298,7 +1298,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator reviveGameStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1310,7 +1310,7 @@ public class UIScript : MonoBehaviour
 		missionBar.SetActive(true);
 		UIBackground.hide = true;
 		StartCoroutine_Auto(GameBoard.GAME_BOARD.Revive());
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		pauseButton.SetActive(true);
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
@@ -1364,7 +1364,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator shopGameScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1373,7 +1373,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
 		UIPlayMusic = true;
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		StartCoroutine_Auto(shopScreenStart());
 	}
 
@@ -1401,7 +1401,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator shopRewardScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1410,13 +1410,13 @@ public class UIScript : MonoBehaviour
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
 		UIPlayMusic = true;
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		StartCoroutine_Auto(shopScreenStart());
 	}
 
 	public IEnumerator copsGameScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1427,7 +1427,7 @@ public class UIScript : MonoBehaviour
 		musicSelector(menuSong);
 		UIPlayMusic = true;
 		transitionScript.transitionAnimExit();
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreenTopButtons.SetActive(true);
 		copsScreenBotButtons.SetActive(true);
 	}
@@ -1455,7 +1455,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator gameOverStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1500,10 +1500,10 @@ public class UIScript : MonoBehaviour
 	public IEnumerator transitionStart()
 	{
 		zoneControlManager(GameBoard.currentMission);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		// A 0.1 s pulse clears any previous board before the new scene is added.
 		GameBoard.missionDelete = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		GameBoard.missionDelete = false;
 		bottomButtons.SetActive(false);
 		missionRewardScreen.SetActive(false);
@@ -1520,7 +1520,7 @@ public class UIScript : MonoBehaviour
 		if (!tutorial && !modeTutorial)
 		{
 			missionBar.SetActive(true);
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 		}
 		else if (modeTutorial)
 		{
@@ -1529,7 +1529,7 @@ public class UIScript : MonoBehaviour
 		else
 		{
 			// During the tutorial the board starts locked. Tutorial steps unlock it.
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			GameBoard.canMove = false;
 		}
 		transitionScript.transitionAnimExit();
@@ -1537,22 +1537,22 @@ public class UIScript : MonoBehaviour
 		if (!tutorial)
 		{
 			StartCoroutine_Auto(missionDescriptionStart());
-			yield return (object)new WaitForSeconds(2.2f);
+			yield return new WaitForSeconds(2.2f);
 			if (!modeTutorial)
 			{
 				missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 				StartCoroutine_Auto(missionBar2.missionShow());
 			}
 		}
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		if (tutorial)
 		{
 			missionBar.SetActive(false);
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			CameraPosition.CAMERA_MOVE.Lerp();
-			yield return (object)new WaitForSeconds(0.8f);
+			yield return new WaitForSeconds(0.8f);
 			tutorialBox.SetActive(true);
-			yield return (object)new WaitForSeconds(1.2f);
+			yield return new WaitForSeconds(1.2f);
 			// The finger-tap hint is only shown at the first step. A restarted tutorial past stage
 			// 1 skips it.
 			if (tutorialStage == 1)
@@ -1590,9 +1590,9 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			GameBoard.clearCircles = false;
 			tutorialButton.SetActive(true);
@@ -1602,11 +1602,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.greenArrowManager(1));
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1616,12 +1616,12 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
 			GameBoard.clearCircles = false;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.greenArrowManager(2));
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1634,13 +1634,13 @@ public class UIScript : MonoBehaviour
 			GameBoard.GAME_BOARD.tutorialHealSFX();
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.3f);
+			yield return new WaitForSeconds(1.3f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			GameBoard.clearCircles = false;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(7));
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.blueCircleManager(2));
 			GameBoard.canMove = true;
@@ -1650,11 +1650,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.3f);
+			yield return new WaitForSeconds(1.3f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			tutorialButton.SetActive(true);
 			yield break;
 		}
@@ -1662,9 +1662,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1673,9 +1673,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(false);
 			GameBoard.clearCircles = false;
@@ -1689,9 +1689,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.6f);
+			yield return new WaitForSeconds(0.6f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.05f);
+			yield return new WaitForSeconds(1.05f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1700,11 +1700,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.1f);
+			yield return new WaitForSeconds(0.1f);
 			GameBoard.clearCircles = false;
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(6));
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(7));
@@ -1717,9 +1717,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.2f);
+			yield return new WaitForSeconds(1.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1731,20 +1731,20 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			GameBoard.clearCircles = true;
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			tutorial = false;
 			PlayerPrefs.SetInt("TutorialComplete", 1);
 			tutorialBox.SetActive(false);
-			yield return (object)new WaitForSeconds(0.01f);
+			yield return new WaitForSeconds(0.01f);
 			CameraPosition.CAMERA_MOVE.Lerp();
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			transitionScript.transitionAnimStart();
 			GameBoard.currentMission = 1;
 			blueCopSelected = true;
 			redCopSelected = true;
 			pinkCopSelected = true;
 			detectiveSelected = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			GameBoard.missionObjective = 0;
 			GameBoard.enemiesKilled = 0;
 			StartCoroutine_Auto(transitionStart());
@@ -1764,7 +1764,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator transitionExit()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		transitionScript.transitionAnimExit();
 	}
 
@@ -2175,10 +2175,10 @@ public class UIScript : MonoBehaviour
 		shopFade = false;
 		if (shopItem >= 2 && shopItem <= 5)
 		{
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			coinExplosionSHOP = true;
 			UIAudio.UI_AUDIO.coinSound();
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			coinExplosionSHOP = false;
 		}
 	}
@@ -2210,7 +2210,7 @@ public class UIScript : MonoBehaviour
 		if (!doublerRestored)
 		{
 			shopItem = 1;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			thankYou.SetActive(true);
 		}
 	}
@@ -2232,7 +2232,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 2000;
 		coinBoughtAmount = 2000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2253,7 +2253,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 6000;
 		coinBoughtAmount = 6000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2274,7 +2274,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 15000;
 		coinBoughtAmount = 15000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2295,7 +2295,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 35000;
 		coinBoughtAmount = 35000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2330,7 +2330,7 @@ public class UIScript : MonoBehaviour
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
 		if (!quickRevives)
 		{
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			thankYou.SetActive(true);
 		}
 		if (quickRevives)
@@ -2355,7 +2355,7 @@ public class UIScript : MonoBehaviour
 		buyPressed = false;
 		GameBoard.totalHearts += 10;
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2434,10 +2434,10 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator nextMissionAd()
 	{
-		yield return (object)new WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		missionRewardScreen.SetActive(false);
 		missionRewardBotButtons.SetActive(false);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		missionCompleteAd.SetActive(true);
 		((Behaviour)missionCompleteAd.GetComponent<Animator>()).enabled = true;
 	}
@@ -2450,7 +2450,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator nextMissionAdCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		missionCompleteAd.SetActive(false);
 		nextMissionPlayAd = false;
 		transitionScript.transitionAnimStart();
@@ -2465,10 +2465,10 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator rateUsStart()
 	{
-		yield return (object)new WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		missionRewardScreen.SetActive(false);
 		missionRewardBotButtons.SetActive(false);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		rateUs.SetActive(true);
 		((Behaviour)rateUs.GetComponent<Animator>()).enabled = true;
 	}
@@ -2481,7 +2481,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator rateUsCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		rateUs.SetActive(false);
 		rated = true;
 		transitionScript.transitionAnimStart();
@@ -2515,17 +2515,17 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator modeTutorialCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		StartCoroutine_Auto(GameBoard.GAME_BOARD.Spawn());
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		GameBoard.canMove = true;
 		GameBoard.showHealth = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		if (GameBoard.currentMission == 6)
 		{
 			civTutorial.GetComponent<Animator>().SetInteger("PopUpSlideInt", 0);
@@ -2538,7 +2538,7 @@ public class UIScript : MonoBehaviour
 		tarTutorial.SetActive(false);
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		pauseButton.SetActive(true);
 	}
 
