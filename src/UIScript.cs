@@ -400,7 +400,7 @@ public class UIScript : MonoBehaviour
 		{
 			GameBoard.audioOn = false;
 		}
-		transitionScript = (Transition)transitionScreen.GetComponent(typeof(Transition));
+		transitionScript = transitionScreen.GetComponent<Transition>();
 		blackBoxFade = blackBox.GetComponent<Image>();
 		// Starts the dimming overlay fully transparent. Later screens raise alpha to 0.6 to dim
 		// the board behind them and set it back to 0 when they close.
@@ -542,10 +542,10 @@ public class UIScript : MonoBehaviour
 		// Clears fadeOn before the cover slides away and the theme starts.
 		fadeOn = false;
 		transitionScript.transitionAnimExit();
-		((Component)this).GetComponent<AudioSource>().clip = themeSong;
-		((Component)this).GetComponent<AudioSource>().volume = 0.1f;
-		((Component)this).GetComponent<AudioSource>().loop = true;
-		((Component)this).GetComponent<AudioSource>().Play();
+		GetComponent<AudioSource>().clip = themeSong;
+		GetComponent<AudioSource>().volume = 0.1f;
+		GetComponent<AudioSource>().loop = true;
+		GetComponent<AudioSource>().Play();
 		// themeVolume selects the quieter 0.2 volume cap in Update. musicSelector clears it for
 		// the menu and shop songs, which cap at 0.3.
 		themeVolume = true;
@@ -670,26 +670,26 @@ public class UIScript : MonoBehaviour
 		}
 		if (SelectText.disableText)
 		{
-			((Selectable)(Button)selectButton.GetComponent(typeof(Button))).interactable = false;
+			((Selectable)selectButton.GetComponent<Button>()).interactable = false;
 		}
 		else
 		{
-			((Selectable)(Button)selectButton.GetComponent(typeof(Button))).interactable = true;
+			((Selectable)selectButton.GetComponent<Button>()).interactable = true;
 		}
 		// Music is muted by volume, not stopped, so toggling it back on resumes at the same
 		// position. The volume then climbs 0.05 per second: from 0.1 to the theme's 0.2 cap takes
 		// about 2 seconds.
 		if (!GameBoard.musicOn || !UIPlayMusic)
 		{
-			((Component)this).GetComponent<AudioSource>().volume = 0f;
+			GetComponent<AudioSource>().volume = 0f;
 		}
-		else if (themeVolume && !(((Component)this).GetComponent<AudioSource>().volume > 0.2f))
+		else if (themeVolume && !(GetComponent<AudioSource>().volume > 0.2f))
 		{
-			((Component)this).GetComponent<AudioSource>().volume = ((Component)this).GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
+			GetComponent<AudioSource>().volume = GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
 		}
-		else if (!themeVolume && !(((Component)this).GetComponent<AudioSource>().volume > 0.3f))
+		else if (!themeVolume && !(GetComponent<AudioSource>().volume > 0.3f))
 		{
-			((Component)this).GetComponent<AudioSource>().volume = ((Component)this).GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
+			GetComponent<AudioSource>().volume = GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
 		}
 	}
 
@@ -982,7 +982,7 @@ public class UIScript : MonoBehaviour
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		MissionComplete component = (MissionComplete)missionComplete.GetComponent(typeof(MissionComplete));
+		MissionComplete component = missionComplete.GetComponent<MissionComplete>();
 		StartCoroutine_Auto(component.missionComplete());
 		missionBar2.missionHide();
 		yield return new WaitForSeconds(2f);
@@ -1044,7 +1044,7 @@ public class UIScript : MonoBehaviour
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
 		yield return new WaitForSeconds(0.5f);
-		MissionDescription component = (MissionDescription)missionDescription.GetComponent(typeof(MissionDescription));
+		MissionDescription component = missionDescription.GetComponent<MissionDescription>();
 		StartCoroutine_Auto(component.missionComplete());
 		yield return new WaitForSeconds(1.5f);
 		missionDescription.SetActive(false);
@@ -1515,7 +1515,7 @@ public class UIScript : MonoBehaviour
 			modeTutorial = true;
 		}
 		Application.LoadLevelAdditive("MainScene");
-		((Component)this).GetComponent<AudioSource>().Stop();
+		GetComponent<AudioSource>().Stop();
 		UIBackground.hide = true;
 		if (!tutorial && !modeTutorial)
 		{
@@ -1756,9 +1756,9 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void musicSelector(AudioClip song)
 	{
-		((Component)this).GetComponent<AudioSource>().clip = song;
-		((Component)this).GetComponent<AudioSource>().loop = true;
-		((Component)this).GetComponent<AudioSource>().Play();
+		GetComponent<AudioSource>().clip = song;
+		GetComponent<AudioSource>().loop = true;
+		GetComponent<AudioSource>().Play();
 		themeVolume = false;
 	}
 
@@ -2408,7 +2408,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void getPrices(string[] prices)
 	{
-		if (!RuntimeServices.EqualityOperator((object)TextArray, (object)null))
+		if (!RuntimeServices.EqualityOperator(TextArray, null))
 		{
 			for (int i = 0; i < prices.Length; i++)
 			{
@@ -2417,7 +2417,7 @@ public class UIScript : MonoBehaviour
 		}
 		else
 		{
-			print((object)"TEXTARRAY NOT FOUND");
+			print("TEXTARRAY NOT FOUND");
 		}
 	}
 
@@ -2429,7 +2429,7 @@ public class UIScript : MonoBehaviour
 		buyPressed = false;
 		shopFade = false;
 		optionsFade = false;
-		Debug.Log((object)"PURCHASE FAILED! (JAVA)");
+		Debug.Log("PURCHASE FAILED! (JAVA)");
 	}
 
 	public IEnumerator nextMissionAd()
