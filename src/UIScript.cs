@@ -582,7 +582,7 @@ public class UIScript : MonoBehaviour
 				// dailyRewardClose.
 				shopFade = true;
 				revivesRefilled.SetActive(true);
-				((Behaviour)revivesRefilled.GetComponent<Animator>()).enabled = true;
+				revivesRefilled.GetComponent<Animator>().enabled = true;
 				PlayerPrefs.SetInt("RefillDay", dateTime4.Day);
 				// Tops revives up to 3 but never lowers them. A player holding 5 keeps 5, and one
 				// holding 1 goes to 3.
@@ -643,7 +643,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.healthDisable)
 			{
 				characterUpgradeHealth.SetActive(true);
-				((Selectable)characterUpgradeHealth.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.healthPrice;
+				characterUpgradeHealth.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.healthPrice;
 			}
 			else
 			{
@@ -652,7 +652,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.attackDisable)
 			{
 				characterUpgradeAttack.SetActive(true);
-				((Selectable)characterUpgradeAttack.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.attackPrice;
+				characterUpgradeAttack.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.attackPrice;
 			}
 			else
 			{
@@ -661,7 +661,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.skillDisable)
 			{
 				characterUpgradeSkill.SetActive(true);
-				((Selectable)characterUpgradeSkill.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.skillPrice;
+				characterUpgradeSkill.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.skillPrice;
 			}
 			else
 			{
@@ -670,11 +670,11 @@ public class UIScript : MonoBehaviour
 		}
 		if (SelectText.disableText)
 		{
-			((Selectable)selectButton.GetComponent<Button>()).interactable = false;
+			selectButton.GetComponent<Button>().interactable = false;
 		}
 		else
 		{
-			((Selectable)selectButton.GetComponent<Button>()).interactable = true;
+			selectButton.GetComponent<Button>().interactable = true;
 		}
 		// Music is muted by volume, not stopped, so toggling it back on resumes at the same
 		// position. The volume then climbs 0.05 per second: from 0.1 to the theme's 0.2 cap takes
@@ -787,7 +787,7 @@ public class UIScript : MonoBehaviour
 				copsSelect();
 				shopAndCopsGameOver = false;
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				// Restores the coin list to its remembered top position so the next shop visit
 				// starts scrolled up.
 				int num = maskPos;
@@ -838,7 +838,7 @@ public class UIScript : MonoBehaviour
 				StartCoroutine_Auto(titleScreenStart());
 				StartCoroutine_Auto(backStart());
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				int num9 = maskPos;
 				Vector2 anchoredPosition2 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 				float num10 = (anchoredPosition2.y = num9);
@@ -849,7 +849,7 @@ public class UIScript : MonoBehaviour
 				copsSelect();
 				copsShop = false;
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				int num11 = maskPos;
 				Vector2 anchoredPosition3 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 				float num12 = (anchoredPosition3.y = num11);
@@ -891,7 +891,7 @@ public class UIScript : MonoBehaviour
 			UIBackground.hide = false;
 		}
 		shopMask.SetActive(false);
-		((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+		shopMask.GetComponent<Mask>().enabled = false;
 		int num = maskPos;
 		Vector2 anchoredPosition = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 		float num2 = (anchoredPosition.y = num);
@@ -952,7 +952,7 @@ public class UIScript : MonoBehaviour
 		yield return new WaitForSeconds(0.3f);
 		shopScreenTopButtons.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
-		((Behaviour)shopMask.GetComponent<Mask>()).enabled = true;
+		shopMask.GetComponent<Mask>().enabled = true;
 	}
 
 	/// <summary>
@@ -1054,12 +1054,12 @@ public class UIScript : MonoBehaviour
 			if (GameBoard.currentMission == 6)
 			{
 				civTutorial.SetActive(true);
-				((Behaviour)civTutorial.GetComponent<Animator>()).enabled = true;
+				civTutorial.GetComponent<Animator>().enabled = true;
 			}
 			else if (GameBoard.currentMission == 8)
 			{
 				tarTutorial.SetActive(true);
-				((Behaviour)tarTutorial.GetComponent<Animator>()).enabled = true;
+				tarTutorial.GetComponent<Animator>().enabled = true;
 			}
 		}
 		else
@@ -1096,7 +1096,7 @@ public class UIScript : MonoBehaviour
 		else
 		{
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
+			watchAdButton.GetComponent<Button>().interactable = false;
 			UIScript.adCounter--;
 		}
 		pauseButton.SetActive(false);
@@ -1123,12 +1123,12 @@ public class UIScript : MonoBehaviour
 				return;
 			}
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+			watchAdButton.GetComponent<Button>().interactable = true;
 		}
 		else
 		{
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
+			watchAdButton.GetComponent<Button>().interactable = false;
 		}
 	}
 
@@ -1181,7 +1181,7 @@ public class UIScript : MonoBehaviour
 		{
 			// Marks that a coin ad was used. The next game over shows the ad button disabled.
 			adCounter = 1;
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
+			watchAdButton.GetComponent<Button>().interactable = false;
 			yield return new WaitForSeconds(0.2f);
 			adValueShow = true;
 			UIAudio.UI_AUDIO.coinCountSound();
@@ -1220,7 +1220,7 @@ public class UIScript : MonoBehaviour
 		gameOverScreen.SetActive(false);
 		watchAdButton.SetActive(false);
 		watchAdButton2.SetActive(false);
-		((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+		watchAdButton.GetComponent<Button>().interactable = true;
 		coinTop.SetActive(false);
 		leaderTop.SetActive(false);
 		GameBoard.showHealth = false;
@@ -1290,7 +1290,7 @@ public class UIScript : MonoBehaviour
 		gameOverScreen.SetActive(false);
 		watchAdButton.SetActive(false);
 		watchAdButton2.SetActive(false);
-		((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+		watchAdButton.GetComponent<Button>().interactable = true;
 		StartCoroutine_Auto(reviveGameStart());
 		GameBoard.totalHearts--;
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
@@ -1855,7 +1855,7 @@ public class UIScript : MonoBehaviour
 	{
 		skillDescription.SetActive(true);
 		blackOverlay.SetActive(true);
-		((Behaviour)skillDescription2.GetComponent<Animator>()).enabled = true;
+		skillDescription2.GetComponent<Animator>().enabled = true;
 	}
 
 	/// <summary>
@@ -1864,7 +1864,7 @@ public class UIScript : MonoBehaviour
 	public void skillInfoManagerOff()
 	{
 		skillDescription.SetActive(false);
-		((Behaviour)skillDescription2.GetComponent<Animator>()).enabled = false;
+		skillDescription2.GetComponent<Animator>().enabled = false;
 		int num = -900;
 		Vector2 anchoredPosition = skillDescription2.GetComponent<RectTransform>().anchoredPosition;
 		float num2 = (anchoredPosition.x = num);
@@ -2439,7 +2439,7 @@ public class UIScript : MonoBehaviour
 		missionRewardBotButtons.SetActive(false);
 		yield return new WaitForSeconds(0.5f);
 		missionCompleteAd.SetActive(true);
-		((Behaviour)missionCompleteAd.GetComponent<Animator>()).enabled = true;
+		missionCompleteAd.GetComponent<Animator>().enabled = true;
 	}
 
 	public void nextMissionAdClose()
@@ -2470,7 +2470,7 @@ public class UIScript : MonoBehaviour
 		missionRewardBotButtons.SetActive(false);
 		yield return new WaitForSeconds(0.5f);
 		rateUs.SetActive(true);
-		((Behaviour)rateUs.GetComponent<Animator>()).enabled = true;
+		rateUs.GetComponent<Animator>().enabled = true;
 	}
 
 	public void rateClose()
