@@ -379,7 +379,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator Start()
 	{
-		bool flag = true;
 		// PlayerPrefs returns 0 for a key that was never written, so 0 means "on". A first launch
 		// therefore starts with music enabled, and any nonzero stored value mutes it.
 		int num2 = PlayerPrefs.GetInt("MusicOn");
@@ -401,7 +400,7 @@ public class UIScript : MonoBehaviour
 		{
 			GameBoard.audioOn = false;
 		}
-		transitionScript = (Transition)transitionScreen.GetComponent(typeof(Transition));
+		transitionScript = transitionScreen.GetComponent<Transition>();
 		blackBoxFade = blackBox.GetComponent<Image>();
 		// Starts the dimming overlay fully transparent. Later screens raise alpha to 0.6 to dim
 		// the board behind them and set it back to 0 when they close.
@@ -529,24 +528,24 @@ public class UIScript : MonoBehaviour
 		}
 		// During the tutorial the board runs as mission 0, which zoneControlManager treats like
 		// the earliest missions (zone 0).
-		if (tutorial == flag)
+		if (tutorial)
 		{
 			GameBoard.currentMission = 0;
 		}
 		transitionScript.transitionAnimStart();
 		// Waits for the opening transition to cover the screen before the title buttons are
 		// queued. titleScreenStart adds its own 0.3 s delay.
-		yield return (object)new WaitForSeconds(0.75f);
+		yield return new WaitForSeconds(0.75f);
 		startFade = true;
 		StartCoroutine_Auto(titleScreenStart());
-		yield return (object)new WaitForSeconds(0.25f);
+		yield return new WaitForSeconds(0.25f);
 		// Clears fadeOn before the cover slides away and the theme starts.
 		fadeOn = false;
 		transitionScript.transitionAnimExit();
-		((Component)this).GetComponent<AudioSource>().clip = themeSong;
-		((Component)this).GetComponent<AudioSource>().volume = 0.1f;
-		((Component)this).GetComponent<AudioSource>().loop = true;
-		((Component)this).GetComponent<AudioSource>().Play();
+		GetComponent<AudioSource>().clip = themeSong;
+		GetComponent<AudioSource>().volume = 0.1f;
+		GetComponent<AudioSource>().loop = true;
+		GetComponent<AudioSource>().Play();
 		// themeVolume selects the quieter 0.2 volume cap in Update. musicSelector clears it for
 		// the menu and shop songs, which cap at 0.3.
 		themeVolume = true;
@@ -559,7 +558,7 @@ public class UIScript : MonoBehaviour
 		}
 		// Remembers the coin list's resting y so every shop exit can scroll it back to the top.
 		maskPos = (int)coinScroller.GetComponent<RectTransform>().anchoredPosition.y;
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		// RefillActive 0 means no refill day is recorded yet. The first run records today's day
 		// and grants nothing.
 		int num8 = PlayerPrefs.GetInt("RefillActive");
@@ -583,7 +582,7 @@ public class UIScript : MonoBehaviour
 				// dailyRewardClose.
 				shopFade = true;
 				revivesRefilled.SetActive(true);
-				((Behaviour)revivesRefilled.GetComponent<Animator>()).enabled = true;
+				revivesRefilled.GetComponent<Animator>().enabled = true;
 				PlayerPrefs.SetInt("RefillDay", dateTime4.Day);
 				// Tops revives up to 3 but never lowers them. A player holding 5 keeps 5, and one
 				// holding 1 goes to 3.
@@ -644,7 +643,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.healthDisable)
 			{
 				characterUpgradeHealth.SetActive(true);
-				((Selectable)characterUpgradeHealth.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.healthPrice;
+				characterUpgradeHealth.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.healthPrice;
 			}
 			else
 			{
@@ -653,7 +652,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.attackDisable)
 			{
 				characterUpgradeAttack.SetActive(true);
-				((Selectable)characterUpgradeAttack.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.attackPrice;
+				characterUpgradeAttack.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.attackPrice;
 			}
 			else
 			{
@@ -662,7 +661,7 @@ public class UIScript : MonoBehaviour
 			if (!CharacterList.skillDisable)
 			{
 				characterUpgradeSkill.SetActive(true);
-				((Selectable)characterUpgradeSkill.GetComponent<Button>()).interactable = GameBoard.totalGold >= CharacterList.skillPrice;
+				characterUpgradeSkill.GetComponent<Button>().interactable = GameBoard.totalGold >= CharacterList.skillPrice;
 			}
 			else
 			{
@@ -671,26 +670,26 @@ public class UIScript : MonoBehaviour
 		}
 		if (SelectText.disableText)
 		{
-			((Selectable)(Button)selectButton.GetComponent(typeof(Button))).interactable = false;
+			selectButton.GetComponent<Button>().interactable = false;
 		}
 		else
 		{
-			((Selectable)(Button)selectButton.GetComponent(typeof(Button))).interactable = true;
+			selectButton.GetComponent<Button>().interactable = true;
 		}
 		// Music is muted by volume, not stopped, so toggling it back on resumes at the same
 		// position. The volume then climbs 0.05 per second: from 0.1 to the theme's 0.2 cap takes
 		// about 2 seconds.
 		if (!GameBoard.musicOn || !UIPlayMusic)
 		{
-			((Component)this).GetComponent<AudioSource>().volume = 0f;
+			GetComponent<AudioSource>().volume = 0f;
 		}
-		else if (themeVolume && !(((Component)this).GetComponent<AudioSource>().volume > 0.2f))
+		else if (themeVolume && !(GetComponent<AudioSource>().volume > 0.2f))
 		{
-			((Component)this).GetComponent<AudioSource>().volume = ((Component)this).GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
+			GetComponent<AudioSource>().volume = GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
 		}
-		else if (!themeVolume && !(((Component)this).GetComponent<AudioSource>().volume > 0.3f))
+		else if (!themeVolume && !(GetComponent<AudioSource>().volume > 0.3f))
 		{
-			((Component)this).GetComponent<AudioSource>().volume = ((Component)this).GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
+			GetComponent<AudioSource>().volume = GetComponent<AudioSource>().volume + 0.05f * Time.deltaTime;
 		}
 	}
 
@@ -700,9 +699,8 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void playGame()
 	{
-		bool flag = true;
 		// The button sound only plays on the first press after launch.
-		if (longPlay == flag)
+		if (longPlay)
 		{
 			UIAudio.UI_AUDIO.playSound();
 			longPlay = false;
@@ -717,11 +715,11 @@ public class UIScript : MonoBehaviour
 		UIPlayMusic = false;
 		// The rate prompt only appears when mission 11 is reached after a mission reward screen
 		// (ratedShow), and never again once it has been closed.
-		if (GameBoard.currentMission == 11 && !rated && ratedShow == flag)
+		if (GameBoard.currentMission == 11 && !rated && ratedShow)
 		{
 			StartCoroutine_Auto(rateUsStart());
 		}
-		else if (nextMissionPlayAd == flag)
+		else if (nextMissionPlayAd)
 		{
 			StartCoroutine_Auto(nextMissionAd());
 		}
@@ -747,7 +745,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void shopSelect()
 	{
-		bool flag = true;
 		if (charsSelected <= 3)
 		{
 			warningPrompt.SetActive(true);
@@ -757,7 +754,7 @@ public class UIScript : MonoBehaviour
 		{
 			// Remembers the shop was entered from the team screen opened at game over, so Back
 			// returns to the team screen instead of the game over screen.
-			if (copsGameOver == flag)
+			if (copsGameOver)
 			{
 				shopAndCopsGameOver = true;
 			}
@@ -775,7 +772,6 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void Back()
 	{
-		bool flag = true;
 		// A team of three or fewer cannot leave the team screen. The prompt shows and nothing else
 		// happens.
 		if (charsSelected <= 3)
@@ -786,12 +782,12 @@ public class UIScript : MonoBehaviour
 		if (charsSelected > 3)
 		{
 			transitionScript.transitionAnimStart();
-			if (shopAndCopsGameOver == flag)
+			if (shopAndCopsGameOver)
 			{
 				copsSelect();
 				shopAndCopsGameOver = false;
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				// Restores the coin list to its remembered top position so the next shop visit
 				// starts scrolled up.
 				int num = maskPos;
@@ -799,7 +795,7 @@ public class UIScript : MonoBehaviour
 				float num2 = (anchoredPosition.y = num);
 				Vector2 vector = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
 			}
-			else if (copsGameOver == flag)
+			else if (copsGameOver)
 			{
 				// Returning to game over restores the 0.6 dim and the game-over jingle in place of
 				// menu music.
@@ -812,7 +808,7 @@ public class UIScript : MonoBehaviour
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
-			else if (shopGameOver == flag)
+			else if (shopGameOver)
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
@@ -823,7 +819,7 @@ public class UIScript : MonoBehaviour
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
-			else if (shopMissionComplete == flag)
+			else if (shopMissionComplete)
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
@@ -842,24 +838,24 @@ public class UIScript : MonoBehaviour
 				StartCoroutine_Auto(titleScreenStart());
 				StartCoroutine_Auto(backStart());
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				int num9 = maskPos;
 				Vector2 anchoredPosition2 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 				float num10 = (anchoredPosition2.y = num9);
 				Vector2 vector2 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2);
 			}
-			else if (copsShop == flag)
+			else if (copsShop)
 			{
 				copsSelect();
 				copsShop = false;
 				shopMask.SetActive(false);
-				((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+				shopMask.GetComponent<Mask>().enabled = false;
 				int num11 = maskPos;
 				Vector2 anchoredPosition3 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 				float num12 = (anchoredPosition3.y = num11);
 				Vector2 vector3 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3);
 			}
-			else if (!copsGameOver && copsInGame == flag)
+			else if (!copsGameOver && copsInGame)
 			{
 				StartCoroutine_Auto(backStart());
 				gameOverScreen.SetActive(false);
@@ -881,7 +877,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator backStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreen.SetActive(false);
 		shopScreen.SetActive(false);
 		copsScreenBotButtons.SetActive(false);
@@ -895,7 +891,7 @@ public class UIScript : MonoBehaviour
 			UIBackground.hide = false;
 		}
 		shopMask.SetActive(false);
-		((Behaviour)shopMask.GetComponent<Mask>()).enabled = false;
+		shopMask.GetComponent<Mask>().enabled = false;
 		int num = maskPos;
 		Vector2 anchoredPosition = coinScroller.GetComponent<RectTransform>().anchoredPosition;
 		float num2 = (anchoredPosition.y = num);
@@ -917,7 +913,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator optionsScreenStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		bottomButtons.SetActive(false);
 		optionsScreen.SetActive(true);
 		transitionScript.transitionAnimExit();
@@ -925,7 +921,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator titleScreenStart()
 	{
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		bottomButtons.SetActive(true);
 	}
 
@@ -936,11 +932,11 @@ public class UIScript : MonoBehaviour
 	public IEnumerator copsScreenStart()
 	{
 		StartCoroutine_Auto(transitionExit());
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		shopScreen.SetActive(false);
 		bottomButtons.SetActive(false);
 		copsScreen.SetActive(true);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreenTopButtons.SetActive(true);
 		copsScreenBotButtons.SetActive(true);
 	}
@@ -948,15 +944,15 @@ public class UIScript : MonoBehaviour
 	public IEnumerator shopScreenStart()
 	{
 		StartCoroutine_Auto(transitionExit());
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreen.SetActive(false);
 		bottomButtons.SetActive(false);
 		shopScreen.SetActive(true);
 		shopMask.SetActive(true);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		shopScreenTopButtons.SetActive(true);
-		yield return (object)new WaitForSeconds(0.5f);
-		((Behaviour)shopMask.GetComponent<Mask>()).enabled = true;
+		yield return new WaitForSeconds(0.5f);
+		shopMask.GetComponent<Mask>().enabled = true;
 	}
 
 	/// <summary>
@@ -969,8 +965,7 @@ public class UIScript : MonoBehaviour
 		// an ad is available right now.
 		if (GameBoard.currentMission == 5 || GameBoard.currentMission == 9 || GameBoard.currentMission == 15 || GameBoard.currentMission == 19 || GameBoard.currentMission == 25 || GameBoard.currentMission == 29 || GameBoard.currentMission == 35 || GameBoard.currentMission == 39 || GameBoard.currentMission == 45 || GameBoard.currentMission == 49 || GameBoard.currentMission == 55 || GameBoard.currentMission == 59 || GameBoard.currentMission == 65 || GameBoard.currentMission == 69 || GameBoard.currentMission == 75 || GameBoard.currentMission == 79)
 		{
-			bool flag = PluginsManager.Instance.IsAdAvailable();
-			if (flag == true)
+			if (PluginsManager.Instance.IsAdAvailable())
 			{
 				nextMissionPlayAd = true;
 			}
@@ -980,48 +975,48 @@ public class UIScript : MonoBehaviour
 			}
 		}
 		// The banner shows for 2 s before the reward screen replaces it.
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		pauseButton.SetActive(false);
 		missionComplete.SetActive(true);
 		float num = 0.6f;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		MissionComplete component = (MissionComplete)missionComplete.GetComponent(typeof(MissionComplete));
+		MissionComplete component = missionComplete.GetComponent<MissionComplete>();
 		StartCoroutine_Auto(component.missionComplete());
 		missionBar2.missionHide();
-		yield return (object)new WaitForSeconds(2f);
+		yield return new WaitForSeconds(2f);
 		missionComplete.SetActive(false);
 		missionRewardScreen.SetActive(true);
 		// Only mission completions allow the rate prompt. quitGame clears this again.
 		ratedShow = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		MissionRewardKilledText component2 = (MissionRewardKilledText)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardKilledText));
 		component2.Start2();
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		// Each increment advances the reward text to its next line. The final count is 3 before
 		// the coin burst.
 		UIScript.missionRewardText++;
 		MissionKillValue component3 = (MissionKillValue)missionRewardScreen.GetComponentInChildren(typeof(MissionKillValue));
 		StartCoroutine_Auto(component3.Start2());
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		MissionRewardBonusText component4 = (MissionRewardBonusText)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardBonusText));
 		component4.Start2();
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		UIScript.missionRewardText++;
 		MissionRewardAmount component5 = (MissionRewardAmount)missionRewardScreen.GetComponentInChildren(typeof(MissionRewardAmount));
 		StartCoroutine_Auto(component5.Start2());
-		yield return (object)new WaitForSeconds(0.25f);
+		yield return new WaitForSeconds(0.25f);
 		UIScript.missionRewardText++;
 		RewardCoinValue component6 = (RewardCoinValue)missionRewardScreen.GetComponentInChildren(typeof(RewardCoinValue));
 		StartCoroutine_Auto(component6.Start2());
-		yield return (object)new WaitForSeconds(0.35f);
+		yield return new WaitForSeconds(0.35f);
 		// Reaching the reward screen ends any game-over state, so Back from the shop no longer
 		// routes to game over.
 		coinExplosion = true;
 		copsGameOver = false;
 		shopGameOver = false;
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		missionRewardBotButtons.SetActive(true);
 		leaderTop.SetActive(true);
 	}
@@ -1043,29 +1038,28 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator missionDescriptionStart()
 	{
-		bool flag = true;
 		missionDescription.SetActive(true);
 		float num = 0.6f;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.5f);
-		MissionDescription component = (MissionDescription)missionDescription.GetComponent(typeof(MissionDescription));
+		yield return new WaitForSeconds(0.5f);
+		MissionDescription component = missionDescription.GetComponent<MissionDescription>();
 		StartCoroutine_Auto(component.missionComplete());
-		yield return (object)new WaitForSeconds(1.5f);
+		yield return new WaitForSeconds(1.5f);
 		missionDescription.SetActive(false);
-		if (modeTutorial == flag)
+		if (modeTutorial)
 		{
-			yield return (object)new WaitForSeconds(0.5f);
+			yield return new WaitForSeconds(0.5f);
 			if (GameBoard.currentMission == 6)
 			{
 				civTutorial.SetActive(true);
-				((Behaviour)civTutorial.GetComponent<Animator>()).enabled = true;
+				civTutorial.GetComponent<Animator>().enabled = true;
 			}
 			else if (GameBoard.currentMission == 8)
 			{
 				tarTutorial.SetActive(true);
-				((Behaviour)tarTutorial.GetComponent<Animator>()).enabled = true;
+				tarTutorial.GetComponent<Animator>().enabled = true;
 			}
 		}
 		else
@@ -1074,7 +1068,7 @@ public class UIScript : MonoBehaviour
 			Color color3 = blackBoxFade.color;
 			float num4 = (color3.a = num3);
 			Color color4 = (blackBoxFade.color = color3);
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 		}
 	}
 
@@ -1102,7 +1096,7 @@ public class UIScript : MonoBehaviour
 		else
 		{
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
+			watchAdButton.GetComponent<Button>().interactable = false;
 			UIScript.adCounter--;
 		}
 		pauseButton.SetActive(false);
@@ -1111,7 +1105,7 @@ public class UIScript : MonoBehaviour
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		coinTop.SetActive(true);
 	}
 
@@ -1121,9 +1115,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void checkAds()
 	{
-		bool flag = true;
-		bool flag2 = PluginsManager.Instance.IsAdAvailable();
-		if (flag2 == flag)
+		if (PluginsManager.Instance.IsAdAvailable())
 		{
 			if (heartCounter == 0)
 			{
@@ -1131,12 +1123,12 @@ public class UIScript : MonoBehaviour
 				return;
 			}
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+			watchAdButton.GetComponent<Button>().interactable = true;
 		}
 		else
 		{
 			watchAdButton.SetActive(true);
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
+			watchAdButton.GetComponent<Button>().interactable = false;
 		}
 	}
 
@@ -1163,8 +1155,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator rewardAd()
 	{
-		bool flag = true;
-		if (nextMissionPlayAd == flag)
+		if (nextMissionPlayAd)
 		{
 			nextMissionPlayAd = false;
 			// The next-mission ad gives a flat 50 coins, with no doubler, then starts the mission.
@@ -1190,20 +1181,20 @@ public class UIScript : MonoBehaviour
 		{
 			// Marks that a coin ad was used. The next game over shows the ad button disabled.
 			adCounter = 1;
-			((Selectable)watchAdButton.GetComponent<Button>()).interactable = false;
-			yield return (object)new WaitForSeconds(0.2f);
+			watchAdButton.GetComponent<Button>().interactable = false;
+			yield return new WaitForSeconds(0.2f);
 			adValueShow = true;
 			UIAudio.UI_AUDIO.coinCountSound();
-			yield return (object)new WaitForSeconds(0.1f);
+			yield return new WaitForSeconds(0.1f);
 			AdValueCoins component = (AdValueCoins)coinTop.GetComponentInChildren(typeof(AdValueCoins));
 			StartCoroutine_Auto(component.Start2());
 			CoinValueAds component2 = (CoinValueAds)coinTop.GetComponentInChildren(typeof(CoinValueAds));
 			StartCoroutine_Auto(component2.Start2());
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			// The 50 coins are added 1 s after the counters start animating. With the doubler
 			// owned the player gets 100.
 			GameBoard.totalGold += 50;
-			if (coinDoublerOwned == flag)
+			if (coinDoublerOwned)
 			{
 				GameBoard.totalGold += 50;
 			}
@@ -1229,7 +1220,7 @@ public class UIScript : MonoBehaviour
 		gameOverScreen.SetActive(false);
 		watchAdButton.SetActive(false);
 		watchAdButton2.SetActive(false);
-		((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+		watchAdButton.GetComponent<Button>().interactable = true;
 		coinTop.SetActive(false);
 		leaderTop.SetActive(false);
 		GameBoard.showHealth = false;
@@ -1242,9 +1233,9 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator restartGameStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		GameBoard.missionDelete = true;
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1256,15 +1247,15 @@ public class UIScript : MonoBehaviour
 		GameBoard.missionFailed = false;
 		missionBar.SetActive(true);
 		UIBackground.hide = true;
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		transitionScript.transitionAnimExit();
 		StartCoroutine_Auto(missionDescriptionStart());
-		yield return (object)new WaitForSeconds(2.5f);
+		yield return new WaitForSeconds(2.5f);
 		// The MissionBar is looked up again after the reload rather than reusing the old
 		// reference.
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		pauseButton.SetActive(true);
 	}
 
@@ -1299,7 +1290,7 @@ public class UIScript : MonoBehaviour
 		gameOverScreen.SetActive(false);
 		watchAdButton.SetActive(false);
 		watchAdButton2.SetActive(false);
-		((Selectable)watchAdButton.GetComponent<Button>()).interactable = true;
+		watchAdButton.GetComponent<Button>().interactable = true;
 		StartCoroutine_Auto(reviveGameStart());
 		GameBoard.totalHearts--;
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
@@ -1307,7 +1298,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator reviveGameStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1319,7 +1310,7 @@ public class UIScript : MonoBehaviour
 		missionBar.SetActive(true);
 		UIBackground.hide = true;
 		StartCoroutine_Auto(GameBoard.GAME_BOARD.Revive());
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		pauseButton.SetActive(true);
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
@@ -1373,7 +1364,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator shopGameScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1382,7 +1373,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
 		UIPlayMusic = true;
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		StartCoroutine_Auto(shopScreenStart());
 	}
 
@@ -1410,7 +1401,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator shopRewardScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1419,13 +1410,13 @@ public class UIScript : MonoBehaviour
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
 		UIPlayMusic = true;
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		StartCoroutine_Auto(shopScreenStart());
 	}
 
 	public IEnumerator copsGameScreenStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1436,7 +1427,7 @@ public class UIScript : MonoBehaviour
 		musicSelector(menuSong);
 		UIPlayMusic = true;
 		transitionScript.transitionAnimExit();
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		copsScreenTopButtons.SetActive(true);
 		copsScreenBotButtons.SetActive(true);
 	}
@@ -1464,7 +1455,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator gameOverStart()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
@@ -1508,12 +1499,11 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator transitionStart()
 	{
-		bool flag = true;
 		zoneControlManager(GameBoard.currentMission);
-		yield return (object)new WaitForSeconds(0.3f);
+		yield return new WaitForSeconds(0.3f);
 		// A 0.1 s pulse clears any previous board before the new scene is added.
 		GameBoard.missionDelete = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		GameBoard.missionDelete = false;
 		bottomButtons.SetActive(false);
 		missionRewardScreen.SetActive(false);
@@ -1525,21 +1515,21 @@ public class UIScript : MonoBehaviour
 			modeTutorial = true;
 		}
 		Application.LoadLevelAdditive("MainScene");
-		((Component)this).GetComponent<AudioSource>().Stop();
+		GetComponent<AudioSource>().Stop();
 		UIBackground.hide = true;
 		if (!tutorial && !modeTutorial)
 		{
 			missionBar.SetActive(true);
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 		}
-		else if (modeTutorial == flag)
+		else if (modeTutorial)
 		{
 			missionBar.SetActive(false);
 		}
 		else
 		{
 			// During the tutorial the board starts locked. Tutorial steps unlock it.
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			GameBoard.canMove = false;
 		}
 		transitionScript.transitionAnimExit();
@@ -1547,22 +1537,22 @@ public class UIScript : MonoBehaviour
 		if (!tutorial)
 		{
 			StartCoroutine_Auto(missionDescriptionStart());
-			yield return (object)new WaitForSeconds(2.2f);
+			yield return new WaitForSeconds(2.2f);
 			if (!modeTutorial)
 			{
 				missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 				StartCoroutine_Auto(missionBar2.missionShow());
 			}
 		}
-		yield return (object)new WaitForSeconds(0.5f);
-		if (tutorial == flag)
+		yield return new WaitForSeconds(0.5f);
+		if (tutorial)
 		{
 			missionBar.SetActive(false);
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			CameraPosition.CAMERA_MOVE.Lerp();
-			yield return (object)new WaitForSeconds(0.8f);
+			yield return new WaitForSeconds(0.8f);
 			tutorialBox.SetActive(true);
-			yield return (object)new WaitForSeconds(1.2f);
+			yield return new WaitForSeconds(1.2f);
 			// The finger-tap hint is only shown at the first step. A restarted tutorial past stage
 			// 1 skips it.
 			if (tutorialStage == 1)
@@ -1600,9 +1590,9 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			GameBoard.clearCircles = false;
 			tutorialButton.SetActive(true);
@@ -1612,11 +1602,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.greenArrowManager(1));
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1626,12 +1616,12 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
 			GameBoard.clearCircles = false;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.greenArrowManager(2));
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1644,13 +1634,13 @@ public class UIScript : MonoBehaviour
 			GameBoard.GAME_BOARD.tutorialHealSFX();
 			tutorialOut = true;
 			GameBoard.clearCircles = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.3f);
+			yield return new WaitForSeconds(1.3f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			GameBoard.clearCircles = false;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(7));
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.blueCircleManager(2));
 			GameBoard.canMove = true;
@@ -1660,11 +1650,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.3f);
+			yield return new WaitForSeconds(1.3f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.05f);
+			yield return new WaitForSeconds(0.05f);
 			tutorialButton.SetActive(true);
 			yield break;
 		}
@@ -1672,9 +1662,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1683,9 +1673,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(false);
 			GameBoard.clearCircles = false;
@@ -1699,9 +1689,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.6f);
+			yield return new WaitForSeconds(0.6f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.05f);
+			yield return new WaitForSeconds(1.05f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1710,11 +1700,11 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialIn = true;
-			yield return (object)new WaitForSeconds(0.1f);
+			yield return new WaitForSeconds(0.1f);
 			GameBoard.clearCircles = false;
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(6));
 			StartCoroutine_Auto(GameBoard.GAME_BOARD.spawnTarget2(7));
@@ -1727,9 +1717,9 @@ public class UIScript : MonoBehaviour
 		{
 			tutorialButton.SetActive(false);
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			tutorialStage++;
-			yield return (object)new WaitForSeconds(1.2f);
+			yield return new WaitForSeconds(1.2f);
 			tutorialIn = true;
 			tutorialButton.SetActive(true);
 			yield break;
@@ -1741,20 +1731,20 @@ public class UIScript : MonoBehaviour
 			tutorialButton.SetActive(false);
 			GameBoard.clearCircles = true;
 			tutorialOut = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			tutorial = false;
 			PlayerPrefs.SetInt("TutorialComplete", 1);
 			tutorialBox.SetActive(false);
-			yield return (object)new WaitForSeconds(0.01f);
+			yield return new WaitForSeconds(0.01f);
 			CameraPosition.CAMERA_MOVE.Lerp();
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			transitionScript.transitionAnimStart();
 			GameBoard.currentMission = 1;
 			blueCopSelected = true;
 			redCopSelected = true;
 			pinkCopSelected = true;
 			detectiveSelected = true;
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			GameBoard.missionObjective = 0;
 			GameBoard.enemiesKilled = 0;
 			StartCoroutine_Auto(transitionStart());
@@ -1766,15 +1756,15 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void musicSelector(AudioClip song)
 	{
-		((Component)this).GetComponent<AudioSource>().clip = song;
-		((Component)this).GetComponent<AudioSource>().loop = true;
-		((Component)this).GetComponent<AudioSource>().Play();
+		GetComponent<AudioSource>().clip = song;
+		GetComponent<AudioSource>().loop = true;
+		GetComponent<AudioSource>().Play();
 		themeVolume = false;
 	}
 
 	public IEnumerator transitionExit()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		transitionScript.transitionAnimExit();
 	}
 
@@ -1865,7 +1855,7 @@ public class UIScript : MonoBehaviour
 	{
 		skillDescription.SetActive(true);
 		blackOverlay.SetActive(true);
-		((Behaviour)skillDescription2.GetComponent<Animator>()).enabled = true;
+		skillDescription2.GetComponent<Animator>().enabled = true;
 	}
 
 	/// <summary>
@@ -1874,7 +1864,7 @@ public class UIScript : MonoBehaviour
 	public void skillInfoManagerOff()
 	{
 		skillDescription.SetActive(false);
-		((Behaviour)skillDescription2.GetComponent<Animator>()).enabled = false;
+		skillDescription2.GetComponent<Animator>().enabled = false;
 		int num = -900;
 		Vector2 anchoredPosition = skillDescription2.GetComponent<RectTransform>().anchoredPosition;
 		float num2 = (anchoredPosition.x = num);
@@ -1891,8 +1881,7 @@ public class UIScript : MonoBehaviour
 
 	public void saveTeam()
 	{
-		bool flag = true;
-		if (blueCopSelected == flag)
+		if (blueCopSelected)
 		{
 			PlayerPrefs.SetInt("BlueCopSelected", 1);
 		}
@@ -1900,7 +1889,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlueCopSelected", 0);
 		}
-		if (redCopSelected == flag)
+		if (redCopSelected)
 		{
 			PlayerPrefs.SetInt("RedCopSelected", 1);
 		}
@@ -1908,7 +1897,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("RedCopSelected", 0);
 		}
-		if (pinkCopSelected == flag)
+		if (pinkCopSelected)
 		{
 			PlayerPrefs.SetInt("PinkCopSelected", 1);
 		}
@@ -1916,7 +1905,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PinkCopSelected", 0);
 		}
-		if (detectiveSelected == flag)
+		if (detectiveSelected)
 		{
 			PlayerPrefs.SetInt("DetectiveSelected", 1);
 		}
@@ -1924,7 +1913,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("DetectiveSelected", 0);
 		}
-		if (robotSelected == flag)
+		if (robotSelected)
 		{
 			PlayerPrefs.SetInt("RobotSelected", 1);
 		}
@@ -1932,7 +1921,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("RobotSelected", 0);
 		}
-		if (purpleCopSelected == flag)
+		if (purpleCopSelected)
 		{
 			PlayerPrefs.SetInt("PurpleCopSelected", 1);
 		}
@@ -1940,7 +1929,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PurpleCopSelected", 0);
 		}
-		if (blackCopSelected == flag)
+		if (blackCopSelected)
 		{
 			PlayerPrefs.SetInt("BlackCopSelected", 1);
 		}
@@ -1948,7 +1937,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlackCopSelected", 0);
 		}
-		if (blondeCopSelected == flag)
+		if (blondeCopSelected)
 		{
 			PlayerPrefs.SetInt("BlondeCopSelected", 1);
 		}
@@ -1956,7 +1945,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("BlondeCopSelected", 0);
 		}
-		if (eagleCopSelected == flag)
+		if (eagleCopSelected)
 		{
 			PlayerPrefs.SetInt("EagleCopSelected", 1);
 		}
@@ -1964,7 +1953,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("EagleCopSelected", 0);
 		}
-		if (pinkRobotSelected == flag)
+		if (pinkRobotSelected)
 		{
 			PlayerPrefs.SetInt("PinkRobotSelected", 1);
 		}
@@ -1972,7 +1961,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("PinkRobotSelected", 0);
 		}
-		if (cowboyCopSelected == flag)
+		if (cowboyCopSelected)
 		{
 			PlayerPrefs.SetInt("CowboyCopSelected", 1);
 		}
@@ -1980,7 +1969,7 @@ public class UIScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("CowboyCopSelected", 0);
 		}
-		if (whiteCopSelected == flag)
+		if (whiteCopSelected)
 		{
 			PlayerPrefs.SetInt("WhiteCopSelected", 1);
 		}
@@ -2186,10 +2175,10 @@ public class UIScript : MonoBehaviour
 		shopFade = false;
 		if (shopItem >= 2 && shopItem <= 5)
 		{
-			yield return (object)new WaitForSeconds(0.3f);
+			yield return new WaitForSeconds(0.3f);
 			coinExplosionSHOP = true;
 			UIAudio.UI_AUDIO.coinSound();
-			yield return (object)new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			coinExplosionSHOP = false;
 		}
 	}
@@ -2212,17 +2201,16 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator deliverBuyDoubler()
 	{
-		bool flag = true;
 		buyPressed = false;
 		if (!coinDoublerOwned)
 		{
 			coinDoublerOwned = true;
 			PlayerPrefs.SetInt("CoinDoubler", 1);
 		}
-		if (doublerRestored != flag)
+		if (!doublerRestored)
 		{
 			shopItem = 1;
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			thankYou.SetActive(true);
 		}
 	}
@@ -2244,7 +2232,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 2000;
 		coinBoughtAmount = 2000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2265,7 +2253,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 6000;
 		coinBoughtAmount = 6000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2286,7 +2274,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 15000;
 		coinBoughtAmount = 15000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2307,7 +2295,7 @@ public class UIScript : MonoBehaviour
 		GameBoard.totalGold += 35000;
 		coinBoughtAmount = 35000;
 		PlayerPrefs.SetInt("TotalGold", GameBoard.totalGold);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2336,17 +2324,16 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator deliverSmallHearts()
 	{
-		bool flag = true;
 		shopItem = 6;
 		buyPressed = false;
 		GameBoard.totalHearts += 3;
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
 		if (!quickRevives)
 		{
-			yield return (object)new WaitForSeconds(0.2f);
+			yield return new WaitForSeconds(0.2f);
 			thankYou.SetActive(true);
 		}
-		if (quickRevives == flag)
+		if (quickRevives)
 		{
 			quickRevives = false;
 		}
@@ -2368,7 +2355,7 @@ public class UIScript : MonoBehaviour
 		buyPressed = false;
 		GameBoard.totalHearts += 10;
 		PlayerPrefs.SetInt("TotalHearts", GameBoard.totalHearts);
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		thankYou.SetActive(true);
 	}
 
@@ -2421,7 +2408,7 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public void getPrices(string[] prices)
 	{
-		if (!RuntimeServices.EqualityOperator((object)TextArray, (object)null))
+		if (!RuntimeServices.EqualityOperator(TextArray, null))
 		{
 			for (int i = 0; i < prices.Length; i++)
 			{
@@ -2430,7 +2417,7 @@ public class UIScript : MonoBehaviour
 		}
 		else
 		{
-			print((object)"TEXTARRAY NOT FOUND");
+			print("TEXTARRAY NOT FOUND");
 		}
 	}
 
@@ -2442,17 +2429,17 @@ public class UIScript : MonoBehaviour
 		buyPressed = false;
 		shopFade = false;
 		optionsFade = false;
-		Debug.Log((object)"PURCHASE FAILED! (JAVA)");
+		Debug.Log("PURCHASE FAILED! (JAVA)");
 	}
 
 	public IEnumerator nextMissionAd()
 	{
-		yield return (object)new WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		missionRewardScreen.SetActive(false);
 		missionRewardBotButtons.SetActive(false);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		missionCompleteAd.SetActive(true);
-		((Behaviour)missionCompleteAd.GetComponent<Animator>()).enabled = true;
+		missionCompleteAd.GetComponent<Animator>().enabled = true;
 	}
 
 	public void nextMissionAdClose()
@@ -2463,7 +2450,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator nextMissionAdCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		missionCompleteAd.SetActive(false);
 		nextMissionPlayAd = false;
 		transitionScript.transitionAnimStart();
@@ -2478,12 +2465,12 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator rateUsStart()
 	{
-		yield return (object)new WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		missionRewardScreen.SetActive(false);
 		missionRewardBotButtons.SetActive(false);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		rateUs.SetActive(true);
-		((Behaviour)rateUs.GetComponent<Animator>()).enabled = true;
+		rateUs.GetComponent<Animator>().enabled = true;
 	}
 
 	public void rateClose()
@@ -2494,7 +2481,7 @@ public class UIScript : MonoBehaviour
 
 	public IEnumerator rateUsCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		rateUs.SetActive(false);
 		rated = true;
 		transitionScript.transitionAnimStart();
@@ -2528,17 +2515,17 @@ public class UIScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator modeTutorialCloseStart()
 	{
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		int num = 0;
 		Color color = blackBoxFade.color;
 		float num2 = (color.a = num);
 		Color color2 = (blackBoxFade.color = color);
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		StartCoroutine_Auto(GameBoard.GAME_BOARD.Spawn());
-		yield return (object)new WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		GameBoard.canMove = true;
 		GameBoard.showHealth = true;
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		if (GameBoard.currentMission == 6)
 		{
 			civTutorial.GetComponent<Animator>().SetInteger("PopUpSlideInt", 0);
@@ -2551,7 +2538,7 @@ public class UIScript : MonoBehaviour
 		tarTutorial.SetActive(false);
 		missionBar2 = (MissionBar)missionBar.GetComponentInChildren(typeof(MissionBar));
 		StartCoroutine_Auto(missionBar2.missionShow());
-		yield return (object)new WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		pauseButton.SetActive(true);
 	}
 
