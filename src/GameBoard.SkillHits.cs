@@ -119,7 +119,7 @@ public partial class GameBoard: MonoBehaviour
 	/// Coroutine: rings and damage on the up to four neighbours (±3, ±1) of cellIndex on a board of
 	/// 12 cells, 3 per row. enemyHit is started even on empty cells.
 	/// </summary>
-	IEnumerator zbmSkillHit(int cellIndex){
+	IEnumerator blondeCopSkillSpread(int cellIndex){
 		yield return new WaitForSeconds (0.15f);
 		// cellIndex >= 3 keeps cellIndex-3 at 0 or above; cellIndex <= 8 keeps cellIndex+3 at 11
 		// or below.
@@ -212,7 +212,7 @@ public partial class GameBoard: MonoBehaviour
 	/// column 2 sweeps left, 0.07s apart; column 1 hits both sides at once. Turret cells get no
 	/// blade and no damage.
 	/// </summary>
-	IEnumerator doctorCopSkillHit(int cellIndex){
+	IEnumerator eagleCopSkillSpread(int cellIndex){
 		yield return new WaitForSeconds (0.07f);
 		// Only cells 0 to 11 match a branch; any other cellIndex does nothing after the initial
 		// wait.

@@ -9,7 +9,7 @@ public partial class GameBoard : MonoBehaviour{
 /// The checks run in order, so every index a branch reads must be 0 or more; for example, cellIndex
 /// must be at least 6 to reach the second check.
 /// </summary>
-private IEnumerator CollapseBoardRow(int cellIndex){
+private IEnumerator turretMoveBack(int cellIndex){
 if (boardState[cellIndex].cellState == GameCellStates.TURRET) {
 if (boardState [cellIndex - (3 * 1)].cellState == GameCellStates.EMPTY) {
 GameCell buffer3 = boardState[cellIndex];
