@@ -10,25 +10,25 @@ public partial class GameBoard: MonoBehaviour
 	IEnumerator blackCopSkillHit(int cellIndex){
 		GetComponent<AudioSource> ().PlayOneShot (machineGunSFX, 0.6F);
 		yield return new WaitForSeconds (0.2f);
-		GameCell violentTarget;
+		GameCell target;
 		GameCell chosenCell;
 		// Walks cells 11 down to 6 inclusive, six cells. Indexes below 6 are never touched by this
 		// skill.
-		for (int violentTargetIndex=11; violentTargetIndex>5; violentTargetIndex--){
+		for (int i=11; i>5; i--){
 			// From cell 12, cells 8 and 11 are skipped; from cell 14, cells 6 and 9 are skipped.
 			// Any other cellIndex hits all six.
-			if (cellIndex == 12 && (violentTargetIndex==8 || violentTargetIndex == 11))
+			if (cellIndex == 12 && (i==8 || i == 11))
 					continue;
-			if (cellIndex == 14 && (violentTargetIndex==6 || violentTargetIndex == 9))
+			if (cellIndex == 14 && (i==6 || i == 9))
 				continue;
-			violentTarget =boardState[violentTargetIndex];
-			chosenCell=violentTarget.GetComponent (typeof(GameCell)) as GameCell;
+			target =boardState[i];
+			chosenCell=target.GetComponent (typeof(GameCell)) as GameCell;
 
 			Instantiate (blackCopSkillImpactGround,new Vector2 (chosenCell.posX,chosenCell.posY-20),Quaternion.identity);
 			// Damage starts only on occupied cells, but the impact effect spawns on every cell
 			// walked, empty or not.
-			if (boardState [violentTargetIndex].cellState != GameCellStates.EMPTY) 
-				StartCoroutine (enemyHit (violentTargetIndex, blackCopSkillDamage));
+			if (boardState [i].cellState != GameCellStates.EMPTY) 
+				StartCoroutine (enemyHit (i, blackCopSkillDamage));
 		}
 		GameCell fireTarget;
 		GameCell fireCell;
@@ -42,13 +42,13 @@ public partial class GameBoard: MonoBehaviour
 		yield return new WaitForSeconds (0.15f);
 		// Repeat volley: same cell set and skips as the first loop, with effects only and no
 		// enemyHit.
-		for (int violentTargetIndex=11; violentTargetIndex>5; violentTargetIndex--){
-			if (cellIndex == 12 && (violentTargetIndex==8 || violentTargetIndex == 11))
+		for (int i=11; i>5; i--){
+			if (cellIndex == 12 && (i==8 || i == 11))
 				continue;
-			if (cellIndex == 14 && (violentTargetIndex==6 || violentTargetIndex == 9))
+			if (cellIndex == 14 && (i==6 || i == 9))
 				continue;
-			violentTarget =boardState[violentTargetIndex];
-			chosenCell=violentTarget.GetComponent (typeof(GameCell)) as GameCell;
+			target =boardState[i];
+			chosenCell=target.GetComponent (typeof(GameCell)) as GameCell;
 
 			Instantiate (blackCopSkillImpactGround,new Vector2 (chosenCell.posX,chosenCell.posY-20),Quaternion.identity);
 		}
@@ -56,13 +56,13 @@ public partial class GameBoard: MonoBehaviour
 		fireCell = fireTarget.GetComponent (typeof(GameCell)) as GameCell;
 		Instantiate (blackCopSkillImpactGround, new Vector2 (fireCell.posX, fireCell.posY - 20), Quaternion.identity);
 		yield return new WaitForSeconds (0.15f);
-		for (int violentTargetIndex=11; violentTargetIndex>5; violentTargetIndex--){
-			if (cellIndex == 12 && (violentTargetIndex==8 || violentTargetIndex == 11))
+		for (int i=11; i>5; i--){
+			if (cellIndex == 12 && (i==8 || i == 11))
 				continue;
-			if (cellIndex == 14 && (violentTargetIndex==6 || violentTargetIndex == 9))
+			if (cellIndex == 14 && (i==6 || i == 9))
 				continue;
-			violentTarget =boardState[violentTargetIndex];
-			chosenCell=violentTarget.GetComponent (typeof(GameCell)) as GameCell;
+			target =boardState[i];
+			chosenCell=target.GetComponent (typeof(GameCell)) as GameCell;
 
 			Instantiate (blackCopSkillImpactGround,new Vector2 (chosenCell.posX,chosenCell.posY-20),Quaternion.identity);
 
@@ -218,14 +218,14 @@ public partial class GameBoard: MonoBehaviour
 		// wait.
 		if (cellIndex == 0 || cellIndex == 3 || cellIndex == 6 || cellIndex == 9) {
 			// From column 0, covers cellIndex+1 and +2; for example, 3 covers 4 and 5.
-			for (int fascinated = cellIndex+1; fascinated < cellIndex+3; fascinated++) {
-				if (boardState [fascinated].cellState == GameCellStates.TURRET)
+			for (int i = cellIndex+1; i < cellIndex+3; i++) {
+				if (boardState [i].cellState == GameCellStates.TURRET)
 					continue;
-				GameCell target = boardState [fascinated];
+				GameCell target = boardState [i];
 				GameCell targetCell = target.GetComponent (typeof(GameCell)) as GameCell;
 				Instantiate (razerBlade, new Vector2 (targetCell.posX, targetCell.posY - 20), Quaternion.identity);
-				if (boardState [fascinated].cellState != GameCellStates.EMPTY && boardState [fascinated].cellState != GameCellStates.TURRET) 
-					StartCoroutine (enemyHit (fascinated, eagleCopSkillDamage));
+				if (boardState [i].cellState != GameCellStates.EMPTY && boardState [i].cellState != GameCellStates.TURRET) 
+					StartCoroutine (enemyHit (i, eagleCopSkillDamage));
 				
 				yield return new WaitForSeconds (0.07f);
 			}
@@ -263,19 +263,19 @@ public partial class GameBoard: MonoBehaviour
 	/// among them. Cells 0 to 2 are never reached.
 	/// </summary>
 	IEnumerator pinkRobotSkillHit(int cellIndex){
-		for (int manifesting = 3; manifesting < 12; manifesting++) {
+		for (int i = 3; i < 12; i++) {
 			// Turrets are skipped only for the visual pass. The damage pass below tests EMPTY
 			// alone, so an occupied turret cell still takes damage.
-			if (boardState [manifesting].cellState == GameCellStates.TURRET)
+			if (boardState [i].cellState == GameCellStates.TURRET)
 				continue;
 			// From cell 12, column 2 (5, 8, 11) is left out; from cell 14, column 0 (3, 6, 9) is.
 			// Both passes apply the same exclusion, so explosions and damage line up apart from
 			// turrets.
-			if (cellIndex == 12 && (manifesting == 5||manifesting==8 || manifesting == 11))
+			if (cellIndex == 12 && (i == 5||i==8 || i == 11))
 				continue;
-			if (cellIndex == 14 && (manifesting == 3||manifesting==6 || manifesting == 9))
+			if (cellIndex == 14 && (i == 3||i==6 || i == 9))
 				continue;
-			GameCell mineTarget = boardState [manifesting];
+			GameCell mineTarget = boardState [i];
 			GameCell mineTargetCell = mineTarget.GetComponent (typeof(GameCell)) as GameCell;
 			Instantiate (spiderExplosion, new Vector2 (mineTargetCell.posX, mineTargetCell.posY - 10), Quaternion.identity);
 
@@ -285,14 +285,14 @@ public partial class GameBoard: MonoBehaviour
 		GetComponent<AudioSource> ().PlayOneShot (mineExplosionSFX, 0.6F);
 		// Cell states are read again after the 0.4s wait, so the damage follows the board as it
 		// stands then, not as it was when the explosions spawned.
-		for (int manifesting = 3; manifesting < 12; manifesting++) {
-			if (boardState [manifesting].cellState != GameCellStates.EMPTY) {
-				if (cellIndex == 12 && (manifesting == 5||manifesting==8 || manifesting == 11))
+		for (int i = 3; i < 12; i++) {
+			if (boardState [i].cellState != GameCellStates.EMPTY) {
+				if (cellIndex == 12 && (i == 5||i==8 || i == 11))
 					continue;
-				if (cellIndex == 14 && (manifesting == 3||manifesting==6 || manifesting == 9))
+				if (cellIndex == 14 && (i == 3||i==6 || i == 9))
 					continue;
 
-				StartCoroutine (enemyHit (manifesting, pinkRobotSkillDamage));
+				StartCoroutine (enemyHit (i, pinkRobotSkillDamage));
 			}
 		}
 	}
