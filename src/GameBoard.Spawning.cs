@@ -1124,19 +1124,19 @@ public partial class GameBoard : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator spawnTarget()
 	{
-		int indexEnemies = 0;
+		int i = 0;
 		// Only cells 0..8 are scanned, so a TARGET on cells 9..11 is not seen and a second target
 		// can be placed.
-		while(indexEnemies < 9)
+		while(i < 9)
 		{
 			// At most one practice target is kept among cells 0..8; an existing one ends the
 			// coroutine without spawning.
-			if(boardState[indexEnemies].cellState == GameCellStates.TARGET)
+			if(boardState[i].cellState == GameCellStates.TARGET)
 			{
 				yield break;
 			}
 			
-			indexEnemies++;
+			i++;
 		}
 		
 		int random = Random.Range(0, 9);
