@@ -8,69 +8,67 @@ public partial class GameBoard : MonoBehaviour {
 
 
 	public virtual void spawnImpact( int cellIndex) {
-		bool T = true;
-
-		if (audioOn == T)
+		if (audioOn)
 			GetComponent<AudioSource>().PlayOneShot(enemyAppearsSFX, 0.4f);
 
 		// The spawn effects cover only cells 0 to 8. Cells 9 to 11 get only the sound.
 		if (cellIndex == 0) {
 			// Each cell gets three dust puffs and an entrance effect at fixed screen positions in
 			// that cell's column and row.
-			Instantiate(dust, new Vector2((float) -175 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 3) {
-			Instantiate(dust, new Vector2((float) -175 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 6) {
-			Instantiate(dust, new Vector2((float) -175 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 72), Quaternion.identity);
 		}
 		//lane 2
 		if (cellIndex == 1) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 4) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 7) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 72), Quaternion.identity);
 		}
 		//lane 3
 		if (cellIndex == 2) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 134 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 134 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(134 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(134 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 5) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 133 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 133 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(133 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(133 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 8) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 134 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 134 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(134 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(134 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 72), Quaternion.identity);
 		}
 
 	}
