@@ -211,7 +211,6 @@ public partial class GameBoard : MonoBehaviour
     {
         // This applies damage to one grid cell and handles the kill. Any index outside 0-11 and
         // any empty cell end the hit with no effect, so area skills can pass edge indexes safely.
-        bool valueTrue = true;
         if (cellIndex < 0 || cellIndex > 11) yield break;
         if (boardState[cellIndex].cellState == GameCellStates.EMPTY) yield break;
 
@@ -263,13 +262,13 @@ public partial class GameBoard : MonoBehaviour
                 totalEnemiesKilled++;
                 // One gold per kill, or two gold when the coin doubler is owned.
                 totalGold++;
-                if (UIScript.coinDoublerOwned == valueTrue)
+                if (UIScript.coinDoublerOwned)
                     totalGold++;
                 // Mission types 3 and below count kills toward the objective.
                 if (missionType <= 3)
                     missionObjective++;
                 // Plays coin sound
-                if (coinSounds == valueTrue)
+                if (coinSounds)
                     GetComponent<AudioSource>().PlayOneShot(coinSFX, 0.3f);
             }
 
@@ -283,9 +282,8 @@ public partial class GameBoard : MonoBehaviour
     // It starts the melee attacks first
     public IEnumerator enemyAttacks()
     {
-        bool valueTrue = true;
         // Once the mission is won, no enemy attacks, including melee attacks.
-        if (missionSuccess == valueTrue)
+        if (missionSuccess)
         {
             yield break;
         }
@@ -438,7 +436,6 @@ public partial class GameBoard : MonoBehaviour
     // Melee attacks must be played first. This method is called at the start of the previous method.
     public IEnumerator enemyAttacksMelee()
     {
-        bool valueTrue = true;
         // Only the bottom row, 9-11, attacks in melee.
         for (var i = 9; i < 12; i++)
         {
@@ -449,7 +446,7 @@ public partial class GameBoard : MonoBehaviour
                 GameCell currentCell = (boardState[i]) as GameCell;
                 // A melee enemy that has just moved skips its own attack; the rest of the row
                 // still attacks.
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
@@ -461,7 +458,7 @@ public partial class GameBoard : MonoBehaviour
 
 
                 StartCoroutine(enemyRangedAttack(i, currentCell.damage));
-                GameObject obj = Instantiate(spikes, new Vector2(currentCell.posX, currentCell.posY - 50), Quaternion.identity) as GameObject;
+                GameObject obj = Instantiate(spikes, new Vector2(currentCell.posX, currentCell.posY - 50), Quaternion.identity);
                 // The spikes are pushed downward by physics force toward the player's lane.
                 obj.GetComponent<Rigidbody2D>().AddForce(Vector3.down * 25000);
 
@@ -471,7 +468,7 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.CROCODILE)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
@@ -488,7 +485,7 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.DOG)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
@@ -504,7 +501,7 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.TREE)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
@@ -520,7 +517,7 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.GOLEM)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
 
                 MushroomAnims enemyAnim1 = currentCell.GetComponentInChildren(typeof(MushroomAnims)) as MushroomAnims;
@@ -537,7 +534,7 @@ public partial class GameBoard : MonoBehaviour
             if (boardState[i].cellState == GameCellStates.HOSTAGE || boardState[i].cellState == GameCellStates.HOSTAGE2)
             {
                 GameCell currentCell = (boardState[i]) as GameCell;
-                if (currentCell.justMoved == valueTrue)
+                if (currentCell.justMoved)
                     continue;
                 // A hostage that reaches the bottom row is rescued, not attacking. It counts
                 // toward the mission objective and its cell is cleared after 0.2 seconds.
@@ -619,9 +616,8 @@ public partial class GameBoard : MonoBehaviour
     // Plays the bomb SFX
     public void bombWarning()
     {
-        bool valueTrue = true;
         // Plays bomb warning sound
-        if (audioOn == valueTrue)
+        if (audioOn)
             GetComponent<AudioSource>().PlayOneShot(bombWarningSFX, 0.8f);
     }
 

@@ -11,9 +11,7 @@ public partial class GameBoard : MonoBehaviour {
 	/// after a further second.
 	/// </summary>
 	public virtual IEnumerator bombManager(int positionIndex, int damage){
-		bool Rect4 = true;
-
-		if (audioOn == Rect4)
+		if (audioOn)
 			GetComponent<AudioSource>().PlayOneShot (bombExplodeSFX, 1f);
 		// The 0.3 s wait lets the explosion sound lead the damage and the impact effects.
 		yield return new WaitForSeconds (.3f);
@@ -228,8 +226,6 @@ public partial class GameBoard : MonoBehaviour {
 		// Coroutine for a won mission. It clears every non-turret cell among the first 12,
 		// restores squad HP, pays gold, advances and saves the mission, reports progress, and then
 		// starts the victory loop.
-		bool Rect4 = true;
-
 		UIScript.copsGameOver = false;
 		UIScript.shopGameOver = false;
 		
@@ -264,7 +260,7 @@ public partial class GameBoard : MonoBehaviour {
 
 		yield return new WaitForSeconds (.5f);
 		missionJingleSong = true;
-		if(audioOn == Rect4)
+		if(audioOn)
 			GetComponent<AudioSource>().PlayOneShot(missionSuccessJingle, .6f);
 		for(int i = 0; i < 12; i++){
 			if(boardState [i].cellState == GameCellStates.TURRET){
@@ -276,7 +272,7 @@ public partial class GameBoard : MonoBehaviour {
 		coinSounds = true;
 		// With the coin doubler owned, the reward is added a second time, so 65 gold becomes 130.
 		totalGold = totalGold + missionReward;
-		if(UIScript.coinDoublerOwned == Rect4)
+		if(UIScript.coinDoublerOwned)
 			totalGold = totalGold + missionReward;
 		// Enemy bonuses are written to PlayerPrefs only when a milestone is reached. They grow by
 		// +2/+3 at 40, +1/+2 at 60, and +2/+3 on every wrap.
@@ -351,7 +347,7 @@ public partial class GameBoard : MonoBehaviour {
 		yield return new WaitForSeconds(2);
 		resetVars();
 		yield return new WaitForSeconds(1);
-		if(musicOn == Rect4){
+		if(musicOn){
 			GetComponent<AudioSource>().clip = missionSuccessLoop;
 			GetComponent<AudioSource>().volume = .4f;
 			GetComponent<AudioSource>().loop = true;
@@ -363,9 +359,7 @@ public partial class GameBoard : MonoBehaviour {
 	/// Restarts the looping victory music at 0.4 volume when music is on.
 	/// </summary>
 	public virtual void rewardJingleAgain(){
-		bool Rect4 = true;
-
-		if(musicOn == Rect4){
+		if(musicOn){
 			GetComponent<AudioSource>().clip = missionSuccessLoop;
 			GetComponent<AudioSource>().volume = .4f;
 			GetComponent<AudioSource>().loop = true;
