@@ -91,7 +91,7 @@ public partial class GameBoard : MonoBehaviour {
 		for (int x = 8; x > -1; --x) {
 			//need a bunch of bools so we can determined what is enemy, etc
 			//boolean time!
-			bool type1 = boardState [x].cellState == GameCellStates.TURTLE
+			bool isWalker = boardState [x].cellState == GameCellStates.TURTLE
 			             || boardState [x].cellState == GameCellStates.CROCODILE
 			             || boardState [x].cellState == GameCellStates.DOG
 			             || boardState [x].cellState == GameCellStates.TREE
@@ -101,10 +101,10 @@ public partial class GameBoard : MonoBehaviour {
 			// The target is read now, but actualMove writes its cells 0.2 s later. Within this
 			// pass, a cell vacated by a lower enemy still reads as occupied, so each lane advances
 			// at most one enemy per call.
-			bool type1EmptyMove = boardState [x + 3].cellState == GameCellStates.EMPTY;
+			bool cellAheadEmpty = boardState [x + 3].cellState == GameCellStates.EMPTY;
 
 			//logic time
-			if (type1 && type1EmptyMove)
+			if (isWalker && cellAheadEmpty)
 				StartCoroutine (actualMove (x));
 		}
 
@@ -114,18 +114,18 @@ public partial class GameBoard : MonoBehaviour {
 		
 			//need a bunch of bools so we can determined what is enemy, etc
 			//boolean time!
-			bool type2 = boardState [x].cellState == GameCellStates.FROG;
-			bool leapType = boardState [x + 3].cellState == GameCellStates.EMPTY;
+			bool isFrog = boardState [x].cellState == GameCellStates.FROG;
+			bool cellAheadEmpty = boardState [x + 3].cellState == GameCellStates.EMPTY;
 		
 			//logic time
-			if (type2 && leapType)
+			if (isFrog && cellAheadEmpty)
 				StartCoroutine (actualMove (x));
 		}
 	}
 
 	public virtual IEnumerator actualMove(int cellIndex) {
 		GameCell enemy = boardState [cellIndex];
-		GameCell enemyHP = (GameCell)enemy.GetComponent (typeof(GameCell));
+		GameCell enemyHP = enemy.GetComponent<GameCell>();
 		// Health is saved before the move so it can be restored on the new cell after the state
 		// swap.
 		float HPholder = enemyHP.health;
@@ -145,12 +145,12 @@ public partial class GameBoard : MonoBehaviour {
 		SetCellPositionWithIndex (boardState [cellIndex + 3], cellIndex + 3);
 		yield return new WaitForSeconds (0.1f);
 		GameCell enemy2 = boardState [cellIndex + 3];
-		GameCell enemyHP2 = (GameCell)enemy2.GetComponent (typeof(GameCell));
+		GameCell enemyHP2 = enemy2.GetComponent<GameCell>();
 		enemyHP2.health = HPholder;
 
 		//it is anim time :D
 		if ((boardState[cellIndex+3].cellState == GameCellStates.HOSTAGE2) && (cellIndex + 3) >= 9 || (boardState[cellIndex+3].cellState == GameCellStates.HOSTAGE) && (cellIndex + 3) >= 9) {
-			MushroomAnims enemyAnim = (MushroomAnims)enemy2.GetComponentInChildren(typeof(MushroomAnims));
+			MushroomAnims enemyAnim = enemy2.GetComponentInChildren<MushroomAnims>();
 			enemyAnim.mushCheer = true;
 		}
 
