@@ -19,7 +19,7 @@ public partial class GameBoard : MonoBehaviour
 		// The cell is read again after SetCellState, so the animation and attack use the turret
 		// now placed there.
 		GameCell enemy = boardState[cellIndex-2];
-		TurretAnims enemyAnim = (TurretAnims) enemy.GetComponentInChildren(typeof(TurretAnims));
+		TurretAnims enemyAnim = enemy.GetComponentInChildren<TurretAnims>();
 		enemyAnim.turretShootAnim = true; 
 		StartCoroutine(genericAttack(cellIndex-2, turretDamage, 5));
 		
@@ -32,7 +32,7 @@ public partial class GameBoard : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator robotMoveBack(int cellIndex){
 		GameCell enemy = boardState[cellIndex];
-		GameCell enemyHP = (GameCell) enemy.GetComponent(typeof(GameCell));
+		GameCell enemyHP = enemy.GetComponent<GameCell>();
 		float HPholder = enemyHP.health;
 		// Type and health are captured before any SetCellState call, since clearing and refilling
 		// cells overwrites them.
@@ -54,13 +54,13 @@ public partial class GameBoard : MonoBehaviour
 			SetCellState(cellIndex-3, enemyType);
 			SetCellPositionWithIndex(boardState[cellIndex-3], cellIndex-3);
 			GameCell enemy2 = boardState[cellIndex-3];
-			GameCell enemyHP2 = (GameCell) enemy2.GetComponent(typeof(GameCell));
+			GameCell enemyHP2 = enemy2.GetComponent<GameCell>();
 			enemyHP2.health = HPholder;
 		}
 		else if(boardState[cellIndex-6].cellState==GameCellStates.EMPTY){
 			
 			GameCell enemy3 = boardState[cellIndex-3];
-			GameCell enemyHP3 = (GameCell) enemy3.GetComponent(typeof(GameCell));
+			GameCell enemyHP3 = enemy3.GetComponent<GameCell>();
 			float HPholder3 = enemyHP3.health;
 			GameCellStates enemyType3 = enemyHP3.cellState;
 			enemyHP.LerpBack();
@@ -81,21 +81,21 @@ public partial class GameBoard : MonoBehaviour
 			SetCellPositionWithIndex(boardState[cellIndex-6], cellIndex-6);
 			
 			GameCell enemy2 = boardState[cellIndex-3];
-			GameCell enemyHP2 = (GameCell) enemy2.GetComponent(typeof(GameCell));
+			GameCell enemyHP2 = enemy2.GetComponent<GameCell>();
 			enemyHP2.health = HPholder;
 			
 			GameCell enemy4 = boardState[cellIndex-6];
-			GameCell enemyHP4 = (GameCell) enemy4.GetComponent(typeof(GameCell));
+			GameCell enemyHP4 = enemy4.GetComponent<GameCell>();
 			enemyHP4.health = HPholder3;
 			
 		}
 		else if(boardState[cellIndex-9].cellState==GameCellStates.EMPTY){
 			GameCell enemy7 = boardState[cellIndex-3];
-			GameCell enemyHP7 = (GameCell) enemy7.GetComponent(typeof(GameCell));
+			GameCell enemyHP7 = enemy7.GetComponent<GameCell>();
 			float HPholder7 = enemyHP7.health;
 			GameCellStates enemyType7 = enemyHP7.cellState;
 			GameCell enemy8 = boardState[cellIndex-6];
-			GameCell enemyHP8 = (GameCell) enemy8.GetComponent(typeof(GameCell));
+			GameCell enemyHP8 = enemy8.GetComponent<GameCell>();
 			float HPholder8 = enemyHP8.health;
 			GameCellStates enemyType8 = enemyHP8.cellState;
 			enemyHP.LerpBack();
@@ -117,15 +117,15 @@ public partial class GameBoard : MonoBehaviour
 			SetCellPositionWithIndex(boardState[cellIndex-9], cellIndex-9);
 			
 			GameCell enemy3 = boardState[cellIndex-3];
-			GameCell enemyHP3 = (GameCell) enemy3.GetComponent(typeof(GameCell));
+			GameCell enemyHP3 = enemy3.GetComponent<GameCell>();
 			enemyHP3.health = HPholder;
 			
 			GameCell enemy5 = boardState[cellIndex-6];
-			GameCell enemyHP5 = (GameCell) enemy5.GetComponent(typeof(GameCell));
+			GameCell enemyHP5 = enemy5.GetComponent<GameCell>();
 			enemyHP5.health = HPholder7;
 			
 			GameCell enemy6 = boardState[cellIndex-9];
-			GameCell enemyHP6 = (GameCell) enemy6.GetComponent(typeof(GameCell));
+			GameCell enemyHP6 = enemy6.GetComponent<GameCell>();
 			enemyHP6.health = HPholder8;
 			
 			
