@@ -8,69 +8,67 @@ public partial class GameBoard : MonoBehaviour {
 
 
 	public virtual void spawnImpact( int cellIndex) {
-		bool T = true;
-
-		if (audioOn == T)
+		if (audioOn)
 			GetComponent<AudioSource>().PlayOneShot(enemyAppearsSFX, 0.4f);
 
 		// The spawn effects cover only cells 0 to 8. Cells 9 to 11 get only the sound.
 		if (cellIndex == 0) {
 			// Each cell gets three dust puffs and an entrance effect at fixed screen positions in
 			// that cell's column and row.
-			Instantiate(dust, new Vector2((float) -175 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 3) {
-			Instantiate(dust, new Vector2((float) -175 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 6) {
-			Instantiate(dust, new Vector2((float) -175 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -130 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) -130 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) -84 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(-175 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(-130 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(-130 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(-84 , 72), Quaternion.identity);
 		}
 		//lane 2
 		if (cellIndex == 1) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 4) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 7) {
-			Instantiate(dust, new Vector2((float) -45 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 0 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 0 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 45 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(-45 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(0 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(0 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(45 , 72), Quaternion.identity);
 		}
 		//lane 3
 		if (cellIndex == 2) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 240), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 134 , (float) 210), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 134 , (float) 270), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 235), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 240), Quaternion.identity);
+			Instantiate(dust, new Vector2(134 , 210), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(134 , 270), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 235), Quaternion.identity);
 		}
 		if (cellIndex == 5) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 162), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 133 , (float) 135), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 133 , (float) 175), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 160), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 162), Quaternion.identity);
+			Instantiate(dust, new Vector2(133 , 135), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(133 , 175), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 160), Quaternion.identity);
 		}
 		if (cellIndex == 8) {
-			Instantiate(dust, new Vector2((float) 90 , (float) 75), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 134 , (float) 46), Quaternion.identity);
-			Instantiate(greyHoleEntrance, new Vector2((float) 134 , (float) 80), Quaternion.identity);
-			Instantiate(dust, new Vector2((float) 180 , (float) 72), Quaternion.identity);
+			Instantiate(dust, new Vector2(90 , 75), Quaternion.identity);
+			Instantiate(dust, new Vector2(134 , 46), Quaternion.identity);
+			Instantiate(greyHoleEntrance, new Vector2(134 , 80), Quaternion.identity);
+			Instantiate(dust, new Vector2(180 , 72), Quaternion.identity);
 		}
 
 	}
@@ -93,7 +91,7 @@ public partial class GameBoard : MonoBehaviour {
 		for (int x = 8; x > -1; --x) {
 			//need a bunch of bools so we can determined what is enemy, etc
 			//boolean time!
-			bool type1 = boardState [x].cellState == GameCellStates.TURTLE
+			bool isWalker = boardState [x].cellState == GameCellStates.TURTLE
 			             || boardState [x].cellState == GameCellStates.CROCODILE
 			             || boardState [x].cellState == GameCellStates.DOG
 			             || boardState [x].cellState == GameCellStates.TREE
@@ -103,10 +101,10 @@ public partial class GameBoard : MonoBehaviour {
 			// The target is read now, but actualMove writes its cells 0.2 s later. Within this
 			// pass, a cell vacated by a lower enemy still reads as occupied, so each lane advances
 			// at most one enemy per call.
-			bool type1EmptyMove = boardState [x + 3].cellState == GameCellStates.EMPTY;
+			bool cellAheadEmpty = boardState [x + 3].cellState == GameCellStates.EMPTY;
 
 			//logic time
-			if (type1 && type1EmptyMove)
+			if (isWalker && cellAheadEmpty)
 				StartCoroutine (actualMove (x));
 		}
 
@@ -116,18 +114,18 @@ public partial class GameBoard : MonoBehaviour {
 		
 			//need a bunch of bools so we can determined what is enemy, etc
 			//boolean time!
-			bool type2 = boardState [x].cellState == GameCellStates.FROG;
-			bool leapType = boardState [x + 3].cellState == GameCellStates.EMPTY;
+			bool isFrog = boardState [x].cellState == GameCellStates.FROG;
+			bool cellAheadEmpty = boardState [x + 3].cellState == GameCellStates.EMPTY;
 		
 			//logic time
-			if (type2 && leapType)
+			if (isFrog && cellAheadEmpty)
 				StartCoroutine (actualMove (x));
 		}
 	}
 
 	public virtual IEnumerator actualMove(int cellIndex) {
 		GameCell enemy = boardState [cellIndex];
-		GameCell enemyHP = (GameCell)enemy.GetComponent (typeof(GameCell));
+		GameCell enemyHP = enemy.GetComponent<GameCell>();
 		// Health is saved before the move so it can be restored on the new cell after the state
 		// swap.
 		float HPholder = enemyHP.health;
@@ -147,12 +145,12 @@ public partial class GameBoard : MonoBehaviour {
 		SetCellPositionWithIndex (boardState [cellIndex + 3], cellIndex + 3);
 		yield return new WaitForSeconds (0.1f);
 		GameCell enemy2 = boardState [cellIndex + 3];
-		GameCell enemyHP2 = (GameCell)enemy2.GetComponent (typeof(GameCell));
+		GameCell enemyHP2 = enemy2.GetComponent<GameCell>();
 		enemyHP2.health = HPholder;
 
 		//it is anim time :D
 		if ((boardState[cellIndex+3].cellState == GameCellStates.HOSTAGE2) && (cellIndex + 3) >= 9 || (boardState[cellIndex+3].cellState == GameCellStates.HOSTAGE) && (cellIndex + 3) >= 9) {
-			MushroomAnims enemyAnim = (MushroomAnims)enemy2.GetComponentInChildren(typeof(MushroomAnims));
+			MushroomAnims enemyAnim = enemy2.GetComponentInChildren<MushroomAnims>();
 			enemyAnim.mushCheer = true;
 		}
 
