@@ -19,15 +19,14 @@ public virtual void Start()
 
 public virtual void Update()
 {
-    var value = true;
     // The hpBlink2 latch stops a new green flash starting every frame while one runs.
-    if (GameBoard.blackCopGreen == value && hpBlink2 == false)
+    if (GameBoard.blackCopGreen && hpBlink2 == false)
     {
     StartCoroutine(hpGreen());
     hpBlink2 = true;
     }
     // The hpBlink latch limits the damage flash to one coroutine at a time.
-    if (GameBoard.blackCopDamaged == value && hpBlink == false)
+    if (GameBoard.blackCopDamaged && hpBlink == false)
     {
     StartCoroutine(hpWhite());
     hpBlink = true;

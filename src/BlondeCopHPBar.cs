@@ -16,20 +16,19 @@ public class BlondeCopHPBar : MonoBehaviour
 	public bool hpBlink2;
 
 	public virtual void  Start (){
-		hpRend = GetComponent(typeof(SpriteRenderer)) as SpriteRenderer;
+		hpRend = GetComponent<SpriteRenderer>();
 		hpRend.color = colorC;
 	}
 
 	public virtual void  Update (){
-		var positionChange = true;
 		// The flag is set right after StartCoroutine, and the coroutine clears it when it ends, so
 		// only one green flash runs at a time.
-		if (GameBoard.blondeCopGreen == positionChange && hpBlink2 == false ){
+		if (GameBoard.blondeCopGreen && hpBlink2 == false ){
 			StartCoroutine(hpGreen ());
 			hpBlink2 = true;
 		}
 		// hpWhite clears blondeCopDamaged itself, so one hit gives one white flash.
-		if (GameBoard.blondeCopDamaged == positionChange && hpBlink == false ){
+		if (GameBoard.blondeCopDamaged && hpBlink == false ){
 			StartCoroutine(hpWhite ());
 			hpBlink = true;
 		}

@@ -11,18 +11,17 @@ public class CowboyCopHPBar : MonoBehaviour {
 	public bool hpBlink;
 	public bool hpBlink2;
 	public void Start() {
-		hpRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		hpRend = GetComponent<SpriteRenderer>();
 		hpRend.color = colorC;
 	}
 	public void Update() {
-		bool check = true;
 		// Each flag starts its coroutine once; the blink flag blocks restarting until the
 		// coroutine clears it.
-		if(GameBoard.cowboyCopGreen == check && hpBlink2 == false) {
+		if(GameBoard.cowboyCopGreen && hpBlink2 == false) {
 		StartCoroutine(hpGreen());
 		hpBlink2 = true;
 		}
-		if(GameBoard.cowboyCopDamaged == check && hpBlink == false) {
+		if(GameBoard.cowboyCopDamaged && hpBlink == false) {
 		StartCoroutine(hpcowboy());
 		hpBlink = true;
 		}

@@ -14,17 +14,15 @@ public class DetectiveHPBar : MonoBehaviour
 
     public virtual void Start () 
     {
-        hpRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        hpRend = GetComponent<SpriteRenderer>();
         hpRend.color = colorC;
     }
 
     public virtual void Update ()
     {
-        var isTrue = true;
-
         // This starts the 1s green flash once. The flag keeps it from restarting while the flash
         // is running.
-        if (GameBoard.detectiveGreen == isTrue && !hpBlink2)
+        if (GameBoard.detectiveGreen && !hpBlink2)
         {
             StartCoroutine(hpGreen());
 
@@ -33,7 +31,7 @@ public class DetectiveHPBar : MonoBehaviour
 
         // This starts the 0.15s white flash. hpWhite clears the damaged flag only when the flash
         // ends.
-        if (GameBoard.detectiveDamaged == isTrue && !hpBlink)
+        if (GameBoard.detectiveDamaged && !hpBlink)
         {
             StartCoroutine(hpWhite());
 
@@ -44,8 +42,8 @@ public class DetectiveHPBar : MonoBehaviour
 
         if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP == 1.0)
         {
-            transform.localScale = new Vector2((float)0.98, (float)0.7);
-            transform.localPosition = new Vector2((float)0, (float)0);
+            transform.localScale = new Vector2(0.98f, 0.7f);
+            transform.localPosition = new Vector2(0, 0);
 
             // While either flash is active, the band colour is not applied, so the flash colour
             // stays visible.
@@ -58,8 +56,8 @@ public class DetectiveHPBar : MonoBehaviour
         if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.85f && 
 			GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 1.0f)
 		{
-            transform.localScale = new Vector2((float)0.85, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.05, (float)0);
+            transform.localScale = new Vector2(0.85f, 0.7f);
+            transform.localPosition = new Vector2(-0.05f, 0);
 
             if (!hpBlink && !hpBlink2)
                 hpRend.color = colorC;
@@ -70,8 +68,8 @@ public class DetectiveHPBar : MonoBehaviour
         if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.7f && 
 			GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 0.85f)
 		{
-            transform.localScale = new Vector2((float)0.7, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.1, (float)0);
+            transform.localScale = new Vector2(0.7f, 0.7f);
+            transform.localPosition = new Vector2(-0.1f, 0);
             
             if (!hpBlink && !hpBlink2)
 				hpRend.color = colorC;
@@ -82,8 +80,8 @@ public class DetectiveHPBar : MonoBehaviour
 		if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.55f && 
 			GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 0.7f)
 		{
-            transform.localScale = new Vector2((float)0.6, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.12, (float)0);
+            transform.localScale = new Vector2(0.6f, 0.7f);
+            transform.localPosition = new Vector2(-0.12f, 0);
 
 			if (!hpBlink && !hpBlink2)
                 hpRend.color = colorC;
@@ -94,8 +92,8 @@ public class DetectiveHPBar : MonoBehaviour
         if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.4f && 
             GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 0.55f)
         {
-            transform.localScale = new Vector2((float)0.45, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.17, (float)0);
+            transform.localScale = new Vector2(0.45f, 0.7f);
+            transform.localPosition = new Vector2(-0.17f, 0);
 
             // From 40% up to 55% the bar turns yellow. At 55% and above it stays green.
             if (!hpBlink && !hpBlink2)
@@ -107,8 +105,8 @@ public class DetectiveHPBar : MonoBehaviour
 		if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.25f && 
 			GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 0.4f)
 		{
-            transform.localScale = new Vector2((float)0.25, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.25, (float)0);
+            transform.localScale = new Vector2(0.25f, 0.7f);
+            transform.localPosition = new Vector2(-0.25f, 0);
             
             // Below 40% the bar turns red.
             if (!hpBlink && !hpBlink2)
@@ -120,8 +118,8 @@ public class DetectiveHPBar : MonoBehaviour
 		if (GameBoard.detectiveHP / GameBoard.detectiveMaxHP >= 0.00001f && 
 			GameBoard.detectiveHP / GameBoard.detectiveMaxHP < 0.25f)
 		{
-            transform.localScale = new Vector2((float)0.1, (float)0.7);
-            transform.localPosition = new Vector2((float)-0.31, (float)0);
+            transform.localScale = new Vector2(0.1f, 0.7f);
+            transform.localPosition = new Vector2(-0.31f, 0);
 
             if (!hpBlink && !hpBlink2)
                 hpRend.color = colorA;
@@ -129,7 +127,7 @@ public class DetectiveHPBar : MonoBehaviour
 
         // At zero HP the bar is collapsed to zero width.
         if (GameBoard.detectiveHP == 0)
-            transform.localScale = new Vector2((float)0, (float)1);
+            transform.localScale = new Vector2(0, 1);
 	}
 
 	public virtual IEnumerator hpWhite ()

@@ -12,18 +12,17 @@ public class EagleCopHPBar : MonoBehaviour {
 	public bool hpBlink2;
 
 	public void Start() {
-		hpRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		hpRend = GetComponent<SpriteRenderer>();
 		hpRend.color = colorC;
 	}
 	
 	public void Update() {
-		bool check = true;
 		// The flags keep each flash coroutine from starting again every frame while it runs.
-		if(GameBoard.eagleCopGreen == check && hpBlink2 == false) {
+		if(GameBoard.eagleCopGreen && hpBlink2 == false) {
 		StartCoroutine(hpGreen());
 		hpBlink2 = true;
 		}
-		if(GameBoard.eagleCopDamaged == check && hpBlink == false) {
+		if(GameBoard.eagleCopDamaged && hpBlink == false) {
 		StartCoroutine(hpWhite());
 		hpBlink = true;
 		}

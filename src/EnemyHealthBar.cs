@@ -27,7 +27,7 @@ public class EnemyHealthBar : MonoBehaviour {
 
 	public IEnumerator Start () {
 
-		hpRend = (SpriteRenderer) GetComponent(typeof(SpriteRenderer));
+		hpRend = GetComponent<SpriteRenderer>();
 
 		yield return new WaitForSeconds(.05f);
 

@@ -20,7 +20,7 @@ public class PinkCopHPBar : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		hpRend = (GetComponent(typeof(SpriteRenderer))) as SpriteRenderer;
+		hpRend = GetComponent<SpriteRenderer>();
 		hpRend.color = colorC;
 		
 	}
@@ -29,17 +29,15 @@ public class PinkCopHPBar : MonoBehaviour
 	public virtual void Update ()
 	{
 	
-		bool check = true;
-		
 		// The hpBlink flags stop a second flash from starting while one is active. They also stop
 		// the bands below from overwriting the flash colour.
-		if (GameBoard.pinkCopGreen == check && !hpBlink2) {
+		if (GameBoard.pinkCopGreen && !hpBlink2) {
 		
 			StartCoroutine(hpGreen());
 			hpBlink2 = true;
 		}
 		
-		if (GameBoard.pinkCopDamaged == check && !hpBlink) {
+		if (GameBoard.pinkCopDamaged && !hpBlink) {
 		
 			StartCoroutine(hpWhite());
 			hpBlink = true;

@@ -27,21 +27,20 @@ public class PinkRobotHPBar : MonoBehaviour
 
 	public virtual void Start()
 	{
-		hpRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		hpRend = GetComponent<SpriteRenderer>();
 		hpRend.color = colorC;
 	}
 
 	public virtual void Update()
 	{
-		var enabled = true;
 		// The blink flags stop a coroutine from restarting every frame while the GameBoard flag
 		// stays set.
-		if (GameBoard.pinkRobotGreen == enabled && !hpBlink2)
+		if (GameBoard.pinkRobotGreen && !hpBlink2)
 		{
 			StartCoroutine(hpGreen());
 			hpBlink2 = true;
 		}
-		if (GameBoard.pinkRobotDamaged == enabled && !hpBlink)
+		if (GameBoard.pinkRobotDamaged && !hpBlink)
 		{
 			StartCoroutine(hpWhite());
 			hpBlink = true;

@@ -18,17 +18,15 @@ public class PurpleCopHPBar : MonoBehaviour
 
     public virtual void Start ()
     {
-        hpRend	=	(SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        hpRend	=	GetComponent<SpriteRenderer>();
         hpRend.color = colorC;
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // hpBlink2 stops more than one hpGreen from running. GameBoard.purpleCopGreen is not reset
         // here, so while it stays true the green hold restarts every second.
-        if(GameBoard.purpleCopGreen == condition && hpBlink2 == false)
+        if(GameBoard.purpleCopGreen && hpBlink2 == false)
         {
             StartCoroutine(hpGreen());
             hpBlink2 = true;
@@ -36,7 +34,7 @@ public class PurpleCopHPBar : MonoBehaviour
 
         // hpWhite clears both hpBlink and purpleCopDamaged after 0.15 s. This lets each new damage
         // flag give one flash.
-        if(GameBoard.purpleCopDamaged == condition && hpBlink == false)
+        if(GameBoard.purpleCopDamaged && hpBlink == false)
         {
             StartCoroutine(hpWhite());
             hpBlink = true;

@@ -18,24 +18,22 @@ public class RedCopHPBar : MonoBehaviour
 
     public virtual void Start ()
     {
-        hpRend	=	(SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        hpRend	=	GetComponent<SpriteRenderer>();
         hpRend.color = colorC;
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // hpBlink2 allows only one hpGreen at a time. redCopGreen is not reset here, so while it
         // stays true the green hold repeats every second.
-        if(GameBoard.redCopGreen == condition && hpBlink2 == false)
+        if(GameBoard.redCopGreen && hpBlink2 == false)
         {
             StartCoroutine(hpGreen());
             hpBlink2 = true;
         }
 
         // hpWhite resets hpBlink and redCopDamaged after 0.15 s, giving one flash per damage flag.
-        if(GameBoard.redCopDamaged == condition && hpBlink == false)
+        if(GameBoard.redCopDamaged && hpBlink == false)
         {
             StartCoroutine(hpWhite());
             hpBlink = true;

@@ -18,24 +18,22 @@ public class RobotHPBar : MonoBehaviour
 
     public virtual void Start ()
     {
-        hpRend	=	(SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        hpRend	=	GetComponent<SpriteRenderer>();
         hpRend.color = colorC;
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // hpBlink2 latches one hpGreen at a time. robotGreen is not reset here, so while it stays
         // true the hold repeats each second.
-        if(GameBoard.robotGreen == condition && hpBlink2 == false)
+        if(GameBoard.robotGreen && hpBlink2 == false)
         {
             StartCoroutine(hpGreen());
             hpBlink2 = true;
         }
 
         // hpWhite clears hpBlink and robotDamaged after 0.15 s, giving one flash per damage flag.
-        if(GameBoard.robotDamaged == condition && hpBlink == false)
+        if(GameBoard.robotDamaged && hpBlink == false)
         {
             StartCoroutine(hpWhite());
             hpBlink = true;

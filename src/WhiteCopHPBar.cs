@@ -24,23 +24,21 @@ public class WhiteCopHPBar : MonoBehaviour
     // Start is called before the first frame update
     public virtual void Start()
     {
-        hpRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        hpRend = GetComponent<SpriteRenderer>();
         hpRend.color = colorC;
     }
 
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isEnabled = true;
-
         // HP Blink
-        if(GameBoard.whiteCopGreen == isEnabled && hpBlink2 == false)
+        if(GameBoard.whiteCopGreen && hpBlink2 == false)
         {
             StartCoroutine(hpGreen());
             hpBlink2 = true;  
         }
 
-        if(GameBoard.whiteCopDamaged == isEnabled && hpBlink == false)
+        if(GameBoard.whiteCopDamaged && hpBlink == false)
         {
             StartCoroutine(hpWhite());
             hpBlink = true;  
