@@ -17,16 +17,15 @@ public virtual void Start()
 
 public virtual void Update()
 {
-	var value = true;
 	// At 34 HP or less the sprite pulses between white and pink about once a second at speed 2.
 	if (GameBoard.blackCopHP >= 35)
 	blackCopRend.color = colorA;
 	if (GameBoard.blackCopHP <= 34)
 	blackCopRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time *speed, 1f));
 	// The flag is cleared inside Shoot before its first yield, so each request plays only once.
-	if (GameBoard.blackCopShootAnim == value)
+	if (GameBoard.blackCopShootAnim)
 	StartCoroutine(Shoot());
-	if (GameBoard.blackCopSkillAnim == value)
+	if (GameBoard.blackCopSkillAnim)
 	StartCoroutine(Skill());
 }
 

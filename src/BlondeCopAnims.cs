@@ -17,16 +17,15 @@ public virtual void Start()
 
 public virtual void Update()
 {
-	var value = true;
 	// At 34 HP or less the sprite pulses between white and pink about once a second at speed 2.
 	if (GameBoard.blondeCopHP >= 35)
 	blondeCopRend.color = colorA;
 	if (GameBoard.blondeCopHP <= 34)
 	blondeCopRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time *speed, 1f));
 	// The flag is cleared inside Shoot before its first yield, so each request plays only once.
-	if (GameBoard.blondeCopShootAnim == value)
+	if (GameBoard.blondeCopShootAnim)
 	StartCoroutine(Shoot());
-	if (GameBoard.blondeCopSkillAnim == value)
+	if (GameBoard.blondeCopSkillAnim)
 	StartCoroutine(Skill());
 }
 

@@ -12,14 +12,12 @@ public class BlueCopAnims : MonoBehaviour
 
     public virtual void Start ()
     {
-        anim = (Animator)GetComponent(typeof(Animator));
-        blueCopRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim = GetComponent<Animator>();
+        blueCopRend = GetComponent<SpriteRenderer>();
     }
     
     public virtual void Update () 
     {
-        var isTrue = true;
-
         // At 35 HP or more the sprite keeps its normal tint.
         if (GameBoard.blueCopHP >= 35)
             blueCopRend.color = colorA;
@@ -29,10 +27,10 @@ public class BlueCopAnims : MonoBehaviour
 
         // Each coroutine clears its trigger flag before its first yield. Because of this, one
         // trigger starts exactly one animation.
-        if (GameBoard.blueCopShootAnim == isTrue)
+        if (GameBoard.blueCopShootAnim)
             StartCoroutine(Shoot());
 
-        if (GameBoard.blueCopSkillAnim == isTrue)
+        if (GameBoard.blueCopSkillAnim)
             StartCoroutine(Skill());
     }
 

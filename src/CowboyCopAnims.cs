@@ -19,13 +19,12 @@ public class CowboyCopAnims : MonoBehaviour
 	}
 	
 	public virtual void  Start (){
-		anim = (Animator)(GetComponent(typeof(Animator)));
-		cowboyCopRend = (SpriteRenderer)(GetComponent(typeof(SpriteRenderer)));
+		anim = GetComponent<Animator>();
+		cowboyCopRend = GetComponent<SpriteRenderer>();
 	}
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// At 35 HP or more, the sprite is reset to its normal colour each frame. This also ends
 		// any flashing once HP rises again.
 		if (GameBoard.cowboyCopHP >= 35)
@@ -36,10 +35,10 @@ public class CowboyCopAnims : MonoBehaviour
 			cowboyCopRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time*speed, 1));
 		}
 		
-		if (GameBoard.cowboyCopShootAnim == isTrue)
+		if (GameBoard.cowboyCopShootAnim)
 			StartCoroutine(Shoot());
 		
-		if (GameBoard.cowboyCopSkillAnim == isTrue)
+		if (GameBoard.cowboyCopSkillAnim)
 			StartCoroutine(Skill());
 	}
 	

@@ -12,14 +12,12 @@ public class DetectiveAnims : MonoBehaviour
 
     public virtual void Start ()
     {
-        anim = (Animator)GetComponent(typeof(Animator));
-        detectiveRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim = GetComponent<Animator>();
+        detectiveRend = GetComponent<SpriteRenderer>();
     }
     
     public virtual void Update () 
     {
-        var isTrue = true;
-
         // At 35 HP or more the sprite keeps its normal tint.
         if (GameBoard.detectiveHP >= 35)
             detectiveRend.color = colorA;
@@ -29,10 +27,10 @@ public class DetectiveAnims : MonoBehaviour
 
         // Each coroutine clears its trigger flag before its first yield. Because of this, one
         // trigger starts exactly one animation.
-        if (GameBoard.detectiveShootAnim == isTrue)
+        if (GameBoard.detectiveShootAnim)
             StartCoroutine(Shoot());
 
-        if (GameBoard.detectiveSkillAnim == isTrue)
+        if (GameBoard.detectiveSkillAnim)
             StartCoroutine(Skill());
     }
 

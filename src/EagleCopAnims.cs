@@ -11,16 +11,14 @@ public class EagleCopAnims : MonoBehaviour {
 	public int speed = 2;
 
 	public void Start() {
-		anim = (Animator)GetComponent(typeof(Animator));
-		eagleCopRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		anim = GetComponent<Animator>();
+		eagleCopRend = GetComponent<SpriteRenderer>();
 	}
 	
 	/// <summary>
 	/// Below 35 health the sprite pulses toward colorB, with speed setting how fast.
 	/// </summary>
 	public void Update() {
-		bool check = true;
-		
 		if(GameBoard.eagleCopHP >= 35) {
 			eagleCopRend.color = colorA;
 		}
@@ -30,10 +28,10 @@ public class EagleCopAnims : MonoBehaviour {
 		}
 		
 		// Each coroutine clears its own flag first, so a single request starts only one animation.
-		if(GameBoard.eagleCopShootAnim == check)
+		if(GameBoard.eagleCopShootAnim)
 			StartCoroutine(Shoot());
 		
-		if(GameBoard.eagleCopSkillAnim == check)
+		if(GameBoard.eagleCopSkillAnim)
 			StartCoroutine(Skill());
 		
 	}

@@ -23,26 +23,25 @@ public class MushroomAnims : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		mushAnims = (GetComponent(typeof(Animator))) as Animator;
-		mushRend = (GetComponent(typeof(SpriteRenderer))) as SpriteRenderer;
+		mushAnims = GetComponent<Animator>();
+		mushRend = GetComponent<SpriteRenderer>();
 		gameCell = (GetComponentInParent(typeof(GameCell))) as GameCell;
 	}
 	
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool check = true;
 		// At health 14 or below the sprite pulses between white and pink, taking one full cycle
 		// every second at speed 2. Above 14 the colour is not reset, so it keeps whatever tint it
 		// last had.
 		if( !(gameCell.health > 14) ) mushRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time * speed, 1));
 		// Each flag is cleared by its handler on the same frame, so one set of a flag starts
 		// exactly one action.
-		if( mushShoot == check ) StartCoroutine(Shoot());
-		if( mushDamaged == check ) StartCoroutine(damageAnim());
-		if( mushBomb == check ) Bomb();
-		if( mushCheer == check ) Cheer();
-		if( mushBombExplode == check ) BombExplode();
+		if( mushShoot ) StartCoroutine(Shoot());
+		if( mushDamaged ) StartCoroutine(damageAnim());
+		if( mushBomb ) Bomb();
+		if( mushCheer ) Cheer();
+		if( mushBombExplode ) BombExplode();
 	}
 	/// <summary>
 	/// Bobs the sprite up five steps of 0.025 (a peak of 0.125) and back down again, so the net

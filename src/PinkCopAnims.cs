@@ -17,20 +17,19 @@ public class PinkCopAnims : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		anim = (GetComponent(typeof(Animator))) as Animator;
-		pinkCopRend = (GetComponent(typeof(SpriteRenderer))) as SpriteRenderer;
+		anim = GetComponent<Animator>();
+		pinkCopRend = GetComponent<SpriteRenderer>();
 	}
 	
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool check = true;
 		// For whole-number HP these two tests are exclusive: 35 and above is plain, 34 and below
 		// pulses.
 		if( !(GameBoard.pinkCopHP < 35) ) pinkCopRend.color = colorA;
 		if( !(GameBoard.pinkCopHP > 34) ) pinkCopRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time * speed, 1));
-		if( GameBoard.pinkCopShootAnim == check ) StartCoroutine(Shoot());
-		if( GameBoard.pinkCopSkillAnim == check ) StartCoroutine(Skill());
+		if( GameBoard.pinkCopShootAnim ) StartCoroutine(Shoot());
+		if( GameBoard.pinkCopSkillAnim ) StartCoroutine(Skill());
 	}
 	public virtual IEnumerator Shoot ()
 	{

@@ -23,22 +23,21 @@ public class PinkRobotAnims : MonoBehaviour
 
 	public virtual void Start()
 	{
-		anim = (Animator)GetComponent(typeof(Animator));
-		pinkRobotRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		anim = GetComponent<Animator>();
+		pinkRobotRend = GetComponent<SpriteRenderer>();
 	}
 
 	public virtual void Update()
 	{
-		var enabled = true;
 		// The thresholds 35 and 34 meet without a gap only when HP holds whole numbers. Below 35
 		// the tint ping-pongs between white and pink.
 		if (!(GameBoard.pinkRobotHP < 35))
 			pinkRobotRend.color = colorA;
 		if (!(GameBoard.pinkRobotHP > 34))
 			pinkRobotRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time * speed, 1f));
-		if (GameBoard.pinkRobotShootAnim == enabled)
+		if (GameBoard.pinkRobotShootAnim)
 			StartCoroutine(Shoot());
-		if (GameBoard.pinkRobotSkillAnim == enabled)
+		if (GameBoard.pinkRobotSkillAnim)
 			StartCoroutine(Skill());
 	}
 

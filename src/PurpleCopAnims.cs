@@ -16,23 +16,21 @@ public class PurpleCopAnims : MonoBehaviour
 
     public virtual void Start ()
     {
-        anim		=	(Animator)GetComponent(typeof(Animator));
-        purpleCopRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim		=	GetComponent<Animator>();
+        purpleCopRend = GetComponent<SpriteRenderer>();
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // At 20 HP or more the sprite is solid colorA. At 19 or less it pulses to colorB: PingPong
         // with speed 2 goes 0→1→0 once per second.
         if(GameBoard.purpleCopHP >= 20)
             purpleCopRend.color = colorA;
         if(GameBoard.purpleCopHP <= 19)
         purpleCopRend.color = Color.Lerp (colorA, colorB, Mathf.PingPong(Time.time * speed, 1.0f));
-        if(GameBoard.purpleCopShootAnim == condition)
+        if(GameBoard.purpleCopShootAnim)
         StartCoroutine(Shoot());
-        if(GameBoard.purpleCopSkillAnim == condition)
+        if(GameBoard.purpleCopSkillAnim)
             StartCoroutine(Skill());
     }
         

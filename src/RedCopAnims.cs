@@ -15,22 +15,20 @@ public class RedCopAnims : MonoBehaviour
 
     public virtual void Start ()
     {
-        anim		=	(Animator)GetComponent(typeof(Animator));
-        redCopRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim		=	GetComponent<Animator>();
+        redCopRend = GetComponent<SpriteRenderer>();
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // Solid colour at 35 HP or more. At 34 or less it pulses to colorB once per second.
         if(GameBoard.redCopHP >= 35)
             redCopRend.color = colorA;
         if(GameBoard.redCopHP <= 34)
             redCopRend.color = Color.Lerp (colorA, colorB, Mathf.PingPong(Time.time * speed, 1.0f));
-        if(GameBoard.redCopShootAnim == condition)
+        if(GameBoard.redCopShootAnim)
             StartCoroutine(Shoot());
-        if(GameBoard.redCopSkillAnim == condition)
+        if(GameBoard.redCopSkillAnim)
             StartCoroutine(Skill());
     }
 

@@ -15,22 +15,20 @@ public class RobotAnims : MonoBehaviour
  
     public virtual void Start ()
     {
-        anim		=	(Animator)GetComponent(typeof(Animator));
-        robotRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim		=	GetComponent<Animator>();
+        robotRend = GetComponent<SpriteRenderer>();
     }
 
     public virtual void Update ()
     {
-        bool condition = true;
-
         // Solid at 35 HP or more. At 34 or less it pulses to colorB, one cycle per second.
         if(GameBoard.robotHP >= 35)
             robotRend.color = colorA;
         if(GameBoard.robotHP <= 34)
             robotRend.color = Color.Lerp (colorA, colorB, Mathf.PingPong(Time.time * speed, 1.0f));
-        if(GameBoard.robotShootAnim == condition)
+        if(GameBoard.robotShootAnim)
             StartCoroutine(Shoot());
-        if(GameBoard.robotSkillAnim == condition)
+        if(GameBoard.robotSkillAnim)
             StartCoroutine(Skill());
     }
 

@@ -12,14 +12,14 @@ public class TurretAnims : MonoBehaviour
   {
   }
 
-  public virtual void Start() => this.anim = (Animator) ((Component) this).GetComponent(typeof (Animator));
+  public virtual void Start() => this.anim = this.GetComponent<Animator>();
 
   public virtual void Update()
   {
     if (!this.turretShootAnim)
       return;
     // Only the flag starts the coroutine; Shoot clears it at once, so one trigger gives one shot.
-    this.StartCoroutine((IEnumerator) this.Shoot());
+    this.StartCoroutine(this.Shoot());
   }
 
   public virtual IEnumerator Shoot()
@@ -27,7 +27,7 @@ public class TurretAnims : MonoBehaviour
     this.turretShootAnim = false;
     this.anim.SetInteger("turretAnims", 1);
     // The animator parameter stays at 1 for 0.3 seconds before returning to idle 0.
-    yield return (object) (WaitForSeconds) new WaitForSeconds(0.3f);
+    yield return new WaitForSeconds(0.3f);
     this.anim.SetInteger("turretAnims", 0);
   }
 

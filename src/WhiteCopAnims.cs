@@ -20,15 +20,13 @@ public class WhiteCopAnims : MonoBehaviour
     {
         // Both components are taken from the same object; a missing one gives null and a failure
         // in Update.
-        anim = (Animator)GetComponent(typeof(Animator));
-        whiteCopRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        anim = GetComponent<Animator>();
+        whiteCopRend = GetComponent<SpriteRenderer>();
     }
 
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isEnabled = true;
-
         // WhiteCop is Healthy
         if(GameBoard.whiteCopHP >= 35)
         {
@@ -44,13 +42,13 @@ public class WhiteCopAnims : MonoBehaviour
         }
 
         // WhiteCop shoots
-        if(GameBoard.whiteCopShootAnim == isEnabled)
+        if(GameBoard.whiteCopShootAnim)
         {
             StartCoroutine(Shoot());
         }  
 
         // WhiteCop skill
-        if(GameBoard.whiteCopSkillAnim == isEnabled)
+        if(GameBoard.whiteCopSkillAnim)
         {
             StartCoroutine(Skill());
         } 
