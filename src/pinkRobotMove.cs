@@ -22,17 +22,17 @@ public class pinkRobotMove : MonoBehaviour
     /// </summary>
     public virtual void  Lerp()
     {
-        this.startPos = new Vector2((float) this.transform.position.x, (float) this.transform.position.y);
+        this.startPos = new Vector2(this.transform.position.x, this.transform.position.y);
         this.movingPlayer = true;
         // Steps between an x of -130, 0 or 130 and the neighbouring point on y -150 take 0.15 s;
         // all other moves take 0.2 s. The cast to int truncates, so x must sit almost exactly on
         // those values.
-        if((int) this.transform.position.x == -130 && this.nextPos == new Vector2((float) 0, (float) -150) || (int) this.transform.position.x == 0 && this.nextPos == new Vector2((float) -130, (float) -150) || ((int) this.transform.position.x == 0 && this.nextPos == new Vector2((float) 130, (float) -150) || (int) this.transform.position.x == 130 && this.nextPos == new Vector2((float) 0, (float) -150))) {
+        if((int) this.transform.position.x == -130 && this.nextPos == new Vector2(0, -150) || (int) this.transform.position.x == 0 && this.nextPos == new Vector2(-130, -150) || ((int) this.transform.position.x == 0 && this.nextPos == new Vector2(130, -150) || (int) this.transform.position.x == 130 && this.nextPos == new Vector2(0, -150))) {
             // A call made while a move is still running starts a coroutine that exits at once, so
             // that move is dropped.
-            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.15));
+            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, 0.15f));
         } else {
-            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.2));
+            this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, 0.2f));
         }
     }
 
@@ -42,7 +42,7 @@ public class pinkRobotMove : MonoBehaviour
         {
             this.moving = true;
             float t = 0;
-            while((float) t < 1f)
+            while(t < 1f)
             {
                 t += Time.deltaTime / time;
                 this.transform.position = Vector3.Lerp(startPos, nextPos, t);
@@ -50,7 +50,7 @@ public class pinkRobotMove : MonoBehaviour
             }
             this.moving = false;
             movingPlayer = false;
-            yield return (object) new WaitForSeconds((float) 0.05f);
+            yield return new WaitForSeconds(0.05f);
         }
     }
 

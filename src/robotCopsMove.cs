@@ -22,12 +22,12 @@ public class robotCopsMove : MonoBehaviour
     /// </summary>
     public virtual void  Lerp(int move)
     {
-        this.startPos = new Vector2((float) this.transform.localPosition.x, (float) this.transform.localPosition.y);
-        if(move == (int) 0) nextPos = new Vector2((float) this.transform.localPosition.x - 190, (float) this.transform.localPosition.y); else if(move == (int) 1) nextPos = new Vector2((float) this.transform.localPosition.x + 190, (float) this.transform.localPosition.y);
+        this.startPos = new Vector2(this.transform.localPosition.x, this.transform.localPosition.y);
+        if(move == 0) nextPos = new Vector2(this.transform.localPosition.x - 190, this.transform.localPosition.y); else if(move == 1) nextPos = new Vector2(this.transform.localPosition.x + 190, this.transform.localPosition.y);
         this.movingPlayer = true;
         // A call made while a move is still running starts a coroutine that exits at once, so that
         // move is dropped.
-        this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, (float) 0.08));
+        this.StartCoroutine(this.MoveFromTo(this.startPos, this.nextPos, 0.08f));
     }
 
     public virtual IEnumerator  MoveFromTo(Vector2 startPos, Vector2 nextPos, float time)
@@ -36,7 +36,7 @@ public class robotCopsMove : MonoBehaviour
         {
             this.moving = true;
             float t = 0;
-            while((float) t < 1f)
+            while(t < 1f)
             {
                 t += Time.deltaTime / time;
                 // Lerp clamps t to 1, so the final frame lands exactly on nextPos.
@@ -45,7 +45,7 @@ public class robotCopsMove : MonoBehaviour
             }
             this.moving = false;
             movingPlayer = false;
-            yield return (object) new WaitForSeconds((float) 0.05f);
+            yield return new WaitForSeconds(0.05f);
         }
     }
 
