@@ -12,11 +12,9 @@ public class ArrowBounce : MonoBehaviour
     
     public virtual void Update ()
     {
-        var isTrue = true;
-
         // Every arrow polls the shared wipe flag. They all destroy themselves in the frame it
         // becomes true.
-        if (GameBoard.arrowWipe == isTrue)
+        if (GameBoard.arrowWipe)
             Destroy(gameObject);
     }
 

@@ -12,8 +12,7 @@ public class BlueCircles : MonoBehaviour
 	/// Every marker destroys itself in the first frame in which clearCircles is true.
 	/// </summary>
 	public virtual void  Update (){
-		var positionChange = true;
-		if (GameBoard.clearCircles == positionChange )
+		if (GameBoard.clearCircles)
 			GameObject.Destroy(gameObject);
 	}
 

@@ -21,9 +21,8 @@ public class CameraPosition : MonoBehaviour
 	/// In the tutorial the pan moves 120 units down, otherwise 120 up. It runs for 0.7 seconds.
 	/// </summary>
 	public virtual void  Lerp (){
-		var positionChange = true;
 		startPos = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-		if (UIScript.tutorial == positionChange )
+		if (UIScript.tutorial)
 			nextPos = new Vector3(transform.position.x, transform.position.y - 120, transform.position.z);
 		else
 			nextPos = new Vector3(transform.position.x, transform.position.y + 120, transform.position.z);

@@ -11,7 +11,7 @@ public class ExplosionClear : MonoBehaviour {
 
 	public virtual void Awake () {
 
-		myRend = (SpriteRenderer) GetComponent(typeof(SpriteRenderer));
+		myRend = GetComponent<SpriteRenderer>();
 
 		// Exact height match picks the lane's draw order; any other height keeps the prefab's
 		// order.

@@ -14,7 +14,7 @@ public class Flame : MonoBehaviour {
 	// Use this for initialization
 	public virtual void Awake () {
 
-		myRend = (SpriteRenderer) GetComponent(typeof(SpriteRenderer));
+		myRend = GetComponent<SpriteRenderer>();
 
 		// Flames sit 20 units below explosion lanes; each gets an order two above that lane's
 		// explosion.

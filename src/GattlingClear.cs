@@ -12,7 +12,7 @@ public class GattlingClear : MonoBehaviour {
 	/// </summary>
 	public void Awake() {
 	
-		myRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		myRend = GetComponent<SpriteRenderer>();
 		
 		// Exact float equality, so the spawn y must be one of these values exactly.
 		if(transform.position.y == -40) {

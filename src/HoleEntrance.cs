@@ -14,7 +14,7 @@ public class HoleEntrance : MonoBehaviour {
 	/// </summary>
 	public void Awake()
 	{
-		myRend = GetComponent(typeof(SpriteRenderer)) as SpriteRenderer;
+		myRend = GetComponent<SpriteRenderer>();
 	
 		if(transform.position.y >= 250){
 			myRend.sortingOrder = 8;

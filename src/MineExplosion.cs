@@ -10,7 +10,7 @@ public class MineExplosion : MonoBehaviour
 
     public void Awake()
     {
-        myRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        myRend = GetComponent<SpriteRenderer>();
         // The sorting order is chosen by the exact spawn row: the lower the y, the higher the
         // order. Any other y keeps the prefab's order.
         if (transform.position.y == 80)

@@ -13,7 +13,7 @@ public class Quake : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		myRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+		myRend = GetComponent<SpriteRenderer>();
 		// An exact float comparison, so a position other than 60, 160 or 260 keeps the prefab's
 		// sorting order.
 		if (transform.position.y == 60)

@@ -12,7 +12,7 @@ public class ReviveClear : MonoBehaviour
 	{
 		// The beam on slot 15 (y 40) is drawn above the others for its whole life.
 		if (transform.position.y == 40)
-			((SpriteRenderer)GetComponent<SpriteRenderer>()).sortingOrder = 120;
+			GetComponent<SpriteRenderer>().sortingOrder = 120;
 		yield return new WaitForSeconds(1.5f);
 		Destroy(gameObject);
 	}

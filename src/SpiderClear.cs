@@ -9,7 +9,7 @@ using UnityEngine;
     /// </summary>
     public virtual void Awake()
     {
-        myRend = (SpriteRenderer)GetComponent(typeof(SpriteRenderer));
+        myRend = GetComponent<SpriteRenderer>();
         // Exact float compares: only y of 70, 170 or 270 gets a sorting order, and a higher y gets
         // a lower order. Any other y keeps the prefab value.
         if (transform.position.y == 70) myRend.sortingOrder = 28;

@@ -16,10 +16,10 @@ public class TruckScript : MonoBehaviour
   {
     // Moves 2.5 units right every frame, so speed depends on frame rate; past x 8 it resets to x
     // -3, y 1.55.
-    if (!(((Component) this).transform.localPosition.x > 8.0))
-      ((Component) this).transform.Translate((Vector3) new Vector2(2.5f, 0.0f));
+    if (!(this.transform.localPosition.x > 8.0))
+      this.transform.Translate(new Vector2(2.5f, 0.0f));
     else
-      ((Component) this).transform.localPosition = (Vector3) new Vector2(-3f, 1.55f);
+      this.transform.localPosition = new Vector2(-3f, 1.55f);
   }
 
   public virtual void Main()
