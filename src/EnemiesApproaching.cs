@@ -12,9 +12,9 @@ public class EnemiesApproaching : MonoBehaviour {
 	
 		// Alpha starts at zero so the sign fades in from invisible rather than flashing at full
 		// opacity.
-		var a = GetComponent<Renderer>().material.color;
-		a.a = 0;
-		GetComponent<Renderer>().material.color = a;
+		var color = GetComponent<Renderer>().material.color;
+		color.a = 0;
+		GetComponent<Renderer>().material.color = color;
 
 		yield return new WaitForSeconds(2);
 
@@ -34,20 +34,18 @@ public class EnemiesApproaching : MonoBehaviour {
 		
 		// At 0.04 per frame a full fade takes 25 frames, so speed depends on frame rate.
 		alpha = Mathf.MoveTowards(alpha, 1f, .04f);
-			var a = alpha;
-			var b = GetComponent<Renderer>().material.color;
-			b.a = a;
-			GetComponent<Renderer>().material.color = b;
+			var color = GetComponent<Renderer>().material.color;
+			color.a = alpha;
+			GetComponent<Renderer>().material.color = color;
 	
 		}
 
 		if(onOff == true){
 			
 			alpha = Mathf.MoveTowards(alpha, 0f, .04f);
-			var a = alpha;
-			var b = GetComponent<Renderer>().material.color;
-			b.a = a;
-			GetComponent<Renderer>().material.color = b;
+			var color = GetComponent<Renderer>().material.color;
+			color.a = alpha;
+			GetComponent<Renderer>().material.color = color;
 			
 		}
 

@@ -17,15 +17,13 @@ public class HealthBars : MonoBehaviour {
 			// about 24 frames.
 			alpha = Mathf.MoveTowards(alpha, 0.7f, 0.03f);
 		
-			float x = alpha;
-			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,x);
+			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,alpha);
 		}
 		
 		if(GameBoard.showHealth == false){
 			alpha = Mathf.MoveTowards(alpha, 0, 0.03f);
 		
-			float y = alpha;
-			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,y);
+			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,alpha);
 		}
 	}
 	

@@ -40,8 +40,7 @@ public class HoleEntrance : MonoBehaviour {
 	public void Update () {
 		if(onOff == true){
 			alpha = Mathf.MoveTowards(alpha, 0, 0.05f);
-			float y = alpha;
-			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,y);
+			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,alpha);
 		}
 	}
 }
