@@ -31,8 +31,7 @@ public virtual void Update()
     StartCoroutine(hpWhite());
     hpBlink = true;
     }
-    // If both HP values are integers this division truncates, so only full HP gives 1 and every
-    // other live value gives 0, the lowest band.
+    // Only exactly full HP gives a ratio of 1.
     if (GameBoard.blackCopHP/GameBoard.blackCopMaxHP == 1)
     {
         transform.localScale = new Vector2(0.98f, 0.7f);
