@@ -19,21 +19,19 @@ public virtual void Start()
 
 public virtual void Update()
 {
-    var value = true;
     // The hpBlink2 latch stops a new green flash starting every frame while one runs.
-    if (GameBoard.blackCopGreen == value && hpBlink2 == false)
+    if (GameBoard.blackCopGreen && hpBlink2 == false)
     {
     StartCoroutine(hpGreen());
     hpBlink2 = true;
     }
     // The hpBlink latch limits the damage flash to one coroutine at a time.
-    if (GameBoard.blackCopDamaged == value && hpBlink == false)
+    if (GameBoard.blackCopDamaged && hpBlink == false)
     {
     StartCoroutine(hpWhite());
     hpBlink = true;
     }
-    // If both HP values are integers this division truncates, so only full HP gives 1 and every
-    // other live value gives 0, the lowest band.
+    // Only exactly full HP gives a ratio of 1.
     if (GameBoard.blackCopHP/GameBoard.blackCopMaxHP == 1)
     {
         transform.localScale = new Vector2(0.98f, 0.7f);

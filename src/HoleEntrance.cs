@@ -14,7 +14,7 @@ public class HoleEntrance : MonoBehaviour {
 	/// </summary>
 	public void Awake()
 	{
-		myRend = GetComponent(typeof(SpriteRenderer)) as SpriteRenderer;
+		myRend = GetComponent<SpriteRenderer>();
 	
 		if(transform.position.y >= 250){
 			myRend.sortingOrder = 8;
@@ -40,8 +40,7 @@ public class HoleEntrance : MonoBehaviour {
 	public void Update () {
 		if(onOff == true){
 			alpha = Mathf.MoveTowards(alpha, 0, 0.05f);
-			float y = alpha;
-			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,y);
+			GetComponent<Renderer>().material.color = new Color(GetComponent<Renderer>().material.color.r,GetComponent<Renderer>().material.color.g,GetComponent<Renderer>().material.color.b,alpha);
 		}
 	}
 }
