@@ -18,91 +18,89 @@ public class Notification : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Boolean tests in these scripts compare against this local set to true.
-		var enabled = true;
 		// The image reflects last frame's value of on, because on is recomputed only after this
 		// point.
-		if (on == enabled)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+		if (on)
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 		// Any affordable unowned character lights the alert, whichever character is selected.
 		// Example: 1000 gold with the purple cop unowned is enough.
 		if (
 			GameBoard.totalGold >= 1500 && !CharacterList.blackCopOwned || GameBoard.totalGold >= 1000 && !CharacterList.purpleCopOwned || GameBoard.totalGold >= 2500 && !CharacterList.robotOwned || GameBoard.totalGold >= 3500 && !CharacterList.blondeCopOwned || GameBoard.totalGold >= 5000 && !CharacterList.eagleCopOwned || GameBoard.totalGold >= 6500 && !CharacterList.pinkRobotOwned || GameBoard.totalGold >= 9000 && !CharacterList.cowboyCopOwned || GameBoard.totalGold >= 12000 && !CharacterList.whiteCopOwned
 		)
 			on = true;
-		else if (UIScript.blueCopSelected == enabled && GameBoard.totalGold >= CharacterList.blueCopHPUpgrade * 50 + 50 && CharacterList.blueCopHPUpgrade <= 4)
+		else if (UIScript.blueCopSelected && GameBoard.totalGold >= CharacterList.blueCopHPUpgrade * 50 + 50 && CharacterList.blueCopHPUpgrade <= 4)
 			on = true;
-		else if (UIScript.blueCopSelected == enabled && GameBoard.totalGold >= CharacterList.blueCopATKUpgrade * 40 + 40 && CharacterList.blueCopATKUpgrade <= 4)
+		else if (UIScript.blueCopSelected && GameBoard.totalGold >= CharacterList.blueCopATKUpgrade * 40 + 40 && CharacterList.blueCopATKUpgrade <= 4)
 			on = true;
-		else if (UIScript.blueCopSelected == enabled && GameBoard.totalGold >= CharacterList.blueCopSKLUpgrade * 75 + 75 && CharacterList.blueCopSKLUpgrade <= 4)
+		else if (UIScript.blueCopSelected && GameBoard.totalGold >= CharacterList.blueCopSKLUpgrade * 75 + 75 && CharacterList.blueCopSKLUpgrade <= 4)
 			on = true;
-		else if (UIScript.redCopSelected == enabled && GameBoard.totalGold >= CharacterList.redCopHPUpgrade * 50 + 50 && CharacterList.redCopHPUpgrade <= 4)
+		else if (UIScript.redCopSelected && GameBoard.totalGold >= CharacterList.redCopHPUpgrade * 50 + 50 && CharacterList.redCopHPUpgrade <= 4)
 			on = true;
-		else if (UIScript.redCopSelected == enabled && GameBoard.totalGold >= CharacterList.redCopATKUpgrade * 40 + 40 && CharacterList.redCopATKUpgrade <= 4)
+		else if (UIScript.redCopSelected && GameBoard.totalGold >= CharacterList.redCopATKUpgrade * 40 + 40 && CharacterList.redCopATKUpgrade <= 4)
 			on = true;
-		else if (UIScript.redCopSelected == enabled && GameBoard.totalGold >= CharacterList.redCopSKLUpgrade * 75 + 75 && CharacterList.redCopSKLUpgrade <= 4)
+		else if (UIScript.redCopSelected && GameBoard.totalGold >= CharacterList.redCopSKLUpgrade * 75 + 75 && CharacterList.redCopSKLUpgrade <= 4)
 			on = true;
-		else if (UIScript.pinkCopSelected == enabled && GameBoard.totalGold >= CharacterList.pinkCopHPUpgrade * 50 + 50 && CharacterList.pinkCopHPUpgrade <= 4)
+		else if (UIScript.pinkCopSelected && GameBoard.totalGold >= CharacterList.pinkCopHPUpgrade * 50 + 50 && CharacterList.pinkCopHPUpgrade <= 4)
 			on = true;
-		else if (UIScript.pinkCopSelected == enabled && GameBoard.totalGold >= CharacterList.pinkCopATKUpgrade * 40 + 40 && CharacterList.pinkCopATKUpgrade <= 5)
+		else if (UIScript.pinkCopSelected && GameBoard.totalGold >= CharacterList.pinkCopATKUpgrade * 40 + 40 && CharacterList.pinkCopATKUpgrade <= 5)
 			on = true;
-		else if (UIScript.pinkCopSelected == enabled && GameBoard.totalGold >= CharacterList.pinkCopSKLUpgrade * 75 + 75 && CharacterList.pinkCopSKLUpgrade <= 3)
+		else if (UIScript.pinkCopSelected && GameBoard.totalGold >= CharacterList.pinkCopSKLUpgrade * 75 + 75 && CharacterList.pinkCopSKLUpgrade <= 3)
 			on = true;
-		else if (UIScript.detectiveSelected == enabled && GameBoard.totalGold >= CharacterList.detectiveHPUpgrade * 50 + 50 && CharacterList.detectiveHPUpgrade <= 4)
+		else if (UIScript.detectiveSelected && GameBoard.totalGold >= CharacterList.detectiveHPUpgrade * 50 + 50 && CharacterList.detectiveHPUpgrade <= 4)
 			on = true;
-		else if (UIScript.detectiveSelected == enabled && GameBoard.totalGold >= CharacterList.detectiveATKUpgrade * 40 + 40 && CharacterList.detectiveATKUpgrade <= 3)
+		else if (UIScript.detectiveSelected && GameBoard.totalGold >= CharacterList.detectiveATKUpgrade * 40 + 40 && CharacterList.detectiveATKUpgrade <= 3)
 			on = true;
-		else if (UIScript.detectiveSelected == enabled && GameBoard.totalGold >= CharacterList.detectiveSKLUpgrade * 75 + 75 && CharacterList.detectiveSKLUpgrade <= 5)
+		else if (UIScript.detectiveSelected && GameBoard.totalGold >= CharacterList.detectiveSKLUpgrade * 75 + 75 && CharacterList.detectiveSKLUpgrade <= 5)
 			on = true;
-		else if (UIScript.purpleCopSelected == enabled && GameBoard.totalGold >= CharacterList.purpleCopHPUpgrade * 50 + 50 && CharacterList.purpleCopHPUpgrade <= 4)
+		else if (UIScript.purpleCopSelected && GameBoard.totalGold >= CharacterList.purpleCopHPUpgrade * 50 + 50 && CharacterList.purpleCopHPUpgrade <= 4)
 			on = true;
-		else if (UIScript.purpleCopSelected == enabled && GameBoard.totalGold >= CharacterList.purpleCopATKUpgrade * 40 + 40 && CharacterList.purpleCopATKUpgrade <= 5)
+		else if (UIScript.purpleCopSelected && GameBoard.totalGold >= CharacterList.purpleCopATKUpgrade * 40 + 40 && CharacterList.purpleCopATKUpgrade <= 5)
 			on = true;
-		else if (UIScript.purpleCopSelected == enabled && GameBoard.totalGold >= CharacterList.purpleCopSKLUpgrade * 75 + 75 && CharacterList.purpleCopSKLUpgrade <= 5)
+		else if (UIScript.purpleCopSelected && GameBoard.totalGold >= CharacterList.purpleCopSKLUpgrade * 75 + 75 && CharacterList.purpleCopSKLUpgrade <= 5)
 			on = true;
-		else if (UIScript.blackCopSelected == enabled && GameBoard.totalGold >= CharacterList.blackCopHPUpgrade * 50 + 50 && CharacterList.blackCopHPUpgrade <= 5)
+		else if (UIScript.blackCopSelected && GameBoard.totalGold >= CharacterList.blackCopHPUpgrade * 50 + 50 && CharacterList.blackCopHPUpgrade <= 5)
 			on = true;
-		else if (UIScript.blackCopSelected == enabled && GameBoard.totalGold >= CharacterList.blackCopATKUpgrade * 40 + 40 && CharacterList.blackCopATKUpgrade <= 4)
+		else if (UIScript.blackCopSelected && GameBoard.totalGold >= CharacterList.blackCopATKUpgrade * 40 + 40 && CharacterList.blackCopATKUpgrade <= 4)
 			on = true;
-		else if (UIScript.blackCopSelected == enabled && GameBoard.totalGold >= CharacterList.blackCopSKLUpgrade * 75 + 75 && CharacterList.blackCopSKLUpgrade <= 6)
+		else if (UIScript.blackCopSelected && GameBoard.totalGold >= CharacterList.blackCopSKLUpgrade * 75 + 75 && CharacterList.blackCopSKLUpgrade <= 6)
 			on = true;
-		else if (UIScript.robotSelected == enabled && GameBoard.totalGold >= CharacterList.robotHPUpgrade * 50 + 50 && CharacterList.robotHPUpgrade <= 6)
+		else if (UIScript.robotSelected && GameBoard.totalGold >= CharacterList.robotHPUpgrade * 50 + 50 && CharacterList.robotHPUpgrade <= 6)
 			on = true;
-		else if (UIScript.robotSelected == enabled && GameBoard.totalGold >= CharacterList.robotATKUpgrade * 40 + 40 && CharacterList.robotATKUpgrade <= 6)
+		else if (UIScript.robotSelected && GameBoard.totalGold >= CharacterList.robotATKUpgrade * 40 + 40 && CharacterList.robotATKUpgrade <= 6)
 			on = true;
-		else if (UIScript.robotSelected == enabled && GameBoard.totalGold >= CharacterList.robotSKLUpgrade * 75 + 75 && CharacterList.robotSKLUpgrade <= 4)
+		else if (UIScript.robotSelected && GameBoard.totalGold >= CharacterList.robotSKLUpgrade * 75 + 75 && CharacterList.robotSKLUpgrade <= 4)
 			on = true;
-		else if (UIScript.blondeCopSelected == enabled && GameBoard.totalGold >= CharacterList.blondeCopHPUpgrade * 50 + 50 && CharacterList.blondeCopHPUpgrade <= 3)
+		else if (UIScript.blondeCopSelected && GameBoard.totalGold >= CharacterList.blondeCopHPUpgrade * 50 + 50 && CharacterList.blondeCopHPUpgrade <= 3)
 			on = true;
-		else if (UIScript.blondeCopSelected == enabled && GameBoard.totalGold >= CharacterList.blondeCopATKUpgrade * 40 + 40 && CharacterList.blondeCopATKUpgrade <= 4)
+		else if (UIScript.blondeCopSelected && GameBoard.totalGold >= CharacterList.blondeCopATKUpgrade * 40 + 40 && CharacterList.blondeCopATKUpgrade <= 4)
 			on = true;
-		else if (UIScript.blondeCopSelected == enabled && GameBoard.totalGold >= CharacterList.blondeCopSKLUpgrade * 75 + 75 && CharacterList.blondeCopSKLUpgrade <= 8)
+		else if (UIScript.blondeCopSelected && GameBoard.totalGold >= CharacterList.blondeCopSKLUpgrade * 75 + 75 && CharacterList.blondeCopSKLUpgrade <= 8)
 			on = true;
-		else if (UIScript.eagleCopSelected == enabled && GameBoard.totalGold >= CharacterList.eagleCopHPUpgrade * 50 + 50 && CharacterList.eagleCopHPUpgrade <= 6)
+		else if (UIScript.eagleCopSelected && GameBoard.totalGold >= CharacterList.eagleCopHPUpgrade * 50 + 50 && CharacterList.eagleCopHPUpgrade <= 6)
 			on = true;
-		else if (UIScript.eagleCopSelected == enabled && GameBoard.totalGold >= CharacterList.eagleCopATKUpgrade * 40 + 40 && CharacterList.eagleCopATKUpgrade <= 5)
+		else if (UIScript.eagleCopSelected && GameBoard.totalGold >= CharacterList.eagleCopATKUpgrade * 40 + 40 && CharacterList.eagleCopATKUpgrade <= 5)
 			on = true;
-		else if (UIScript.eagleCopSelected == enabled && GameBoard.totalGold >= CharacterList.eagleCopSKLUpgrade * 75 + 75 && CharacterList.eagleCopSKLUpgrade <= 6)
+		else if (UIScript.eagleCopSelected && GameBoard.totalGold >= CharacterList.eagleCopSKLUpgrade * 75 + 75 && CharacterList.eagleCopSKLUpgrade <= 6)
 			on = true;
-		else if (UIScript.pinkRobotSelected == enabled && GameBoard.totalGold >= CharacterList.pinkRobotHPUpgrade * 50 + 50 && CharacterList.pinkRobotHPUpgrade <= 7)
+		else if (UIScript.pinkRobotSelected && GameBoard.totalGold >= CharacterList.pinkRobotHPUpgrade * 50 + 50 && CharacterList.pinkRobotHPUpgrade <= 7)
 			on = true;
-		else if (UIScript.pinkRobotSelected == enabled && GameBoard.totalGold >= CharacterList.pinkRobotATKUpgrade * 40 + 40 && CharacterList.pinkRobotATKUpgrade <= 6)
+		else if (UIScript.pinkRobotSelected && GameBoard.totalGold >= CharacterList.pinkRobotATKUpgrade * 40 + 40 && CharacterList.pinkRobotATKUpgrade <= 6)
 			on = true;
-		else if (UIScript.pinkRobotSelected == enabled && GameBoard.totalGold >= CharacterList.pinkRobotSKLUpgrade * 75 + 75 && CharacterList.pinkRobotSKLUpgrade <= 5)
+		else if (UIScript.pinkRobotSelected && GameBoard.totalGold >= CharacterList.pinkRobotSKLUpgrade * 75 + 75 && CharacterList.pinkRobotSKLUpgrade <= 5)
 			on = true;
-		else if (UIScript.cowboyCopSelected == enabled && GameBoard.totalGold >= CharacterList.cowboyCopHPUpgrade * 50 + 50 && CharacterList.cowboyCopHPUpgrade <= 5)
+		else if (UIScript.cowboyCopSelected && GameBoard.totalGold >= CharacterList.cowboyCopHPUpgrade * 50 + 50 && CharacterList.cowboyCopHPUpgrade <= 5)
 			on = true;
-		else if (UIScript.cowboyCopSelected == enabled && GameBoard.totalGold >= CharacterList.cowboyCopATKUpgrade * 40 + 40 && CharacterList.cowboyCopATKUpgrade <= 7)
+		else if (UIScript.cowboyCopSelected && GameBoard.totalGold >= CharacterList.cowboyCopATKUpgrade * 40 + 40 && CharacterList.cowboyCopATKUpgrade <= 7)
 			on = true;
-		else if (UIScript.cowboyCopSelected == enabled && GameBoard.totalGold >= CharacterList.cowboyCopSKLUpgrade * 75 + 75 && CharacterList.cowboyCopSKLUpgrade <= 8)
+		else if (UIScript.cowboyCopSelected && GameBoard.totalGold >= CharacterList.cowboyCopSKLUpgrade * 75 + 75 && CharacterList.cowboyCopSKLUpgrade <= 8)
 			on = true;
-		else if (UIScript.whiteCopSelected == enabled && GameBoard.totalGold >= CharacterList.whiteCopHPUpgrade * 50 + 50 && CharacterList.whiteCopHPUpgrade <= 8)
+		else if (UIScript.whiteCopSelected && GameBoard.totalGold >= CharacterList.whiteCopHPUpgrade * 50 + 50 && CharacterList.whiteCopHPUpgrade <= 8)
 			on = true;
-		else if (UIScript.whiteCopSelected == enabled && GameBoard.totalGold >= CharacterList.whiteCopATKUpgrade * 40 + 40 && CharacterList.whiteCopATKUpgrade <= 8)
+		else if (UIScript.whiteCopSelected && GameBoard.totalGold >= CharacterList.whiteCopATKUpgrade * 40 + 40 && CharacterList.whiteCopATKUpgrade <= 8)
 			on = true;
-		else if (UIScript.whiteCopSelected == enabled && GameBoard.totalGold >= CharacterList.whiteCopSKLUpgrade * 75 + 75 && CharacterList.whiteCopSKLUpgrade <= 6)
+		else if (UIScript.whiteCopSelected && GameBoard.totalGold >= CharacterList.whiteCopSKLUpgrade * 75 + 75 && CharacterList.whiteCopSKLUpgrade <= 6)
 			on = true;
 		else
 			on = false;
