@@ -24,50 +24,46 @@ public class SelectText : MonoBehaviour {
     // Update is called once per frame
     public virtual void Update() {
 
-        // Each flag is compared with this local true. A flag that is false matches none of the
-        // language branches.
-        var i = true;
-
         // Checked first, so a character already on the team always shows REMOVE, even when it is
         // unowned or the team is full. Indices 0 to 11 each map to their own selected flag, and
         // the mapping is not in index order (4 is purple, 6 is robot).
-        if (CharacterList.currentCharSelected == 0 && UIScript.blueCopSelected == i || CharacterList.currentCharSelected == 1 && UIScript.redCopSelected == i || CharacterList.currentCharSelected == 2 && UIScript.pinkCopSelected == i || CharacterList.currentCharSelected == 3 && UIScript.detectiveSelected == i || CharacterList.currentCharSelected == 6 && UIScript.robotSelected == i || CharacterList.currentCharSelected == 4 && UIScript.purpleCopSelected == i || CharacterList.currentCharSelected == 5 && UIScript.blackCopSelected == i || CharacterList.currentCharSelected == 7 && UIScript.blondeCopSelected == i || CharacterList.currentCharSelected == 8 && UIScript.eagleCopSelected == i || CharacterList.currentCharSelected == 9 && UIScript.pinkRobotSelected == i || CharacterList.currentCharSelected == 10 && UIScript.cowboyCopSelected == i || CharacterList.currentCharSelected == 11 && UIScript.whiteCopSelected == i) {
+        if (CharacterList.currentCharSelected == 0 && UIScript.blueCopSelected || CharacterList.currentCharSelected == 1 && UIScript.redCopSelected || CharacterList.currentCharSelected == 2 && UIScript.pinkCopSelected || CharacterList.currentCharSelected == 3 && UIScript.detectiveSelected || CharacterList.currentCharSelected == 6 && UIScript.robotSelected || CharacterList.currentCharSelected == 4 && UIScript.purpleCopSelected || CharacterList.currentCharSelected == 5 && UIScript.blackCopSelected || CharacterList.currentCharSelected == 7 && UIScript.blondeCopSelected || CharacterList.currentCharSelected == 8 && UIScript.eagleCopSelected || CharacterList.currentCharSelected == 9 && UIScript.pinkRobotSelected || CharacterList.currentCharSelected == 10 && UIScript.cowboyCopSelected || CharacterList.currentCharSelected == 11 && UIScript.whiteCopSelected) {
 
             // The language branches are tested in a fixed order, so if several mode flags are true
             // the earliest one wins. If no flag is true, the text keeps whatever it showed before.
-            if (UIScript.englishMode == i) {
+            if (UIScript.englishMode) {
 
                 skillText.text = "REMOVE";
-            } else if (UIScript.frenchMode == i) {
+            } else if (UIScript.frenchMode) {
 
                 skillText.text = "ÉLIMINER";
                 // Longer European words get a smaller font. Nothing here sets the size back, so it
                 // stays for any later state.
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.spanishMode == i) {
+            } else if (UIScript.spanishMode) {
 
                 skillText.text = "ELIMINAR";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.portugueseMode == i) {
+            } else if (UIScript.portugueseMode) {
                 skillText.text = "REMOVER";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.germanMode == i) {
+            } else if (UIScript.germanMode) {
                 skillText.text = "ENTFERNEN";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.koreanMode == i) {
+            } else if (UIScript.koreanMode) {
 
                 skillText.text = "제거";
-            } else if (UIScript.japaneseMode == i) {
+            } else if (UIScript.japaneseMode) {
 
                 skillText.text = "除去";
-            } else if (UIScript.chineseTraditionalMode == i) {
+            } else if (UIScript.chineseTraditionalMode) {
 
                 skillText.text = "刪除";
-            } else if (UIScript.chineseSimplifiedMode == i) {
+            } else if (UIScript.chineseSimplifiedMode) {
 
                 skillText.text = "删除";
             }
@@ -77,41 +73,41 @@ public class SelectText : MonoBehaviour {
             // 11 also need their owned flag.
             disableText = false;
 
-        } else if (CharacterList.currentCharSelected == 0 && !UIScript.blueCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 1 && !UIScript.redCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 2 && !UIScript.pinkCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 3 && !UIScript.detectiveSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 6 && !UIScript.robotSelected && UIScript.charsSelected <= 3 && CharacterList.robotOwned == i || CharacterList.currentCharSelected == 4 && !UIScript.purpleCopSelected && UIScript.charsSelected <= 3 && CharacterList.purpleCopOwned == i || CharacterList.currentCharSelected == 5 && !UIScript.blackCopSelected && UIScript.charsSelected <= 3 && CharacterList.blackCopOwned == i || CharacterList.currentCharSelected == 7 && !UIScript.blondeCopSelected && UIScript.charsSelected <= 3 && CharacterList.blondeCopOwned == i || CharacterList.currentCharSelected == 8 && !UIScript.eagleCopSelected && UIScript.charsSelected <= 3 && CharacterList.eagleCopOwned == i || CharacterList.currentCharSelected == 9 && !UIScript.pinkRobotSelected && UIScript.charsSelected <= 3 && CharacterList.pinkRobotOwned == i || CharacterList.currentCharSelected == 10 && !UIScript.cowboyCopSelected && UIScript.charsSelected <= 3 && CharacterList.cowboyCopOwned == i || CharacterList.currentCharSelected == 11 && !UIScript.whiteCopSelected && UIScript.charsSelected <= 3 && CharacterList.whiteCopOwned == i) {
+        } else if (CharacterList.currentCharSelected == 0 && !UIScript.blueCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 1 && !UIScript.redCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 2 && !UIScript.pinkCopSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 3 && !UIScript.detectiveSelected && UIScript.charsSelected <= 3 || CharacterList.currentCharSelected == 6 && !UIScript.robotSelected && UIScript.charsSelected <= 3 && CharacterList.robotOwned || CharacterList.currentCharSelected == 4 && !UIScript.purpleCopSelected && UIScript.charsSelected <= 3 && CharacterList.purpleCopOwned || CharacterList.currentCharSelected == 5 && !UIScript.blackCopSelected && UIScript.charsSelected <= 3 && CharacterList.blackCopOwned || CharacterList.currentCharSelected == 7 && !UIScript.blondeCopSelected && UIScript.charsSelected <= 3 && CharacterList.blondeCopOwned || CharacterList.currentCharSelected == 8 && !UIScript.eagleCopSelected && UIScript.charsSelected <= 3 && CharacterList.eagleCopOwned || CharacterList.currentCharSelected == 9 && !UIScript.pinkRobotSelected && UIScript.charsSelected <= 3 && CharacterList.pinkRobotOwned || CharacterList.currentCharSelected == 10 && !UIScript.cowboyCopSelected && UIScript.charsSelected <= 3 && CharacterList.cowboyCopOwned || CharacterList.currentCharSelected == 11 && !UIScript.whiteCopSelected && UIScript.charsSelected <= 3 && CharacterList.whiteCopOwned) {
 
-            if (UIScript.englishMode == i) {
+            if (UIScript.englishMode) {
 
                 skillText.text = "ADD";
-            } else if (UIScript.frenchMode == i) {
+            } else if (UIScript.frenchMode) {
 
                 skillText.text = "AJOUTER";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.spanishMode == i) {
+            } else if (UIScript.spanishMode) {
 
                 skillText.text = "AÑADIR";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.portugueseMode == i) {
+            } else if (UIScript.portugueseMode) {
                 skillText.text = "ADICIONAR";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.germanMode == i) {
+            } else if (UIScript.germanMode) {
 
                 skillText.text = "HINZUFÜGEN";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.koreanMode == i) {
+            } else if (UIScript.koreanMode) {
 
                 skillText.text = "추가";
-            } else if (UIScript.japaneseMode == i) {
+            } else if (UIScript.japaneseMode) {
 
                 skillText.text = "追加";
 
-            } else if (UIScript.chineseTraditionalMode == i) {
+            } else if (UIScript.chineseTraditionalMode) {
 
                 skillText.text = "添加";
 
-            } else if (UIScript.chineseSimplifiedMode == i) {
+            } else if (UIScript.chineseSimplifiedMode) {
 
                 skillText.text = "增加";
             }
@@ -121,39 +117,39 @@ public class SelectText : MonoBehaviour {
             disableText = false;
         } else if (CharacterList.currentCharSelected == 6 && !CharacterList.robotOwned || CharacterList.currentCharSelected == 4 && !CharacterList.purpleCopOwned || CharacterList.currentCharSelected == 5 && !CharacterList.blackCopOwned || CharacterList.currentCharSelected == 7 && !CharacterList.blondeCopOwned || CharacterList.currentCharSelected == 8 && !CharacterList.eagleCopOwned || CharacterList.currentCharSelected == 9 && !CharacterList.pinkRobotOwned || CharacterList.currentCharSelected == 10 && !CharacterList.cowboyCopOwned || CharacterList.currentCharSelected == 11 && !CharacterList.whiteCopOwned) {
 
-            if (UIScript.englishMode == i) {
+            if (UIScript.englishMode) {
 
                 skillText.text = "LOCKED";
-            } else if (UIScript.frenchMode == i) {
+            } else if (UIScript.frenchMode) {
 
                 skillText.text = "VÉRROUILLÉ";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.spanishMode == i) {
+            } else if (UIScript.spanishMode) {
 
                 skillText.text = "BLOQUEADO";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.portugueseMode == i) {
+            } else if (UIScript.portugueseMode) {
 
                 skillText.text = "BLOQUEADO";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.germanMode == i) {
+            } else if (UIScript.germanMode) {
 
                 skillText.text = "GESPERRT";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.koreanMode == i) {
+            } else if (UIScript.koreanMode) {
 
                 skillText.text = "잠김";
-            } else if (UIScript.japaneseMode == i) {
+            } else if (UIScript.japaneseMode) {
 
                 skillText.text = "ロック済み";
                 // Japanese gets 50 here, not the 40 used for European languages.
                 gameObject.GetComponent<Text>().fontSize = 50;
-            } else if (UIScript.chineseTraditionalMode == i) {
+            } else if (UIScript.chineseTraditionalMode) {
 
                 skillText.text = "已鎖定";
 
-            } else if (UIScript.chineseSimplifiedMode == i) {
+            } else if (UIScript.chineseSimplifiedMode) {
 
                 skillText.text = "锁着";
             }
@@ -163,38 +159,38 @@ public class SelectText : MonoBehaviour {
         } else {
                         
 
-            if (UIScript.englishMode == i) {
+            if (UIScript.englishMode) {
 
                 skillText.text = "TEAM FULL";
 
-            } else if (UIScript.frenchMode == i) {
+            } else if (UIScript.frenchMode) {
                 skillText.text = "ÉQUIPE COMPLÈTE";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.spanishMode == i) {
+            } else if (UIScript.spanishMode) {
 
                 skillText.text = "EQUIPO COMPLETO";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.portugueseMode == i) {
+            } else if (UIScript.portugueseMode) {
                 skillText.text = "EQUIPE COMPLETA";
                 gameObject.GetComponent<Text>().fontSize = 40;
 
-            } else if (UIScript.germanMode == i) {
+            } else if (UIScript.germanMode) {
                 skillText.text = "TEAM VOLL";
                 gameObject.GetComponent<Text>().fontSize = 40;
-            } else if (UIScript.koreanMode == i) {
+            } else if (UIScript.koreanMode) {
 
                 skillText.text = "팀 꽉 참";
                 // Korean and Japanese also get size 50 for the longer team-full phrase.
                 gameObject.GetComponent<Text>().fontSize = 50;
-            } else if (UIScript.japaneseMode == i) {
+            } else if (UIScript.japaneseMode) {
 
                 skillText.text = "チーム満員";
                 gameObject.GetComponent<Text>().fontSize = 50;
-            } else if (UIScript.chineseTraditionalMode == i) {
+            } else if (UIScript.chineseTraditionalMode) {
 
                 skillText.text = "隊伍已滿";
 
-            } else if (UIScript.chineseSimplifiedMode == i) {
+            } else if (UIScript.chineseSimplifiedMode) {
 
                 skillText.text = "团队满员";
             }
