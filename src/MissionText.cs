@@ -21,17 +21,16 @@ public class MissionText : MonoBehaviour
 	{
 		// Both the font and the text are reassigned every frame, so a language switch takes effect
 		// on the next frame.
-		bool check = true;
 		// Simplified and traditional Chinese share one font. In languages not listed here the font
 		// is left as it is.
-		if( UIScript.chineseSimplifiedMode == check || UIScript.chineseTraditionalMode == check ) {
+		if( UIScript.chineseSimplifiedMode || UIScript.chineseTraditionalMode ) {
 			GetComponent<Text>().font = (Resources.Load("SIMHEI")) as Font;
-		} else if( UIScript.koreanMode == check ) {
+		} else if( UIScript.koreanMode ) {
 			GetComponent<Text>().font = (Resources.Load("UNDOTUM")) as Font;
-		} else if( UIScript.japaneseMode == check ) {
+		} else if( UIScript.japaneseMode ) {
 			GetComponent<Text>().font = (Resources.Load("KOCHI-GOTHIC-SUBST")) as Font;
 		}
-		if( UIScript.tutorial == check ) {
+		if( UIScript.tutorial ) {
 			// The tutorial always blanks the goal, whatever the mission type or language.
 			missionText.text = "";
 		} else {
@@ -40,32 +39,32 @@ public class MissionText : MonoBehaviour
 			// branch and leave the text unchanged.
 			if (GameBoard.missionType <= 3) {
 	
-				if (UIScript.englishMode == check) {
+				if (UIScript.englishMode) {
 		
 					missionText.text = "DEFEAT ENEMIES";
 				} else {
 		
-					if (UIScript.frenchMode == check) {
+					if (UIScript.frenchMode) {
 
 						missionText.text = "VAINCRE DES ENNEMIS";
 					} else {
 
-						if (UIScript.spanishMode == check) {
+						if (UIScript.spanishMode) {
 
 							missionText.text = "DERROTAR A LOS ENEMIGOS";
 						} else {
 
-							if (UIScript.portugueseMode == check) {
+							if (UIScript.portugueseMode) {
 
 								missionText.text = "DERROTAR INIMIGOS";
 							} else {
 
-								if (UIScript.germanMode == check) {
+								if (UIScript.germanMode) {
 
 									missionText.text = "BESIEGTE GEGNER";
 								} else {
 
-									if (UIScript.koreanMode == check) {
+									if (UIScript.koreanMode) {
 
 										missionText.text = "적 패배";
 										// Every CJK branch sets the anchored y to 11 every frame.
@@ -79,7 +78,7 @@ public class MissionText : MonoBehaviour
 								
 									} else {
 
-										if (UIScript.japaneseMode == check) {
+										if (UIScript.japaneseMode) {
 
 											missionText.text = "敵を倒す";
 											float y = 11;
@@ -90,7 +89,7 @@ public class MissionText : MonoBehaviour
 				
 										} else {
 
-											if (UIScript.chineseTraditionalMode == check) {
+											if (UIScript.chineseTraditionalMode) {
 									
 												missionText.text = "打敗敵人";
 												float y = 11;
@@ -101,7 +100,7 @@ public class MissionText : MonoBehaviour
 									
 											} else {
 
-												if (UIScript.chineseSimplifiedMode == check) {
+												if (UIScript.chineseSimplifiedMode) {
 									
 													missionText.text = "击败敌人";
 													float y = 11;
@@ -121,32 +120,32 @@ public class MissionText : MonoBehaviour
 			} else if (GameBoard.missionType == 4) {
 		
 				// Type 4 is the survive-turns goal.
-				if (UIScript.englishMode == check) {
+				if (UIScript.englishMode) {
 		
 					missionText.text = "SURVIVE TURNS";
 				} else {
 		
-					if (UIScript.frenchMode == check) {
+					if (UIScript.frenchMode) {
 
 						missionText.text = "TOURS DE SURVIE";
 					} else {
 
-						if (UIScript.spanishMode == check) {
+						if (UIScript.spanishMode) {
 
 							missionText.text = "SOBREVIVIR TURNOS";
 						} else {
 
-							if (UIScript.portugueseMode == check) {
+							if (UIScript.portugueseMode) {
 
 								missionText.text = "TURNOS DE SOBREVIVÊNCIA";
 							} else {
 
-								if (UIScript.germanMode == check) {
+								if (UIScript.germanMode) {
 
 									missionText.text = "ÜBERLEBE RUNDEN";
 								} else {
 
-									if (UIScript.koreanMode == check) {
+									if (UIScript.koreanMode) {
 
 										missionText.text = "생존 턴";
 										float y = 11;
@@ -157,7 +156,7 @@ public class MissionText : MonoBehaviour
 								
 									} else {
 
-										if (UIScript.japaneseMode == check) {
+										if (UIScript.japaneseMode) {
 
 											missionText.text = "生き残ります";
 											float y = 11;
@@ -168,7 +167,7 @@ public class MissionText : MonoBehaviour
 				
 										} else {
 
-											if (UIScript.chineseTraditionalMode == check) {
+											if (UIScript.chineseTraditionalMode) {
 									
 												missionText.text = "通關";
 												float y = 11;
@@ -179,7 +178,7 @@ public class MissionText : MonoBehaviour
 									
 											} else {
 
-												if (UIScript.chineseSimplifiedMode == check) {
+												if (UIScript.chineseSimplifiedMode) {
 									
 													missionText.text = "生还回合";
 													float y = 11;
@@ -200,32 +199,32 @@ public class MissionText : MonoBehaviour
 		
 				// Type 5 is the save-civilians goal. Both Chinese variants use the same string
 				// here.
-				if (UIScript.englishMode == check) {
+				if (UIScript.englishMode) {
 		
 					missionText.text = "SAVE CIVILIANS";
 				} else {
 		
-					if (UIScript.frenchMode == check) {
+					if (UIScript.frenchMode) {
 
 						missionText.text = "SAUVEZ DES CIVILS";
 					} else {
 
-						if (UIScript.spanishMode == check) {
+						if (UIScript.spanishMode) {
 
 							missionText.text = "SALVA A LOS CIVILES";
 						} else {
 
-							if (UIScript.portugueseMode == check) {
+							if (UIScript.portugueseMode) {
 
 								missionText.text = "POUPE OS CIVIS";
 							} else {
 
-								if (UIScript.germanMode == check) {
+								if (UIScript.germanMode) {
 
 									missionText.text = "RETTE ZIVILISTEN";
 								} else {
 
-									if (UIScript.koreanMode == check) {
+									if (UIScript.koreanMode) {
 
 										missionText.text = "민간인 구출";
 										float y = 11;
@@ -236,7 +235,7 @@ public class MissionText : MonoBehaviour
 								
 									} else {
 
-										if (UIScript.japaneseMode == check) {
+										if (UIScript.japaneseMode) {
 
 											missionText.text = "民間人を救う";
 											float y = 11;
@@ -247,7 +246,7 @@ public class MissionText : MonoBehaviour
 				
 										} else {
 
-											if (UIScript.chineseTraditionalMode == check) {
+											if (UIScript.chineseTraditionalMode) {
 									
 												missionText.text = "拯救平民";
 												float y = 11;
@@ -258,7 +257,7 @@ public class MissionText : MonoBehaviour
 									
 											} else {
 
-												if (UIScript.chineseSimplifiedMode == check) {
+												if (UIScript.chineseSimplifiedMode) {
 									
 													missionText.text = "拯救平民";
 													float y = 11;
@@ -275,34 +274,34 @@ public class MissionText : MonoBehaviour
 						}
 					}
 				}
-			} else if (GameBoard.missionType == 6) if (UIScript.englishMode == check) {
+			} else if (GameBoard.missionType == 6) if (UIScript.englishMode) {
 		
 				// Type 6 is the hit-targets goal. Here the language checks hang directly off the
 				// type test without braces.
 				missionText.text = "HIT TARGETS";
 			} else {
 		
-				if (UIScript.frenchMode == check) {
+				if (UIScript.frenchMode) {
 
 					missionText.text = "FRAPPER CIBLES";
 				} else {
 
-					if (UIScript.spanishMode == check) {
+					if (UIScript.spanishMode) {
 
 						missionText.text = "GOLPEA A LOS OBJETIVOS";
 					} else {
 
-						if (UIScript.portugueseMode == check) {
+						if (UIScript.portugueseMode) {
 
 							missionText.text = "ATINGIR ALVOS";
 						} else {
 
-							if (UIScript.germanMode == check) {
+							if (UIScript.germanMode) {
 
 								missionText.text = "GETROFFENE ZIELE";
 							} else {
 
-								if (UIScript.koreanMode == check) {
+								if (UIScript.koreanMode) {
 
 									missionText.text = "목표물 치기";
 									float y = 11;
@@ -313,7 +312,7 @@ public class MissionText : MonoBehaviour
 								
 								} else {
 
-									if (UIScript.japaneseMode == check) {
+									if (UIScript.japaneseMode) {
 
 										missionText.text = "標的をヒット";
 										float y = 11;
@@ -324,7 +323,7 @@ public class MissionText : MonoBehaviour
 				
 									} else {
 
-										if (UIScript.chineseTraditionalMode == check) {
+										if (UIScript.chineseTraditionalMode) {
 									
 											missionText.text = "攻擊目標";
 											float y = 11;
@@ -335,7 +334,7 @@ public class MissionText : MonoBehaviour
 									
 										} else {
 
-											if (UIScript.chineseSimplifiedMode == check) {
+											if (UIScript.chineseSimplifiedMode) {
 									
 												missionText.text = "攻击目标";
 												float y = 11;
