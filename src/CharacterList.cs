@@ -595,13 +595,10 @@ public class CharacterList : MonoBehaviour
 	//check if current char is owned or not for click ability
 	public virtual void checkBuy ()
 	{
-		//set variable to true
-		bool t = true;
-
 		// allowBuy true means the buy option is open. Indices 0 to 3 are never buyable. Indices 4
 		// to 11 are buyable until their owned flag is set. The index-to-flag pairing here must
 		// match buyChar and selectChar.
-		if( currentCharSelected<=3 || (currentCharSelected==6 && robotOwned==t) || (currentCharSelected==4 && purpleCopOwned==t) || (currentCharSelected==5 && blackCopOwned==t) || (currentCharSelected==7 && blondeCopOwned==t) || (currentCharSelected==8 && eagleCopOwned==t) || (currentCharSelected==9 && pinkRobotOwned==t) || (currentCharSelected==10 && cowboyCopOwned==t) || (currentCharSelected==11 && whiteCopOwned==t) ) allowBuy=false;
+		if( currentCharSelected<=3 || (currentCharSelected==6 && robotOwned) || (currentCharSelected==4 && purpleCopOwned) || (currentCharSelected==5 && blackCopOwned) || (currentCharSelected==7 && blondeCopOwned) || (currentCharSelected==8 && eagleCopOwned) || (currentCharSelected==9 && pinkRobotOwned) || (currentCharSelected==10 && cowboyCopOwned) || (currentCharSelected==11 && whiteCopOwned) ) allowBuy=false;
 		else allowBuy=true;
 	}
 
@@ -1475,9 +1472,6 @@ public class CharacterList : MonoBehaviour
 	//================ SELECT CHAR (in action) =======================
 	public virtual void selectChar()
 	{
-		//bool set to true as default
-		bool t = true;
-
 		//play sfx
 		if(GameBoard.audioOn==true) GetComponent<AudioSource>().PlayOneShot(selectSFX,1f);
 
@@ -1486,7 +1480,7 @@ public class CharacterList : MonoBehaviour
 		if(currentCharSelected==0)
 		{
 			//toggle on when pressing button
-			if(UIScript.blueCopSelected==t)
+			if(UIScript.blueCopSelected)
 			{
 				//switch off
 				UIScript.blueCopSelected=false;
@@ -1516,7 +1510,7 @@ public class CharacterList : MonoBehaviour
 		else if(currentCharSelected==1)
 		{
 			//toggle on when pressing button
-			if(UIScript.redCopSelected==t)
+			if(UIScript.redCopSelected)
 			{
 				//switch off
 				UIScript.redCopSelected=false;
@@ -1545,7 +1539,7 @@ public class CharacterList : MonoBehaviour
 		else if(currentCharSelected==2)
 		{
 			//toggle on when pressing button
-			if(UIScript.pinkCopSelected==t)
+			if(UIScript.pinkCopSelected)
 			{
 				//switch off
 				UIScript.pinkCopSelected=false;
@@ -1571,7 +1565,7 @@ public class CharacterList : MonoBehaviour
 		else if(currentCharSelected==3)
 		{
 			//toggle on when pressing button
-			if(UIScript.detectiveSelected==t)
+			if(UIScript.detectiveSelected)
 			{
 				//switch off
 				UIScript.detectiveSelected=false;
@@ -1600,7 +1594,7 @@ public class CharacterList : MonoBehaviour
 			if(purpleCopOwned==false) return;
 
 			//toggle on when pressing button
-			if(UIScript.purpleCopSelected==t)
+			if(UIScript.purpleCopSelected)
 			{
 				//switch off
 				UIScript.purpleCopSelected=false;
@@ -1633,7 +1627,7 @@ public class CharacterList : MonoBehaviour
 			if(blackCopOwned==false) return;
 
 			//toggle on when pressing button
-			if(UIScript.blackCopSelected==t)
+			if(UIScript.blackCopSelected)
 			{
 				//switch off
 				UIScript.blackCopSelected=false;
@@ -1665,7 +1659,7 @@ public class CharacterList : MonoBehaviour
 			if(robotOwned==false) return;
 			
 			//toggle on when pressing button
-			if(UIScript.robotSelected==t)
+			if(UIScript.robotSelected)
 			{
 				//switch off
 				UIScript.robotSelected=false;
@@ -1697,7 +1691,7 @@ public class CharacterList : MonoBehaviour
 			if(blondeCopOwned==false) return;
 
 			//toggle on when pressing button
-			if(UIScript.blondeCopSelected==t)
+			if(UIScript.blondeCopSelected)
 			{
 				//switch off
 				UIScript.blondeCopSelected=false;
@@ -1727,7 +1721,7 @@ public class CharacterList : MonoBehaviour
 			if(eagleCopOwned==false) return;
 			
 			//toggle on when pressing button
-			if(UIScript.eagleCopSelected==t)
+			if(UIScript.eagleCopSelected)
 			{
 				//switch off
 				UIScript.eagleCopSelected=false;
@@ -1757,7 +1751,7 @@ public class CharacterList : MonoBehaviour
 			if(pinkRobotOwned==false) return;
 			
 			//toggle on when pressing button
-			if(UIScript.pinkRobotSelected==t)
+			if(UIScript.pinkRobotSelected)
 			{
 				//switch off
 				UIScript.pinkRobotSelected=false;
@@ -1787,7 +1781,7 @@ public class CharacterList : MonoBehaviour
 			if(cowboyCopOwned==false) return;
 			
 			//toggle on when pressing button
-			if(UIScript.cowboyCopSelected==t)
+			if(UIScript.cowboyCopSelected)
 			{
 				//switch off
 				UIScript.cowboyCopSelected=false;
@@ -1817,7 +1811,7 @@ public class CharacterList : MonoBehaviour
 			if(whiteCopOwned==false) return;
 			
 			//toggle on when pressing button
-			if(UIScript.whiteCopSelected==t)
+			if(UIScript.whiteCopSelected)
 			{
 				//switch off
 				UIScript.whiteCopSelected=false;
