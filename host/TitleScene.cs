@@ -25,7 +25,7 @@ using UnityEngine.UI;
 //   RateUs                   Rate -> UI.rateSite, NotNow -> UI.rateClose
 //   StagesScreen             StageLeft/StageRight/StageSelect -> StagesUI.selectLeft/selectRight/selectStage
 
-/// <summary>The title scene, as the engine's scene file would hold it (see shared/SCENE.md).</summary>
+/// <summary>The title scene, as the engine's scene file would hold it.</summary>
 public static class TitleScene
 {
 	static GameObject ui;

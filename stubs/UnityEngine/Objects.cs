@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (not the engine itself): objects, components and the hierarchy,
-// with only the members the game calls and the behaviour it relies on (see shared/DESIGN.md).
+// with only the members the game calls and the behaviour it relies on.
 using System;
 using System.Collections;
 using System.Collections.Generic;

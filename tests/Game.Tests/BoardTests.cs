@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 4: hero skills (J4s) and enemies (J4e) on the board.</summary>
+/// <summary>Hero skills and enemies on the board.</summary>
 public class BoardTests
 {
 	static readonly string[] Heroes = { "BlueCop", "RedCop", "PinkCop", "Detective", "Robot", "PurpleCop", "BlackCop", "BlondeCop", "EagleCop", "PinkRobot", "CowboyCop", "WhiteCop" };
@@ -49,7 +49,7 @@ public class BoardTests
 		Assert.Contains(heroes, play.Shown);
 	}
 
-	/// <summary>Issue 10: the tap clears the board; the wave that follows puts three enemies on
+	/// <summary>The tap clears the board; the wave that follows puts three enemies on
 	/// three cells, none written over by the next spawn.</summary>
 	[Fact]
 	public void AWaveAfterABoardClearSpawnsThreeEnemies()

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 7: tutorial, options, language, leaderboard, rate, twitter, daily refill, back, stage picker.</summary>
+/// <summary>Tutorial, options, language, leaderboard, rate, twitter, daily refill, back, stage picker.</summary>
 public class MenuTests
 {
 	const string Returning = "TutorialComplete=1\n";

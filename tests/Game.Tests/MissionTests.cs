@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 4: mission won (J5), game over (J6), revive (J6a), pause (J7), restart (J8), quit (J9).</summary>
+/// <summary>Mission won, game over, revive, pause, restart, quit.</summary>
 public class MissionTests
 {
 	// Attack and health upgrades at level 8: 26 damage a shot, 140 HP, enough to win.
@@ -31,7 +31,7 @@ public class MissionTests
 		Assert.Contains("Max: /25", play.Shown);
 	}
 
-	/// <summary>Issue 16: the win restores the cowboy and white cops' HP like the rest of the team's.</summary>
+	/// <summary>The win restores the cowboy and white cops' HP like the rest of the team's.</summary>
 	[Fact]
 	public void WinningRestoresEveryHerosHP()
 	{

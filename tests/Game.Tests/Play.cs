@@ -9,7 +9,7 @@ public sealed class Play
 	public string Out, Err, PrefsFile;
 
 	/// <summary>Starts the host with these saved prefs ("Key=Value" lines), sends the commands and
-	/// waits for it to end. Any exception a script threw is on stderr: no job may print one.</summary>
+	/// waits for it to end. Any exception a script threw is on stderr, which must stay empty.</summary>
 	public static Play Run(string prefs, string commands, int seed = 1, string prefsFile = null)
 	{
 		var play = new Play { PrefsFile = prefsFile ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs") };

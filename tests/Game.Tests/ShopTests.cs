@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 6: shop and purchases (J13), restore (J18), ads for coins (J6b) and the ad offer (J5b).</summary>
+/// <summary>Shop and purchases, restore, ads for coins and the ad offer.</summary>
 public class ShopTests
 {
 	const string Title = "buttons: Play, Team, Shop, Options";

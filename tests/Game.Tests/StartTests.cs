@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 3: the start (J1 launch, J2 play a mission, J4 a turn).</summary>
+/// <summary>The start: launch, playing a mission, a turn.</summary>
 public class StartTests
 {
 	const string Returning = "TutorialComplete=1\nTotalGold=250\nTotalHearts=2\nCurrentMission=3\nCustomTeam=1\n"

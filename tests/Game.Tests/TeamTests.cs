@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests;
 
-/// <summary>Issue 5: the team screen (J10 team, J11 unlock, J12 upgrade).</summary>
+/// <summary>The team screen: picking the team, unlocking and upgrading heroes.</summary>
 public class TeamTests
 {
 	const string Owned = "TutorialComplete=1\nCustomTeam=1\nRobotOwned=1\nBlueCopSelected=1\nRedCopSelected=1\nPinkCopSelected=1\nDetectiveSelected=1\n";
