@@ -46,8 +46,7 @@ public class MissionTests
 	public void FifteenTurnsWinATurnMission()
 	{
 		var play = Play.Run(Strong + "CurrentMission=3\n", "press Play; wait 4; " + Repeat("tap 15; wait 2; ", 14) + "show; tap 15; wait 5; show", seed: 3);
-		string before = play.Before;
-		Assert.Contains("mission 3  goal type 4 progress 14", before);
+		Assert.Contains("mission 3  goal type 4 progress 14", play.Before);
 		Assert.Contains("MissionCompleteScreen", play.Shown);
 		Assert.Equal(4, play.Saved("CurrentMission"));
 	}
@@ -128,8 +127,7 @@ public class MissionTests
 	public void RestartGivesAFreshBoardForTheSameMissionAndKeepsTheCoins()
 	{
 		var play = Play.Run("TutorialComplete=1\nCurrentMission=2\n", "press Play; wait 4; tap 13; wait 3; show; press Pause; press Restart; wait 6; show", seed: 3);
-		string before = play.Before;
-		Assert.Contains("coins 1  revives 0  mission 2  goal type 2 progress 1", before);
+		Assert.Contains("coins 1  revives 0  mission 2  goal type 2 progress 1", play.Before);
 		Assert.Contains("coins 1  revives 0  mission 2  goal type 2 progress 0", play.Shown);
 		Assert.Contains("buttons: Pause", play.Shown);
 		Assert.Contains("3 EMPTY | 4 TURTLE 40 | 5 EMPTY\n  6 BANDIT 30 | 7 EMPTY | 8 BANDITMOLLY 20", play.Shown);

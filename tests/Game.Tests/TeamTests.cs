@@ -17,16 +17,17 @@ public class TeamTests
 		var play = Play.Run(Owned, "press Team; wait 2; press SelectButton; show; " + Right(6, "show; ")
 			+ "press SelectButton; " + Right(5, "show; ") + "press Back; wait 2; press Play; wait 4; show", seed: 3);
 		// The hero in the middle of the row is the one drawn big, and the stat box shows its caps (HP, ATK, SKL).
-		var caps = new (string, int, int, int)[] { ("blueCop", 4, 4, 4), ("redCop", 4, 4, 4), ("pinkCop", 4, 5, 3), ("detective", 4, 3, 5),
+		var caps = new (string hero, int hp, int atk, int skl)[] { ("blueCop", 4, 4, 4), ("redCop", 4, 4, 4), ("pinkCop", 4, 5, 3), ("detective", 4, 3, 5),
 			("purpleCop", 4, 5, 5), ("blackCop", 5, 4, 6), ("robot", 6, 6, 4), ("blondeCop", 3, 4, 8), ("eagleCop", 6, 5, 6),
 			("pinkRobot", 7, 6, 5), ("Cowboy", 5, 7, 8), ("White", 8, 8, 6) };
-		Assert.Equal(caps.Select(c => $"team: middle {c.Item1}, big {c.Item1}, HP {new string('-', c.Item2)} ATK {new string('-', c.Item3)} SKL {new string('-', c.Item4)}"),
+		Assert.Equal(caps.Select(c => $"team: middle {c.hero}, big {c.hero}, HP {new string('-', c.hp)} ATK {new string('-', c.atk)} SKL {new string('-', c.skl)}"),
 			Regex.Matches(play.Out, "team: .*").Select(m => m.Value));
 		Assert.Contains("12 ROBOT | 13 REDCOP | 14 PINKCOP\n  15 DETECTIVE", play.Shown);
 		foreach (string hero in new[] { "BlueCop", "PurpleCop", "BlackCop", "BlondeCop", "EagleCop", "PinkRobot", "CowboyCop", "WhiteCop" })
 			Assert.Equal(0, play.Saved(hero + "Selected"));
-		foreach (string hero in new[] { "RedCop", "PinkCop", "Detective", "Robot", "CustomTeam" })
-			Assert.Equal(1, play.Saved(hero == "CustomTeam" ? hero : hero + "Selected"));
+		foreach (string hero in new[] { "RedCop", "PinkCop", "Detective", "Robot" })
+			Assert.Equal(1, play.Saved(hero + "Selected"));
+		Assert.Equal(1, play.Saved("CustomTeam"));
 	}
 
 	[Fact]
