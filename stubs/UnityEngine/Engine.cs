@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's player loop (not the engine itself): messages found by name,
-// the frame loop on a virtual clock, coroutines, Invoke, Instantiate and Destroy, and the scenes
+// the frame loop on a virtual clock, coroutines, InvokeRepeating, Instantiate and Destroy, and the scenes
 // that the host builds. The host drives it; the game never names this class.
 using System;
 using System.Collections;
@@ -144,7 +144,7 @@ namespace UnityEngine
 			else if (y is IEnumerator nested) { var inner = StartCoroutine(co.owner, nested); co.waitUntil = () => inner.done; }
 		}
 
-		/// <summary>One frame: clock, Start, Update, coroutines, Invoke, scene loads, then Destroy.</summary>
+		/// <summary>One frame: clock, Start, Update, coroutines, InvokeRepeating, scene loads, then Destroy.</summary>
 		public static void Frame()
 		{
 			frame++;
@@ -166,7 +166,7 @@ namespace UnityEngine
 			{
 				if (inv.owner.destroyed) { invokes.Remove(inv); continue; }
 				if (Time.clock < inv.due - 1e-6) continue;
-				if (inv.rate < 0) invokes.Remove(inv); else inv.due += inv.rate;
+				inv.due += inv.rate;
 				Call(inv.owner, inv.method);
 			}
 			foreach (string level in pendingLevels.ToList()) { pendingLevels.Remove(level); LoadScene(levels[level]); }
