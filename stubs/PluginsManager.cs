@@ -11,7 +11,6 @@ public class PluginsManager : MonoBehaviour
 {
 	static PluginsManager instance;
 	static bool paid;
-	public static bool adsAvailable = true;
 
 	static readonly Dictionary<string, string> deliveries = new Dictionary<string, string> {
 		{ "coindoubler", "deliverBuyDoubler" },
@@ -31,7 +30,7 @@ public class PluginsManager : MonoBehaviour
 	/// <summary>For tests only: the store answers as if the player had paid.</summary>
 	public static void SetPaidForTest(bool value) { paid = value; }
 
-	public bool IsAdAvailable() { return adsAvailable; }
+	public bool IsAdAvailable() { return true; }
 	public void PlayAd() { StartCoroutine(Answer("rewardAd")); }
 	public void PurchaseItem(string product) { StartCoroutine(Answer(paid ? deliveries[product.Substring(product.IndexOf('.') + 1)] : "purchaseFailed")); }
 	public void RestorePurchases() { StartCoroutine(Answer(paid ? "restorePurchasesSuccessfull" : "restorePurchasesFailed")); }
