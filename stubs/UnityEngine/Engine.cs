@@ -231,7 +231,7 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (!engine && (!f.IsPublic || (f.Attributes & FieldAttributes.NotSerialized) != 0) && f.GetCustomAttribute<SerializeField>() == null) continue;
-					if (f.Name.Contains("parentTransform") || f.Name == "children") continue;
+					if (f.Name == "parentTransform" || f.Name == "children") continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 			}
