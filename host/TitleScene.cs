@@ -31,6 +31,8 @@ public static class TitleScene
 	static GameObject ui;
 	static readonly List<GameObject> hidden = new List<GameObject>();
 
+	// Shorthands for the listing below, paths under UIManager: P an object (made if missing), B a button,
+	// T a text, Hide an object the saved scene keeps inactive.
 	static GameObject P(string path, params Type[] types) { return Build.Path(ui, path, types); }
 	static GameObject B(string path, params Action[] onClick) { return Build.Button(ui, path, onClick); }
 	static GameObject Hide(GameObject go) { hidden.Add(go); return go; }
