@@ -31,11 +31,6 @@ namespace UnityEngine
 		public string text { get; set; }
 	}
 
-	public sealed class Canvas : Behaviour
-	{
-		public int sortingOrder { get; set; }
-	}
-
 	public class Collider2D : Behaviour { }
 
 	public sealed class Rigidbody2D : Component
