@@ -25,12 +25,14 @@ using UnityEngine.UI;
 //   RateUs                   Rate -> UI.rateSite, NotNow -> UI.rateClose
 //   StagesScreen             StageLeft/StageRight/StageSelect -> StagesUI.selectLeft/selectRight/selectStage
 
-/// <summary>The title scene, as the engine's scene file would hold it (see shared/SCENE.md).</summary>
+/// <summary>The title scene, as the engine's scene file would hold it.</summary>
 public static class TitleScene
 {
 	static GameObject ui;
 	static readonly List<GameObject> hidden = new List<GameObject>();
 
+	// Shorthands for the listing below, paths under UIManager: P an object (made if missing), B a button,
+	// T a text, Hide an object the saved scene keeps inactive.
 	static GameObject P(string path, params Type[] types) { return Build.Path(ui, path, types); }
 	static GameObject B(string path, params Action[] onClick) { return Build.Button(ui, path, onClick); }
 	static GameObject Hide(GameObject go) { hidden.Add(go); return go; }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (not the engine itself): objects, components and the hierarchy,
-// with only the members the game calls and the behaviour it relies on (see shared/DESIGN.md).
+// with only the members the game calls and the behaviour it relies on.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -109,7 +109,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public T GetComponentInChildren<T>() where T : Component { return (T)gameObject.GetComponentInChildren(typeof(T)); }
 		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return Engine.InChildren(gameObject, typeof(T)).Cast<T>().ToArray(); }
 		public Component GetComponentInParent(Type type)
@@ -179,7 +178,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, rate = -1 }); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, rate = repeatRate }); }
 		public static void print(object message) { Debug.Log(message); }
 	}
