@@ -109,6 +109,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+		public T GetComponentInChildren<T>() where T : Component { return (T)gameObject.GetComponentInChildren(typeof(T)); }
 		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return Engine.InChildren(gameObject, typeof(T)).Cast<T>().ToArray(); }
 		public Component GetComponentInParent(Type type)
