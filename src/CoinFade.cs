@@ -21,9 +21,7 @@ public class CoinFade : MonoBehaviour
 
     public virtual void Update () 
     {
-        var isTrue = true;
-
-        if (onOff == isTrue)
+        if (onOff)
         {
             // Alpha drops by 0.06 per frame, not per second. It reaches zero after about 17
             // frames, so the fade is faster at higher frame rates.

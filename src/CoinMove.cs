@@ -7,10 +7,9 @@ public class CoinMove : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// While the burst flag holds, the coin drifts 2 right and 0.5 up every frame. That is per
 		// frame, not per second, so at 60 fps it covers 120 by 30 units a second.
-		if (UIScript.coinExplosion == isTrue) {
+		if (UIScript.coinExplosion) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

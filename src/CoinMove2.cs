@@ -7,10 +7,9 @@ public class CoinMove2 : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// While the burst flag holds, the coin climbs 2 units every frame. The step is not scaled
 		// by time, so the speed follows the frame rate.
-		if (UIScript.coinExplosion == isTrue) {
+		if (UIScript.coinExplosion) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMove2GO : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This reacts to the game-over burst flag, not the main one. It climbs 2 units a frame, so
 		// the speed depends on the frame rate.
-		if (UIScript.coinExplosionGO == isTrue) {
+		if (UIScript.coinExplosionGO) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMove3 : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This mirrors CoinMove with a negative x step, so the coin drifts 2 left and 0.5 up each
 		// frame. The pair fans out in opposite directions.
-		if (UIScript.coinExplosion == isTrue) {
+		if (UIScript.coinExplosion) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMove3GO : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This is the game-over burst coin that drifts left. Per frame it moves -2 in x and 0.5 in
 		// y, about 120 by 30 units a second at 60 fps.
-		if (UIScript.coinExplosionGO == isTrue) {
+		if (UIScript.coinExplosionGO) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

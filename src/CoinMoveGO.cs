@@ -7,10 +7,9 @@ public class CoinMoveGO : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This is the game-over coin that drifts right. Per frame it moves 2 in x and 0.5 in y,
 		// not scaled by time, so faster frame rates move it faster.
-		if (UIScript.coinExplosionGO == isTrue) {
+		if (UIScript.coinExplosionGO) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMoveSHOP : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This is the shop burst coin drifting right. Per frame it moves +2 in x and +0.5 in y,
 		// about 120 by 30 units a second at 60 fps.
-		if (UIScript.coinExplosionSHOP == isTrue) {
+		if (UIScript.coinExplosionSHOP) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMoveSHOP2 : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This is the shop coin that rises straight up, 2 units per frame. It is not scaled by
 		// time, so the frame rate sets its speed.
-		if (UIScript.coinExplosionSHOP == isTrue) {
+		if (UIScript.coinExplosionSHOP) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -7,10 +7,9 @@ public class CoinMoveSHOP3 : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// This is the shop coin drifting left. Per frame it moves -2 in x and +0.5 in y, mirroring
 		// CoinMoveSHOP so the burst spreads both ways.
-		if (UIScript.coinExplosionSHOP == isTrue) {
+		if (UIScript.coinExplosionSHOP) {
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			//When coin clicked in UI, move somewhere

@@ -19,7 +19,6 @@ public class CoinSprayFader : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool turnOn = true;
 		// While no fade is requested, alpha is forced back to 1 every frame. Any later fade
 		// therefore starts from fully opaque.
 		if (CharacterList.coinFade == false) {
@@ -28,7 +27,7 @@ public class CoinSprayFader : MonoBehaviour
 			Color newColor = GetComponent<UnityEngine.UI.Image>().color;
 			newColor.a = setAlpha;
 			GetComponent<UnityEngine.UI.Image>().color = newColor;
-		} else if (CharacterList.coinFade == turnOn) {
+		} else if (CharacterList.coinFade) {
 			// Alpha falls 0.06 per frame toward 0, so a full fade from 1 takes about 17 frames. It
 			// depends on the frame rate, not on time.
 			alpha = Mathf.MoveTowards(alpha, 0, 0.06f);
