@@ -8,9 +8,8 @@ public virtual void Start ()
 	
 public virtual void Update () 
 {
-var value = true;
 // The arrow shows only while this enemy is the selected target.
-if (UIScript.blackCopSelected == value)
+if (UIScript.blackCopSelected)
 GetComponent<Image>().enabled = true;
 else
 GetComponent<Image>().enabled = false;

@@ -12,8 +12,7 @@ public class BlueCopArrow : MonoBehaviour
 	/// The image is re-enabled or disabled every frame, so it always follows blueCopSelected.
 	/// </summary>
 	public virtual void  Update (){
-		var positionChange = true;
-		if (UIScript.blueCopSelected == positionChange )
+		if (UIScript.blueCopSelected)
 			GetComponent<Image>().enabled = true;
 		else
 			GetComponent<Image>().enabled = false;

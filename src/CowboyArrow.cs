@@ -10,10 +10,9 @@ public class CowboyArrow : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
 		// The arrow follows the selection flag every frame, so it hides as soon as the cowboy cop
 		// is deselected.
-		if (UIScript.cowboyCopSelected == isTrue)
+		if (UIScript.cowboyCopSelected)
 			GetComponent<UnityEngine.UI.Image>().enabled = true;
 		else
 			GetComponent<UnityEngine.UI.Image>().enabled = false;

@@ -12,8 +12,7 @@ public class DetectiveArrow : MonoBehaviour {
 	/// </summary>
 	public void Update() {
 		
-		bool check = true;
-			if(UIScript.detectiveSelected == check)
+			if(UIScript.detectiveSelected)
 				GetComponent<Image>().enabled = true;
 			else
 				GetComponent<Image>().enabled = false;

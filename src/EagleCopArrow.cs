@@ -12,8 +12,7 @@ public class EagleCopArrow : MonoBehaviour {
 	/// </summary>
 	public void Update() {
 		
-		bool check = true;
-			if(UIScript.eagleCopSelected == check)
+			if(UIScript.eagleCopSelected)
 				GetComponent<Image>().enabled = true;
 			else
 				GetComponent<Image>().enabled = false;

@@ -14,8 +14,7 @@ public class PinkCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.pinkCopSelected == enabled)
+		if (UIScript.pinkCopSelected)
 			((Behaviour)GetComponent<Image>()).enabled = true;
 		else
 			((Behaviour)GetComponent<Image>()).enabled = false;

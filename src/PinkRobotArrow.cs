@@ -14,8 +14,7 @@ public class PinkRobotArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.pinkRobotSelected == enabled)
+		if (UIScript.pinkRobotSelected)
 			((Behaviour)GetComponent<Image>()).enabled = true;
 		else
 			((Behaviour)GetComponent<Image>()).enabled = false;

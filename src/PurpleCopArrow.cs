@@ -11,8 +11,7 @@ public class PurpleCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.purpleCopSelected == enabled)
+		if (UIScript.purpleCopSelected)
 			((Behaviour)GetComponent<Image>()).enabled = true;
 		else
 			((Behaviour)GetComponent<Image>()).enabled = false;

@@ -11,8 +11,7 @@ public class RedCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.redCopSelected == enabled)
+		if (UIScript.redCopSelected)
 			((Behaviour)GetComponent<Image>()).enabled = true;
 		else
 			((Behaviour)GetComponent<Image>()).enabled = false;

@@ -12,9 +12,7 @@ public class RobotArrow : MonoBehaviour
     {
         // The selection marker is polled every frame. It is visible only while a robot is
         // selected.
-        var isSelected = true;
-
-        if (UIScript.robotSelected == isSelected)
+        if (UIScript.robotSelected)
             GetComponent<UnityEngine.UI.Image>().enabled = true;
         
         else 

@@ -15,9 +15,7 @@ public class WhiteArrow : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isEnabled = true;
-
-        if(UIScript.whiteCopSelected == isEnabled)
+        if(UIScript.whiteCopSelected)
         {
             // Requires an Image on the same object; the state is set again every frame.
             GetComponent<Image>().enabled = true;
