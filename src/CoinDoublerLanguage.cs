@@ -9,11 +9,9 @@ public class CoinDoublerLanguage : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		bool isTrue = true;
-		
 		// The label is only ever enabled here; once both conditions have held, this script never
 		// hides it again.
-		if (UIScript.coinDoublerOwned == isTrue && UIScript.englishMode == false)
+		if (UIScript.coinDoublerOwned && UIScript.englishMode == false)
 			GetComponent<UnityEngine.UI.Text>().enabled = true;
 	}
 	

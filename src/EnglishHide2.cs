@@ -13,16 +13,14 @@ public class EnglishHide2 : MonoBehaviour {
 	/// </summary>
 	public void Update() {
 		
-		bool check = true;
-		
 		if(UIScript.englishMode == false)
 			GetComponent<Text>().enabled = true;
 			
 		if(
-		UIScript.frenchMode == check ||
-		UIScript.spanishMode == check ||
-		UIScript.portugueseMode == check ||
-		UIScript.germanMode == check
+		UIScript.frenchMode ||
+		UIScript.spanishMode ||
+		UIScript.portugueseMode ||
+		UIScript.germanMode
 		) {
 		// The font is loaded again each frame, and the name must match an asset in a Resources
 		// folder.
@@ -32,20 +30,20 @@ public class EnglishHide2 : MonoBehaviour {
 		}
 		
 		else if(
-		UIScript.chineseSimplifiedMode == check ||
-		UIScript.chineseTraditionalMode == check
+		UIScript.chineseSimplifiedMode ||
+		UIScript.chineseTraditionalMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("SIMHEI");
 		}
 		
 		else if(
-		UIScript.koreanMode == check
+		UIScript.koreanMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("UNDOTUM");
 		}
 		
 		else if(
-		UIScript.japaneseMode == check
+		UIScript.japaneseMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("JKG-L");
 		}

@@ -12,16 +12,14 @@ public class EnglishHide3 : MonoBehaviour {
 	/// </summary>
 	public void Update() {
 		
-		bool check = true;
-		
 		if(UIScript.englishMode == false)
 			GetComponent<Text>().enabled = true;
 			
 		if(
-		UIScript.frenchMode == check ||
-		UIScript.spanishMode == check ||
-		UIScript.portugueseMode == check ||
-		UIScript.germanMode == check
+		UIScript.frenchMode ||
+		UIScript.spanishMode ||
+		UIScript.portugueseMode ||
+		UIScript.germanMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("PIXEL GOSUB");
 		GetComponent<RectTransform>().localScale = new Vector2(0.6f, 0.6f);
@@ -33,20 +31,20 @@ public class EnglishHide3 : MonoBehaviour {
 		}
 		
 		else if(
-		UIScript.chineseSimplifiedMode == check ||
-		UIScript.chineseTraditionalMode == check
+		UIScript.chineseSimplifiedMode ||
+		UIScript.chineseTraditionalMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("SIMHEI");
 		}
 		
 		else if(
-		UIScript.koreanMode == check
+		UIScript.koreanMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("UNDOTUM");
 		}
 		
 		else if(
-		UIScript.japaneseMode == check
+		UIScript.japaneseMode
 		) {
 		GetComponent<Text>().font = (Font)Resources.Load("JKG-L");
 		}

@@ -8,10 +8,9 @@ public class FontChina : MonoBehaviour {
 	/// </summary>
 	public void Start() {
 		
-		bool check = true;
-		if(UIScript.chineseSimplifiedMode == check ||
-		UIScript.chineseTraditionalMode == check ||
-		UIScript.koreanMode == check) {
+		if(UIScript.chineseSimplifiedMode ||
+		UIScript.chineseTraditionalMode ||
+		UIScript.koreanMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 160;
 		}
 		

@@ -8,8 +8,7 @@ public class FontJapanese : MonoBehaviour {
 	/// </summary>
 	public void Start() {
 		
-		bool check = true;
-		if(UIScript.japaneseMode == check) {
+		if(UIScript.japaneseMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 70;
 		}
 		

@@ -8,17 +8,15 @@ public class FontShrinker : MonoBehaviour {
 	/// Chinese 65.
 	/// </summary>
 	public void Start() {
-		bool check = true;
-		
-		if(UIScript.japaneseMode == check) {
+		if(UIScript.japaneseMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 45;
 		}
 		
-		if(UIScript.koreanMode == check) {
+		if(UIScript.koreanMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 60;
 		}
 		
-		if(UIScript.chineseSimplifiedMode == check || UIScript.chineseTraditionalMode == check) {
+		if(UIScript.chineseSimplifiedMode || UIScript.chineseTraditionalMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 65;
 		}
 

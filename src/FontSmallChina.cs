@@ -8,9 +8,8 @@ public class FontSmallChina : MonoBehaviour {
 	/// </summary>
 	public void Start() {
 		
-		bool check = true;
-		if(UIScript.chineseSimplifiedMode == check || UIScript.chineseTraditionalMode == check
-		|| UIScript.koreanMode == check || UIScript.japaneseMode == check) {
+		if(UIScript.chineseSimplifiedMode || UIScript.chineseTraditionalMode
+		|| UIScript.koreanMode || UIScript.japaneseMode) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 70;
 		}
 		

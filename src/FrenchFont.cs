@@ -7,12 +7,11 @@ public class FrenchFont : MonoBehaviour {
 	/// Runs in Awake so font and size are set before any Start sees them.
 	/// </summary>
 	public void Awake() {
-		bool check = true;
 		if(
-		UIScript.frenchMode == check ||
-		UIScript.spanishMode == check ||
-		UIScript.portugueseMode == check ||
-		UIScript.germanMode == check
+		UIScript.frenchMode ||
+		UIScript.spanishMode ||
+		UIScript.portugueseMode ||
+		UIScript.germanMode
 		) {
 		GetComponent<UnityEngine.UI.Text>().font = (Font)Resources.Load("PIXEL GOSUB");
 		// Shrinks the editor size by 30%, truncated. Example: 50 becomes 35.
@@ -21,20 +20,20 @@ public class FrenchFont : MonoBehaviour {
 		}
 		
 		if(
-		UIScript.chineseSimplifiedMode == check ||
-		UIScript.chineseTraditionalMode == check
+		UIScript.chineseSimplifiedMode ||
+		UIScript.chineseTraditionalMode
 		) {
 		GetComponent<UnityEngine.UI.Text>().font = (Font)Resources.Load("SIMHEI");
 		}
 		
 		if(
-		UIScript.koreanMode == check
+		UIScript.koreanMode
 		) {
 		GetComponent<UnityEngine.UI.Text>().font = (Font)Resources.Load("UNDOTUM");
 		}
 		
 		if(
-		UIScript.japaneseMode == check
+		UIScript.japaneseMode
 		) {
 		// Japanese uses a different font here from the EnglishHide scripts.
 		GetComponent<UnityEngine.UI.Text>().font = (Font)Resources.Load("KOCHI-GOTHIC-SUBST");

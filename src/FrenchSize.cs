@@ -10,12 +10,11 @@ public class FrenchSize : MonoBehaviour {
 	/// </summary>
 	public void Start() {
 
-		bool check = true;
 		if(
-		UIScript.frenchMode == check ||
-		UIScript.spanishMode == check ||
-		UIScript.portugueseMode == check ||
-		UIScript.germanMode == check
+		UIScript.frenchMode ||
+		UIScript.spanishMode ||
+		UIScript.portugueseMode ||
+		UIScript.germanMode
 		) {
 		GetComponent<UnityEngine.UI.Text>().fontSize = 90;
 		}

@@ -6,12 +6,11 @@ public class FrenchSize2 : MonoBehaviour {
 
 	public IEnumerator Start() {
 
-		bool check = true;
 		if (
-		UIScript.frenchMode == check ||
-		UIScript.spanishMode == check ||
-		UIScript.portugueseMode == check ||
-		UIScript.germanMode == check
+		UIScript.frenchMode ||
+		UIScript.spanishMode ||
+		UIScript.portugueseMode ||
+		UIScript.germanMode
 		) {
 		// Waits briefly so this size is set after other Start-time size changes.
 		yield return new WaitForSeconds(0.01f);

@@ -12,8 +12,7 @@ public class RefillFrench : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		var on = true;
-		if (UIScript.frenchMode == on)
+		if (UIScript.frenchMode)
 		{
 			var a = GetComponent<RectTransform>().anchoredPosition.y + 25;
 			var x = GetComponent<RectTransform>().anchoredPosition;

@@ -7,8 +7,7 @@ using UnityEngine;
     /// </summary>
     public virtual System.Collections.IEnumerator Start()
     {
-        var efigs = true;
-        if (UIScript.frenchMode == efigs || UIScript.spanishMode == efigs || UIScript.portugueseMode == efigs || UIScript.germanMode == efigs)
+        if (UIScript.frenchMode || UIScript.spanishMode || UIScript.portugueseMode || UIScript.germanMode)
         {
             // Line spacing is tightened before the wait and the font size is set only after about
             // one frame, so the two changes never land in the same frame.
