@@ -8,9 +8,8 @@ public virtual void Start () {}
 	
 public virtual void Update () 
   {
-      var coinDoublerOwned = true;
       // Only ever writes the doubled label; otherwise the text set in the scene stays.
-      if ( UIScript.coinDoublerOwned == coinDoublerOwned )
+      if ( UIScript.coinDoublerOwned )
       GetComponent<Text>().text = "+100";
   }
 }

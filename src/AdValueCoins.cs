@@ -23,10 +23,9 @@ public virtual void Awake()
 /// </summary>
 public virtual IEnumerator Start2()
 {
-    var coinDoublerOwned = true;
 	amount = 50;
 	// Owning the coin doubler doubles the shown reward from 50 to 100.
-	if ( UIScript.coinDoublerOwned == coinDoublerOwned )
+	if ( UIScript.coinDoublerOwned )
 	amount = 100;
     // Counts amount down to zero over one second while the text shrinks.
     Lerp();

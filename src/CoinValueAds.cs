@@ -38,14 +38,12 @@ public class CoinValueAds : MonoBehaviour
     }
 	
 	public virtual void  Lerp (){
-		bool doubled = true;
-		
 		startPos = amount;
 		// The bonus is 50, or 100 when the coin doubler is owned. With 200 gold, the count runs
 		// 200 to 250 or 200 to 300 over one second.
 		nextPos = GameBoard.totalGold + 50;
 		
-		if (UIScript.coinDoublerOwned == doubled)
+		if (UIScript.coinDoublerOwned)
 			nextPos = GameBoard.totalGold + 100;
 		
 		movingPlayer = true;

@@ -25,14 +25,13 @@ public class MissionKillValue : MonoBehaviour
     /// </summary>
     public IEnumerator Start2()
     {
-        var boo = true;
         Lerp();
         yield return new WaitForSeconds(0.1f);
         amount = GameBoard.totalEnemiesKilled;
         // With the doubler, 12 kills show as +24.
-        if (UIScript.coinDoublerOwned == boo)
+        if (UIScript.coinDoublerOwned)
             amount = GameBoard.totalEnemiesKilled * 2;
-        if (GameBoard.audioOn == boo)
+        if (GameBoard.audioOn)
             GetComponent<AudioSource>().PlayOneShot(coinSFX, 1.0f);
     }
 
@@ -48,10 +47,9 @@ public class MissionKillValue : MonoBehaviour
 
     public void Lerp()
     {
-        var boo = true;
         startPos = 0;
         nextPos = GameBoard.totalEnemiesKilled;
-        if (UIScript.coinDoublerOwned == boo)
+        if (UIScript.coinDoublerOwned)
             nextPos = GameBoard.totalEnemiesKilled * 2;
         movingPlayer = true;
         StartCoroutine(MoveFromTo(startPos, nextPos, 0.2f));

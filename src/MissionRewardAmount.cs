@@ -25,14 +25,13 @@ public class MissionRewardAmount : MonoBehaviour
     /// </summary>
     public IEnumerator Start2()
     {
-        var boo = true;
         Lerp();
         yield return new WaitForSeconds(0.1f);
         amount = GameBoard.missionReward;
         // With the doubler, a reward of 50 shows as +100.
-        if (UIScript.coinDoublerOwned == boo)
+        if (UIScript.coinDoublerOwned)
             amount = GameBoard.missionReward * 2;
-        if (GameBoard.audioOn == boo)
+        if (GameBoard.audioOn)
             GetComponent<AudioSource>().PlayOneShot(coinSFX, 1.0f);
     }
 
@@ -48,10 +47,9 @@ public class MissionRewardAmount : MonoBehaviour
 
     public void Lerp()
     {
-        var boo = true;
         startPos = 0;
         nextPos = GameBoard.missionReward;
-        if (UIScript.coinDoublerOwned == boo)
+        if (UIScript.coinDoublerOwned)
             nextPos = GameBoard.missionReward * 2;
         movingPlayer = true;
         StartCoroutine(MoveFromTo(startPos, nextPos, 0.2f));

@@ -35,8 +35,7 @@ public class MissionRewardBonusText : MonoBehaviour
 
     public void Update()
     {
-        var boo = true;
-        if (test == boo)
+        if (test)
         {
             // Slides 15 units a frame. From -400 it stops after 21 frames at x = -85, or after 24
             // frames at x = -40 with the doubler, leaving room for the wider "x2" label.
@@ -49,9 +48,9 @@ public class MissionRewardBonusText : MonoBehaviour
             }
         }
 
-        if (test == boo)
+        if (test)
         {
-            if (GetComponent<RectTransform>().anchoredPosition.x <= -44 && UIScript.coinDoublerOwned == boo)
+            if (GetComponent<RectTransform>().anchoredPosition.x <= -44 && UIScript.coinDoublerOwned)
             {
                 float boo4 = GetComponent<RectTransform>().anchoredPosition.x + 15;
                 var boo5 = GetComponent<RectTransform>().anchoredPosition;
@@ -66,7 +65,7 @@ public class MissionRewardBonusText : MonoBehaviour
         else
             GetComponent<Text>().enabled = true;
         // The doubled label is set only in English mode; other languages keep their existing text.
-        if (UIScript.coinDoublerOwned == boo && UIScript.englishMode == boo)
+        if (UIScript.coinDoublerOwned && UIScript.englishMode)
             GetComponent<Text>().text = "MISSION x2";
     }
 

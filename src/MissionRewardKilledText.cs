@@ -34,8 +34,7 @@ public class MissionRewardKilledText : MonoBehaviour
 
     public void Update()
     {
-        var boo = true;
-        if (test == boo)
+        if (test)
         {
             // Moves 15 units per frame. From -400 it ends at x = -85 without the doubler, or at x
             // = -40 with it.
@@ -48,9 +47,9 @@ public class MissionRewardKilledText : MonoBehaviour
             }
         }
 
-        if (test == boo)
+        if (test)
         {
-            if (GetComponent<RectTransform>().anchoredPosition.x <= -44 && UIScript.coinDoublerOwned == boo)
+            if (GetComponent<RectTransform>().anchoredPosition.x <= -44 && UIScript.coinDoublerOwned)
             {
                 float boo4 = GetComponent<RectTransform>().anchoredPosition.x + 15;
                 var boo5 = GetComponent<RectTransform>().anchoredPosition;
@@ -65,7 +64,7 @@ public class MissionRewardKilledText : MonoBehaviour
         else
             GetComponent<Text>().enabled = true;
         // The doubled label applies only in English mode.
-        if (UIScript.coinDoublerOwned == boo && UIScript.englishMode == boo)
+        if (UIScript.coinDoublerOwned && UIScript.englishMode)
             GetComponent<Text>().text = "ENEMIES x2";
     }
 

@@ -25,8 +25,7 @@ public class MissionRewardTotalText : MonoBehaviour
 
     public void Update()
     {
-        var boo = true;
-        if (test == boo)
+        if (test)
         {
             // Slides 15 units per frame while at or below x = -127. From -400 that stops after 19
             // frames at x = -115.

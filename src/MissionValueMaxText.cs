@@ -20,10 +20,9 @@ public class MissionValueMaxText : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool check = true;
 		// The checks run in order and later matches overwrite earlier ones. A tutorial running
 		// with type 2, 3, 5 or 6 therefore shows that type's count, not /15.
-		if (GameBoard.missionType == 1 || GameBoard.missionType == 4 || UIScript.tutorial == check) {
+		if (GameBoard.missionType == 1 || GameBoard.missionType == 4 || UIScript.tutorial) {
 			missionText.text = "/15";
 		}
 		if (GameBoard.missionType == 2) {

@@ -36,26 +36,24 @@ public class RewardCoinValue : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start2()
 	{
-		var enabled = true;
 		amount = 0;
 		Lerp();
 		yield return new WaitForSeconds(0.1f);
 		yield return new WaitForSeconds(0.3f);
-		if (GameBoard.audioOn == enabled)
-			((Component)this).GetComponent<AudioSource>().PlayOneShot(coin2SFX, 0.4f);
+		if (GameBoard.audioOn)
+			GetComponent<AudioSource>().PlayOneShot(coin2SFX, 0.4f);
 	}
 
 	public virtual void Update()
 	{
-		var enabled = true;
 		skillText.text = RuntimeServices.op_Addition(amount, string.Empty);
 		// The number stays hidden until the mission reward stage is above 2.
 		if (UIScript.missionRewardText <= 2)
-			((Behaviour)skillText).enabled = false;
+			skillText.enabled = false;
 		else
-			((Behaviour)skillText).enabled = true;
+			skillText.enabled = true;
 		// A static flag, so setting it makes every instance jump to the current gold at once.
-		if (resetValue == enabled)
+		if (resetValue)
 		{
 			amount = GameBoard.totalGold;
 			resetValue = false;
