@@ -10,21 +10,18 @@ public class AudioButtons  : MonoBehaviour
 
 public virtual void Start ()
 {
-		var audioOn = true;
-		var musicOn = true;
-        var value1 = false;
 		// Sound and music buttons share this script; music picks which global setting the button
 		// reflects.
-		if (GameBoard.audioOn == audioOn && music == value1)
+		if (GameBoard.audioOn && !music)
 			on = true;
-		else if (GameBoard.audioOn == value1 && music == value1)
+		else if (!GameBoard.audioOn && !music)
 		{
 			on = false;
 			GetComponent<Image>().sprite = offImage;
 		}
-		if (GameBoard.musicOn == musicOn && music == musicOn)
+		if (GameBoard.musicOn && music)
 			on = true;
-		else if (GameBoard.musicOn == value1 && music == musicOn)
+		else if (!GameBoard.musicOn && music)
 		{
 			on = false;
 			GetComponent<Image>().sprite = offImage;
@@ -37,13 +34,12 @@ public virtual void Update ()
 
 public virtual void onTap ()
 {
-	var value = true;
-	if (on == value)
+	if (on)
 	{
 		GetComponent<Image>().sprite = offImage;
 		on = false;
 		// The saved value is 1 for off and 0 for on, the reverse of the in-memory flag.
-		if (music == value)
+		if (music)
 		{
 			GameBoard.musicOn = false;
 			PlayerPrefs.SetInt("MusicOn", 1);
@@ -58,7 +54,7 @@ public virtual void onTap ()
 	{
 		GetComponent<Image>().sprite = onImage;
 		on = true;
-		if (music == value)
+		if (music)
 		{
 			GameBoard.musicOn = true;
 			// 0 is written here for music on, matching the inverted saved value.

@@ -24,8 +24,7 @@ else
 	
 public virtual void Update () 
 {
-	var value = true;
-   if (GameBoard.backgroundFade == value)
+   if (GameBoard.backgroundFade)
    {
       // Steps toward 0.39 by 0.01 a frame, so the speed depends on frame rate.
       alpha = Mathf.MoveTowards (alpha, 0.39f, 0.01f);

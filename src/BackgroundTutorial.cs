@@ -12,9 +12,8 @@ transform.localScale  = new Vector2(2.8f, 2.8f);
 
     public virtual void Start () 
 {
-	var value = true;
    // Outside the tutorial this background is removed at start.
-   if (UIScript.tutorial == value)
+   if (UIScript.tutorial)
    GetComponent<Renderer>().enabled = true;
    else
    Destroy(gameObject);

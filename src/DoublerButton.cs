@@ -10,8 +10,7 @@ public class DoublerButton : MonoBehaviour {
 	/// Hides this button for good once the coin doubler is owned.
 	/// </summary>
 	public void Update() {
-		bool check = true;
-		if(UIScript.coinDoublerOwned == check) {
+		if(UIScript.coinDoublerOwned) {
 			gameObject.SetActive(false);
 		}
 	}

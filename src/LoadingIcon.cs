@@ -11,10 +11,9 @@ public class LoadingIcon : MonoBehaviour
 
     public void Update()
     {
-        var boo = true;
         // The icon and its animation show only while the shop or options menu is fading, and are
         // switched off in every other frame.
-        if (UIScript.shopFade == boo || UIScript.optionsFade == boo)
+        if (UIScript.shopFade || UIScript.optionsFade)
         {
             this.GetComponent<Image>().enabled = true;
             this.GetComponent<Animator>().enabled = true;

@@ -60,8 +60,7 @@ public class Music : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool check = true;
-		if (GameBoard.musicOn == false || GameBoard.missionJingleSong == check || GameBoard.gameOverJingle == check) {
+		if (GameBoard.musicOn == false || GameBoard.missionJingleSong || GameBoard.gameOverJingle) {
 		
 			// Muting is instant, which covers both jingles and the music toggle. The fade back
 			// starts again from 0.

@@ -14,30 +14,26 @@ public class OptionsFade : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.optionsFade == enabled)
+		if (UIScript.optionsFade)
 		{
-			((Behaviour)GetComponent<Image>()).enabled = true;
+			GetComponent<Image>().enabled = true;
 			// A step of 0.05 per frame reaches 0.7 in 14 frames, so the fade speed depends on
 			// frame rate.
 			alpha = Mathf.MoveTowards(alpha, 0.7f, 0.05f);
 			var a = alpha;
-			var x = ((Graphic)GetComponent<Image>()).color;
+			var x = GetComponent<Image>().color;
 			x.a = a;
-			Color by;
-			((Graphic)GetComponent<Image>()).color = by = x;
+			GetComponent<Image>().color = x;
 		}
 		else if (!UIScript.optionsFade)
 		{
 			// The image stays on until the fade out reaches zero.
 			alpha = Mathf.MoveTowards(alpha, 0, 0.05f);
 			var y = alpha;
-			var z = ((Graphic)GetComponent<Image>()).color;
-			float a;
-			z.a = a = y;
-			Color @if;
-			((Graphic)GetComponent<Image>()).color = @if = z;
-			((Behaviour)GetComponent<Image>()).enabled = alpha > 0;
+			var z = GetComponent<Image>().color;
+			z.a = y;
+			GetComponent<Image>().color = z;
+			GetComponent<Image>().enabled = alpha > 0;
 		}
 	}
 

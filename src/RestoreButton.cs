@@ -15,8 +15,7 @@ public class RestoreButton : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (!UIScript.restorePurchaseButton || UIScript.coinDoublerOwned == enabled)
+		if (!UIScript.restorePurchaseButton || UIScript.coinDoublerOwned)
 			gameObject.SetActive(false);
 	}
 

@@ -18,8 +18,7 @@ public class RestoreText : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.restoreSuccess == enabled)
+		if (UIScript.restoreSuccess)
 			missionText.text = "Purchase restored \nsuccessfully!";
 		else
 			missionText.text = "Purchase not restored. \nTry again later";

@@ -12,8 +12,7 @@ public class ShopFade : MonoBehaviour {
     // Update is called once per frame
     public virtual void Update() {
 
-        var i = true;
-        if (UIScript.shopFade == i) {
+        if (UIScript.shopFade) {
             GetComponent<Image>().enabled = true;
            // Alpha moves 0.05 per frame, not per second, so fading from 0 to 0.7 takes 14 frames
            // whatever the frame rate.

@@ -4,9 +4,8 @@ using UnityEngine;
 {
     public virtual void Update()
     {
-        var yes = true;
         // The badge is visible only while buying is not allowed.
-        if (CharacterList.allowBuy == yes) GetComponent<UnityEngine.UI.Image>().enabled = false;
+        if (CharacterList.allowBuy) GetComponent<UnityEngine.UI.Image>().enabled = false;
         else GetComponent<UnityEngine.UI.Image>().enabled = true;
     }
 }

@@ -21,16 +21,15 @@ public class UIBackground : MonoBehaviour
 
   public virtual void Update()
   {
-    bool num = true;
     // Static flag shared by every instance; true disables this renderer, false enables it each
     // frame.
-    if (UIBackground.hide == num)
-      ((Component) this).GetComponent<Renderer>().enabled = false;
+    if (UIBackground.hide)
+      GetComponent<Renderer>().enabled = false;
     else
     {
       if (UIBackground.hide)
         return;
-      ((Component) this).GetComponent<Renderer>().enabled = true;
+      GetComponent<Renderer>().enabled = true;
     }
   }
 

@@ -14,10 +14,8 @@ public class adCoinPosition : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool isEnabled = true;
-
         // Watch Video Icon
-        if(UIScript.coinDoublerOwned == isEnabled)
+        if(UIScript.coinDoublerOwned)
         {
             // Only the x value changes; y keeps its anchored value. Nothing moves the icon back if
             // the doubler flag turns false.
