@@ -13,7 +13,7 @@ public class Background1 : MonoBehaviour
             Screen.width == 768 && Screen.height == 1024 ||
             Screen.width == 1600 && Screen.height == 2560)
         {
-            transform.localScale = new Vector2((float)2.8, (float)2.8);
+            transform.localScale = new Vector2(2.8f, 2.8f);
         }
     }
 

@@ -12,7 +12,7 @@ public class CoinNumberText : MonoBehaviour
         // The sorting order is applied so the number draws above or below other sprites as set in
         // the inspector.
         transform.GetComponent<Renderer>().sortingOrder = sortingOrder;
-        textHolder = (TextMesh)GetComponent(typeof(TextMesh));
+        textHolder = GetComponent<TextMesh>();
     }
 
     public virtual void Update ()

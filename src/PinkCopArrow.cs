@@ -15,9 +15,9 @@ public class PinkCopArrow : MonoBehaviour
 	public virtual void Update()
 	{
 		if (UIScript.pinkCopSelected)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

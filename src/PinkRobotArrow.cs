@@ -15,9 +15,9 @@ public class PinkRobotArrow : MonoBehaviour
 	public virtual void Update()
 	{
 		if (UIScript.pinkRobotSelected)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

@@ -12,9 +12,9 @@ public class PurpleCopArrow : MonoBehaviour
 	public virtual void Update()
 	{
 		if (UIScript.purpleCopSelected)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

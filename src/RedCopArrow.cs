@@ -12,9 +12,9 @@ public class RedCopArrow : MonoBehaviour
 	public virtual void Update()
 	{
 		if (UIScript.redCopSelected)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

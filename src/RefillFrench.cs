@@ -17,8 +17,7 @@ public class RefillFrench : MonoBehaviour
 			var a = GetComponent<RectTransform>().anchoredPosition.y + 25;
 			var x = GetComponent<RectTransform>().anchoredPosition;
 			x.y = a;
-			Vector2 by;
-			GetComponent<RectTransform>().anchoredPosition = by = x;
+			GetComponent<RectTransform>().anchoredPosition = x;
 		}
 	}
 

@@ -23,9 +23,9 @@ public class ReviveText : MonoBehaviour
 	public virtual void Update()
 	{
 		if (GameBoard.totalHearts == 0)
-			((Graphic)skillInfoText).color = newGrey;
+			skillInfoText.color = newGrey;
 		else
-			((Graphic)skillInfoText).color = Color.white;
+			skillInfoText.color = Color.white;
 	}
 
 	public virtual void Main()

@@ -22,9 +22,9 @@ public class ReviveValue : MonoBehaviour
 		// Adding an empty string turns the number into text through the Boo runtime.
 		skillInfoText.text = RuntimeServices.op_Addition(GameBoard.totalHearts, string.Empty);
 		if (GameBoard.totalHearts == 0)
-			((Graphic)skillInfoText).color = newGrey;
+			skillInfoText.color = newGrey;
 		else
-			((Graphic)skillInfoText).color = Color.white;
+			skillInfoText.color = Color.white;
 	}
 
 	public virtual void Main()

@@ -16,8 +16,7 @@ public class RewardIpadBot : MonoBehaviour
 			var a = GetComponent<RectTransform>().anchoredPosition.y + -30;
 			var x = GetComponent<RectTransform>().anchoredPosition;
 			x.y = a;
-			Vector2 by;
-			GetComponent<RectTransform>().anchoredPosition = by = x;
+			GetComponent<RectTransform>().anchoredPosition = x;
 		}
 	}
 

@@ -23,14 +23,14 @@ public class StagesUI : MonoBehaviour
         // These paths must match the scene hierarchy exactly, because GameObject.Find returns null
         // for any other path.
         GameObject cityStreetPic = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen/CityStreet");
-        cityStreet = (Image)cityStreetPic.GetComponent(typeof(Image));
+        cityStreet = cityStreetPic.GetComponent<Image>();
         cityStreet.enabled = true;
 
         GameObject alleyPic = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen/Alley");
-        alley = (Image)alleyPic.GetComponent(typeof(Image));
+        alley = alleyPic.GetComponent<Image>();
 
         GameObject nightStreetPic = GameObject.Find("Scene/Main Camera/Canvas/UIManager/StagesScreen/Night");
-        nightStreet = (Image)nightStreetPic.GetComponent(typeof(Image));
+        nightStreet = nightStreetPic.GetComponent<Image>();
 
         // The screen starts hidden. It hides itself only after the lookups, which find active
         // objects alone.

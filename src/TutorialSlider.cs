@@ -10,7 +10,7 @@ public class TutorialSlider : MonoBehaviour
 
     void Start()
     {
-        anim = (Animator)GetComponent(typeof(Animator));
+        anim = GetComponent<Animator>();
     }
 
     void Update()

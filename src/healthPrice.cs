@@ -17,7 +17,7 @@ public class healthPrice : MonoBehaviour
     {
         // Rewritten every frame, so price changes show without any notification; adding the empty
         // string turns the value into text.
-        this.missionText.text = RuntimeServices.op_Addition((object) CharacterList.healthPrice, string.Empty);
+        this.missionText.text = RuntimeServices.op_Addition(CharacterList.healthPrice, string.Empty);
     }
 
     public virtual void  Main()
