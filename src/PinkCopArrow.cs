@@ -14,11 +14,10 @@ public class PinkCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.pinkCopSelected == enabled)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+		if (UIScript.pinkCopSelected)
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

@@ -14,11 +14,10 @@ public class PinkRobotArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.pinkRobotSelected == enabled)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+		if (UIScript.pinkRobotSelected)
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

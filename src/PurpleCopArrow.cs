@@ -11,11 +11,10 @@ public class PurpleCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.purpleCopSelected == enabled)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+		if (UIScript.purpleCopSelected)
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

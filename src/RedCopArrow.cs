@@ -11,11 +11,10 @@ public class RedCopArrow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var enabled = true;
-		if (UIScript.redCopSelected == enabled)
-			((Behaviour)GetComponent<Image>()).enabled = true;
+		if (UIScript.redCopSelected)
+			GetComponent<Image>().enabled = true;
 		else
-			((Behaviour)GetComponent<Image>()).enabled = false;
+			GetComponent<Image>().enabled = false;
 	}
 
 	public virtual void Main()

@@ -12,14 +12,12 @@ public class RefillFrench : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		var on = true;
-		if (UIScript.frenchMode == on)
+		if (UIScript.frenchMode)
 		{
 			var a = GetComponent<RectTransform>().anchoredPosition.y + 25;
 			var x = GetComponent<RectTransform>().anchoredPosition;
 			x.y = a;
-			Vector2 by;
-			GetComponent<RectTransform>().anchoredPosition = by = x;
+			GetComponent<RectTransform>().anchoredPosition = x;
 		}
 	}
 
