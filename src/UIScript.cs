@@ -627,19 +627,17 @@ public class UIScript : MonoBehaviour
 			characterUpgradeSkill.SetActive(false);
 			upgradeButton.SetActive(true);
 			skillInfoButton.SetActive(true);
-			int num2 = 140;
 			Vector2 anchoredPosition = skillInfoButton.GetComponent<RectTransform>().anchoredPosition;
-			float num3 = (anchoredPosition.x = num2);
-			Vector2 vector = (skillInfoButton.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
+			anchoredPosition.x = 140;
+			skillInfoButton.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		}
 		else
 		{
 			upgradeButton.SetActive(false);
 			skillInfoButton.SetActive(true);
-			int num4 = 0;
 			Vector2 anchoredPosition2 = skillInfoButton.GetComponent<RectTransform>().anchoredPosition;
-			float num5 = (anchoredPosition2.x = num4);
-			Vector2 vector2 = (skillInfoButton.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2);
+			anchoredPosition2.x = 0;
+			skillInfoButton.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2;
 			if (!CharacterList.healthDisable)
 			{
 				characterUpgradeHealth.SetActive(true);
@@ -790,10 +788,9 @@ public class UIScript : MonoBehaviour
 				shopMask.GetComponent<Mask>().enabled = false;
 				// Restores the coin list to its remembered top position so the next shop visit
 				// starts scrolled up.
-				int num = maskPos;
 				Vector2 anchoredPosition = coinScroller.GetComponent<RectTransform>().anchoredPosition;
-				float num2 = (anchoredPosition.y = num);
-				Vector2 vector = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
+				anchoredPosition.y = maskPos;
+				coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 			}
 			else if (copsGameOver)
 			{
@@ -801,10 +798,9 @@ public class UIScript : MonoBehaviour
 				// menu music.
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
-				float num3 = 0.6f;
 				Color color = blackBoxFade.color;
-				float num4 = (color.a = num3);
-				Color color2 = (blackBoxFade.color = color);
+				color.a = 0.6f;
+				blackBoxFade.color = color;
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
@@ -812,10 +808,9 @@ public class UIScript : MonoBehaviour
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
-				float num5 = 0.6f;
 				Color color3 = blackBoxFade.color;
-				float num6 = (color3.a = num5);
-				Color color4 = (blackBoxFade.color = color3);
+				color3.a = 0.6f;
+				blackBoxFade.color = color3;
 				UIPlayMusic = false;
 				gameOverScreen.SetActive(true);
 			}
@@ -823,10 +818,9 @@ public class UIScript : MonoBehaviour
 			{
 				StartCoroutine_Auto(backStart());
 				GameBoard.jingleLoopPlay = true;
-				float num7 = 0.6f;
 				Color color5 = blackBoxFade.color;
-				float num8 = (color5.a = num7);
-				Color color6 = (blackBoxFade.color = color5);
+				color5.a = 0.6f;
+				blackBoxFade.color = color5;
 				UIPlayMusic = false;
 				missionRewardScreen.SetActive(true);
 				// Lets the reward coin counter restart its display when the reward screen is shown
@@ -839,10 +833,9 @@ public class UIScript : MonoBehaviour
 				StartCoroutine_Auto(backStart());
 				shopMask.SetActive(false);
 				shopMask.GetComponent<Mask>().enabled = false;
-				int num9 = maskPos;
 				Vector2 anchoredPosition2 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
-				float num10 = (anchoredPosition2.y = num9);
-				Vector2 vector2 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2);
+				anchoredPosition2.y = maskPos;
+				coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition2;
 			}
 			else if (copsShop)
 			{
@@ -850,19 +843,17 @@ public class UIScript : MonoBehaviour
 				copsShop = false;
 				shopMask.SetActive(false);
 				shopMask.GetComponent<Mask>().enabled = false;
-				int num11 = maskPos;
 				Vector2 anchoredPosition3 = coinScroller.GetComponent<RectTransform>().anchoredPosition;
-				float num12 = (anchoredPosition3.y = num11);
-				Vector2 vector3 = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3);
+				anchoredPosition3.y = maskPos;
+				coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition3;
 			}
 			else if (!copsGameOver && copsInGame)
 			{
 				StartCoroutine_Auto(backStart());
 				gameOverScreen.SetActive(false);
-				float num13 = 0.6f;
 				Color color7 = blackBoxFade.color;
-				float num14 = (color7.a = num13);
-				Color color8 = (blackBoxFade.color = color7);
+				color7.a = 0.6f;
+				blackBoxFade.color = color7;
 				UIPlayMusic = false;
 				GameBoard.jingleLoopPlay = true;
 				RewardCoinValue.resetValue = true;
@@ -892,10 +883,9 @@ public class UIScript : MonoBehaviour
 		}
 		shopMask.SetActive(false);
 		shopMask.GetComponent<Mask>().enabled = false;
-		int num = maskPos;
 		Vector2 anchoredPosition = coinScroller.GetComponent<RectTransform>().anchoredPosition;
-		float num2 = (anchoredPosition.y = num);
-		Vector2 vector = (coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
+		anchoredPosition.y = maskPos;
+		coinScroller.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		transitionScript.transitionAnimExit();
 		copsGameOver = false;
 		shopGameOver = false;
@@ -978,10 +968,9 @@ public class UIScript : MonoBehaviour
 		yield return new WaitForSeconds(0.2f);
 		pauseButton.SetActive(false);
 		missionComplete.SetActive(true);
-		float num = 0.6f;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0.6f;
+		blackBoxFade.color = color;
 		MissionComplete component = missionComplete.GetComponent<MissionComplete>();
 		StartCoroutine_Auto(component.missionComplete());
 		missionBar2.missionHide();
@@ -1039,10 +1028,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator missionDescriptionStart()
 	{
 		missionDescription.SetActive(true);
-		float num = 0.6f;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0.6f;
+		blackBoxFade.color = color;
 		yield return new WaitForSeconds(0.5f);
 		MissionDescription component = missionDescription.GetComponent<MissionDescription>();
 		StartCoroutine_Auto(component.missionComplete());
@@ -1064,10 +1052,9 @@ public class UIScript : MonoBehaviour
 		}
 		else
 		{
-			int num3 = 0;
 			Color color3 = blackBoxFade.color;
-			float num4 = (color3.a = num3);
-			Color color4 = (blackBoxFade.color = color3);
+			color3.a = 0;
+			blackBoxFade.color = color3;
 			yield return new WaitForSeconds(1f);
 		}
 	}
@@ -1101,10 +1088,9 @@ public class UIScript : MonoBehaviour
 		}
 		pauseButton.SetActive(false);
 		gameOverScreen.SetActive(true);
-		float num = 0.6f;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0.6f;
+		blackBoxFade.color = color;
 		yield return new WaitForSeconds(0.3f);
 		coinTop.SetActive(true);
 	}
@@ -1236,10 +1222,9 @@ public class UIScript : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameBoard.missionDelete = true;
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		GameBoard.missionDelete = false;
 		Application.LoadLevelAdditive("MainScene");
 		copsGameOver = false;
@@ -1299,10 +1284,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator reviveGameStart()
 	{
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		copsGameOver = false;
 		coinTop.SetActive(false);
 		leaderTop.SetActive(false);
@@ -1365,10 +1349,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator shopGameScreenStart()
 	{
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		shopInGame = true;
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
@@ -1402,10 +1385,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator shopRewardScreenStart()
 	{
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		shopInGame = true;
 		GameBoard.jingleLoopPlay = false;
 		musicSelector(shopSong);
@@ -1417,10 +1399,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator copsGameScreenStart()
 	{
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		copsScreen.SetActive(true);
 		copsInGame = true;
 		GameBoard.jingleLoopPlay = false;
@@ -1456,10 +1437,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator gameOverStart()
 	{
 		yield return new WaitForSeconds(1f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		GameBoard.missionDelete = true;
 		UIBackground.hide = false;
 		transitionScript.transitionAnimExit();
@@ -1473,10 +1453,9 @@ public class UIScript : MonoBehaviour
 	{
 		pauseButton.SetActive(false);
 		missionBar2.missionHide();
-		float a = 0.6f;
 		Color color = blackBoxFade.color;
-		float num = (color.a = a);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0.6f;
+		blackBoxFade.color = color;
 		pauseScreen.SetActive(true);
 		GameBoard.canMove = false;
 	}
@@ -1485,10 +1464,9 @@ public class UIScript : MonoBehaviour
 	{
 		pauseButton.SetActive(true);
 		StartCoroutine_Auto(missionBar2.missionShow());
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		pauseScreen.SetActive(false);
 		GameBoard.canMove = true;
 	}
@@ -1865,10 +1843,9 @@ public class UIScript : MonoBehaviour
 	{
 		skillDescription.SetActive(false);
 		skillDescription2.GetComponent<Animator>().enabled = false;
-		int num = -900;
 		Vector2 anchoredPosition = skillDescription2.GetComponent<RectTransform>().anchoredPosition;
-		float num2 = (anchoredPosition.x = num);
-		Vector2 vector = (skillDescription2.GetComponent<RectTransform>().anchoredPosition = anchoredPosition);
+		anchoredPosition.x = -900;
+		skillDescription2.GetComponent<RectTransform>().anchoredPosition = anchoredPosition;
 		blackOverlay.SetActive(false);
 	}
 
@@ -2516,10 +2493,9 @@ public class UIScript : MonoBehaviour
 	public IEnumerator modeTutorialCloseStart()
 	{
 		yield return new WaitForSeconds(0.5f);
-		int num = 0;
 		Color color = blackBoxFade.color;
-		float num2 = (color.a = num);
-		Color color2 = (blackBoxFade.color = color);
+		color.a = 0;
+		blackBoxFade.color = color;
 		yield return new WaitForSeconds(0.5f);
 		StartCoroutine_Auto(GameBoard.GAME_BOARD.Spawn());
 		yield return new WaitForSeconds(0.5f);
