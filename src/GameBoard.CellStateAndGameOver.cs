@@ -69,26 +69,26 @@ boardState [cellIndex] = CreateCell (gameCellState);
 public virtual void SetCellPositionWithIndex(GameCell gameCell, int index){ 
   var i = 0; 
   var j = 0;
-  int[] range1 = new int[]{0,3,6,9,12};
-  int[] range2 = new int[]{1,4,7,10,13};
-  int[] range3 = new int[]{2,5,8,11,14};
-  int[] range4 = new int[]{0,1,2};
-  int[] range5 = new int[]{3,4,5};
-  int[] range6 = new int[]{6,7,8};
-  int[] range7 = new int[]{9,10,11};
-  int[] range8 = new int[]{12,13,14};
-  // Column i comes from index mod 3 for indices 0..14. For example, index 7 falls in range2, so i
+  int[] column0 = new int[]{0,3,6,9,12};
+  int[] column1 = new int[]{1,4,7,10,13};
+  int[] column2 = new int[]{2,5,8,11,14};
+  int[] row0 = new int[]{0,1,2};
+  int[] row1 = new int[]{3,4,5};
+  int[] row2 = new int[]{6,7,8};
+  int[] row3 = new int[]{9,10,11};
+  int[] row4 = new int[]{12,13,14};
+  // Column i comes from index mod 3 for indices 0..14. For example, index 7 falls in column1, so i
   // = 1.
-  if(range1.Contains(index)){i=0;}
-  if(range2.Contains(index)){i=1;}
-  if(range3.Contains(index)){i=2;}
+  if(column0.Contains(index)){i=0;}
+  if(column1.Contains(index)){i=1;}
+  if(column2.Contains(index)){i=2;}
   // j is a row factor, not a row number: rows 0..4 map to 1, 6, 11, 16 and 24, and index 15 uses
   // 30. It drives both the vertical offset and the sorting-order bump.
-  if(range4.Contains(index)){j=1;}
-  if(range5.Contains(index)){j=6;}
-  if(range6.Contains(index)){j=11;}
-  if(range7.Contains(index)){j=16;}
-  if(range8.Contains(index)){j=24;}
+  if(row0.Contains(index)){j=1;}
+  if(row1.Contains(index)){j=6;}
+  if(row2.Contains(index)){j=11;}
+  if(row3.Contains(index)){j=16;}
+  if(row4.Contains(index)){j=24;}
   if(index==15){i=1; j=30;}
   // Cells are laid out in three columns 130 units apart, starting at x = -130, with rows stepped
   // down by cellHeight*j from y = 300. Index 15 sits alone in the middle column on the lowest row
