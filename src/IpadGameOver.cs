@@ -13,9 +13,9 @@ public class IpadGameOver : MonoBehaviour
     {
         if (Screen.width == 455 && Screen.height == 607 || Screen.width == 1536 && Screen.height == 2048 || Screen.width == 768 && Screen.height == 1024 || Screen.width == 1600 && Screen.height == 2560)
         {
-            var boo = this.GetComponent<RectTransform>().anchoredPosition;
-            boo.y = boo.y + 20;
-            this.GetComponent<RectTransform>().anchoredPosition = boo;
+            var position = this.GetComponent<RectTransform>().anchoredPosition;
+            position.y = position.y + 20;
+            this.GetComponent<RectTransform>().anchoredPosition = position;
         }
     }
 

@@ -25,10 +25,9 @@ public class MissionRewardKilledText : MonoBehaviour
     public void StartOver()
     {
         test = false;
-        var boo = -400;
-        var boo2 = this.GetComponent<RectTransform>().anchoredPosition;
-        boo2.x = boo;
-        this.GetComponent<RectTransform>().anchoredPosition = boo2;
+        var position = this.GetComponent<RectTransform>().anchoredPosition;
+        position.x = -400;
+        this.GetComponent<RectTransform>().anchoredPosition = position;
         GetComponent<Text>().CrossFadeAlpha(0, 0, false);
     }
 
@@ -40,10 +39,9 @@ public class MissionRewardKilledText : MonoBehaviour
             // = -40 with it.
             if (GetComponent<RectTransform>().anchoredPosition.x <= -90 && UIScript.coinDoublerOwned == false)
             {
-                float boo2 = GetComponent<RectTransform>().anchoredPosition.x + 15;
-                var boo3 = GetComponent<RectTransform>().anchoredPosition;
-                boo3.x = boo2;
-                GetComponent<RectTransform>().anchoredPosition = boo3;
+                var position = GetComponent<RectTransform>().anchoredPosition;
+                position.x = position.x + 15;
+                GetComponent<RectTransform>().anchoredPosition = position;
             }
         }
 
@@ -51,10 +49,9 @@ public class MissionRewardKilledText : MonoBehaviour
         {
             if (GetComponent<RectTransform>().anchoredPosition.x <= -44 && UIScript.coinDoublerOwned)
             {
-                float boo4 = GetComponent<RectTransform>().anchoredPosition.x + 15;
-                var boo5 = GetComponent<RectTransform>().anchoredPosition;
-                boo5.x = boo4;
-                GetComponent<RectTransform>().anchoredPosition = boo5;
+                var position = GetComponent<RectTransform>().anchoredPosition;
+                position.x = position.x + 15;
+                GetComponent<RectTransform>().anchoredPosition = position;
             }
         }
 

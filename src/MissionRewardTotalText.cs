@@ -31,10 +31,9 @@ public class MissionRewardTotalText : MonoBehaviour
             // frames at x = -115.
             if (GetComponent<RectTransform>().anchoredPosition.x <= -127)
             {
-                float boo2 = GetComponent<RectTransform>().anchoredPosition.x + 15;
-                var boo3 = GetComponent<RectTransform>().anchoredPosition;
-                boo3.x = boo2;
-                GetComponent<RectTransform>().anchoredPosition = boo3;
+                var position = GetComponent<RectTransform>().anchoredPosition;
+                position.x = position.x + 15;
+                GetComponent<RectTransform>().anchoredPosition = position;
             }
         }
 
